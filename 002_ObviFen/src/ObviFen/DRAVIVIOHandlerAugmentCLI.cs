@@ -1,0 +1,120 @@
+namespace ObviFen
+{
+  /// <summary>
+  /// Wraps a native augmentation handler. While the handler pointer is null, every call does
+  /// nothing and returns a fixed default.
+  /// </summary>
+  public class DRAVIVIOHandlerAugmentCLI : ObserverRegistry, System.IDisposable
+    {
+    private unsafe WCVTHandlerAugment* _pwAugmentHandler;
+    private EventGenerationStarted _cbGenerationStarted;
+    private EventGenerationUpdate _cbGenerationUpdate;
+    private EventGenerationFinished _cbGenerationFinished;
+
+    public unsafe DRAVIVIOHandlerAugmentCLI()
+    {
+      _pwAugmentHandler = null;
+      _cbGenerationStarted = null;
+      _cbGenerationUpdate = null;
+      _cbGenerationFinished = null;
+    }
+
+    /// <summary>
+    /// Returns false when no native handler is attached, and otherwise the native result.
+    /// </summary>
+    [return: System.Runtime.InteropServices.MarshalAs(System.Runtime.InteropServices.UnmanagedType.U1)]
+    public unsafe bool process()
+    {
+      WCVTHandlerAugment* handler = _pwAugmentHandler;
+      if (handler != (WCVTHandlerAugment*)0)
+      {
+        bool result = NativeMethods.AugmentProcess(handler);
+        // Keeps this object reachable until the native call has returned, so it cannot be
+        // finalized while the call is running.
+        System.GC.KeepAlive((object)this);
+        return result;
+      }
+      System.GC.KeepAlive((object)this);
+      return false;
+    }
+
+    public unsafe void processStop() {
+      WCVTHandlerAugment* handler = _pwAugmentHandler;
+      if (handler != (WCVTHandlerAugment*)0)
+        NativeMethods.AugmentProcessStop(handler);
+    }
+
+    /// <summary>
+    /// With no handler attached this reports true, so a missing handler reads as already stopped.
+    /// </summary>
+    [return: System.Runtime.InteropServices.MarshalAs(System.Runtime.InteropServices.UnmanagedType.U1)]
+    public unsafe bool processIsStopped()
+    {
+      WCVTHandlerAugment* handler = _pwAugmentHandler;
+      if (handler != (WCVTHandlerAugment*)0)
+      {
+        bool result = NativeMethods.AugmentProcessIsStopped(handler);
+        System.GC.KeepAlive((object)this);
+        return result;
+      }
+      System.GC.KeepAlive((object)this);
+      return true;
+    }
+
+    /// <summary>
+    /// Observers are notified in index order from 0 to _pObserversCnt - 1. The guard stops the
+    /// do-while from touching index 0 when none are registered.
+    /// </summary>
+    public void CallbackGenerationStarted()
+    {
+      int i = 0;
+      if (0 < _pObserversCnt)
+      {
+        do
+        {
+          _pObservers[i].OnEventGenerationStarted();
+          i = i + 1;
+        }
+        while (i < _pObserversCnt);
+      }
+    }
+
+    public void CallbackGenerationUpdate()
+    {
+      int i = 0;
+      if (0 < _pObserversCnt)
+      {
+        do
+        {
+          _pObservers[i].OnEventGenerationUpdate();
+          i = i + 1;
+        }
+        while (i < _pObserversCnt);
+      }
+    }
+
+    public void CallbackGenerationFinished()
+    {
+      int i = 0;
+      if (0 < _pObserversCnt)
+      {
+        do
+        {
+          _pObservers[i].OnEventGenerationFinished();
+          i = i + 1;
+        }
+        while (i < _pObserversCnt);
+      }
+    }
+
+    protected virtual void Dispose([System.Runtime.InteropServices.MarshalAs(System.Runtime.InteropServices.UnmanagedType.U1)] bool disposing)
+    {
+    }
+
+    public void Dispose()
+    {
+      Dispose(true);
+      System.GC.SuppressFinalize((object)this);
+    }
+  }
+}

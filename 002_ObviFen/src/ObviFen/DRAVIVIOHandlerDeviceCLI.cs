@@ -1,0 +1,194 @@
+using System;
+using System.Drawing;
+using System.Drawing.Imaging;
+using System.Runtime.CompilerServices;
+using System.Runtime.InteropServices;
+using System.Threading;
+using System.Windows;
+using System.Windows.Interop;
+using System.Windows.Media.Imaging;
+
+namespace ObviFen
+{
+	public partial class DRAVIVIOHandlerDeviceCLI : System.IDisposable
+	{
+		private unsafe WCVTHandlerDevice* _pWrapper;
+		/// <summary>
+		/// Guards _imgFrameBmp while copyLastFrame clones it. A Mutex is thread-affine, so it must
+		/// be released on the thread that acquired it.
+		/// </summary>
+		private Mutex _mtx;
+		private WriteableBitmap _imgFrameWBmp;
+		private Bitmap _imgFrameBmp;
+
+		public unsafe DRAVIVIOHandlerDeviceCLI()
+		{
+			_pWrapper = (WCVTHandlerDevice*)0;
+			_mtx = new Mutex();
+			_imgFrameWBmp = null;
+			_imgFrameBmp = null;
+		}
+
+		/// <summary>
+		/// Drops the managed frame references before destroying the native device. Returns false
+		/// when no device is attached.
+		/// </summary>
+		[return: MarshalAs(UnmanagedType.U1)]
+		public unsafe bool destroyDevice()
+		{
+			WCVTHandlerDevice* ptr = _pWrapper;
+			if (ptr != (WCVTHandlerDevice*)0)
+			{
+				_imgFrameBmp = null;
+				_imgFrameWBmp = null;
+				bool result = NativeMethods.DeviceDestroy(ptr);
+				GC.KeepAlive((object)this);
+				return result;
+			}
+			GC.KeepAlive((object)this);
+			return false;
+		}
+
+		[return: MarshalAs(UnmanagedType.U1)]
+		public unsafe bool isInited()
+		{
+			WCVTHandlerDevice* ptr = _pWrapper;
+			if (ptr != (WCVTHandlerDevice*)0)
+			{
+				bool result = NativeMethods.DeviceIsInited(ptr);
+				GC.KeepAlive((object)this);
+				return result;
+			}
+			GC.KeepAlive((object)this);
+			return false;
+		}
+
+		/// <summary>
+		/// Like the other device calls, this returns false when no native device is attached.
+		/// Callers cannot tell that apart from a native failure.
+		/// </summary>
+		[return: MarshalAs(UnmanagedType.U1)]
+		public unsafe bool open()
+		{
+			WCVTHandlerDevice* ptr = _pWrapper;
+			if (ptr != (WCVTHandlerDevice*)0)
+			{
+				bool result = NativeMethods.DeviceOpen(ptr);
+				GC.KeepAlive((object)this);
+				return result;
+			}
+			GC.KeepAlive((object)this);
+			return false;
+		}
+
+		[return: MarshalAs(UnmanagedType.U1)]
+		public unsafe bool close()
+		{
+			WCVTHandlerDevice* ptr = _pWrapper;
+			if (ptr != (WCVTHandlerDevice*)0)
+			{
+				bool result = NativeMethods.DeviceClose(ptr);
+				GC.KeepAlive((object)this);
+				return result;
+			}
+			GC.KeepAlive((object)this);
+			return false;
+		}
+
+		[return: MarshalAs(UnmanagedType.U1)]
+		public unsafe bool start()
+		{
+			WCVTHandlerDevice* ptr = _pWrapper;
+			if (ptr != (WCVTHandlerDevice*)0)
+			{
+				bool result = NativeMethods.DeviceStart(ptr);
+				GC.KeepAlive((object)this);
+				return result;
+			}
+			GC.KeepAlive((object)this);
+			return false;
+		}
+
+		[return: MarshalAs(UnmanagedType.U1)]
+		public unsafe bool stop()
+		{
+			WCVTHandlerDevice* ptr = _pWrapper;
+			if (ptr != (WCVTHandlerDevice*)0)
+			{
+				bool result = NativeMethods.DeviceStop(ptr);
+				GC.KeepAlive((object)this);
+				return result;
+			}
+			GC.KeepAlive((object)this);
+			return false;
+		}
+
+		/// <summary>
+		/// Reports false when no device is attached, even if a device was started earlier through
+		/// another wrapper.
+		/// </summary>
+		[return: MarshalAs(UnmanagedType.U1)]
+		public unsafe bool isStarted()
+		{
+			WCVTHandlerDevice* ptr = _pWrapper;
+			if (ptr != (WCVTHandlerDevice*)0)
+			{
+				bool result = NativeMethods.DeviceIsStarted(ptr);
+				GC.KeepAlive((object)this);
+				return result;
+			}
+			GC.KeepAlive((object)this);
+			return false;
+		}
+
+		[return: MarshalAs(UnmanagedType.U1)]
+		public unsafe bool grabFrame()
+		{
+			WCVTHandlerDevice* ptr = _pWrapper;
+			if (ptr != (WCVTHandlerDevice*)0)
+			{
+				bool result = NativeMethods.DeviceGrabFrame(ptr);
+				GC.KeepAlive((object)this);
+				return result;
+			}
+			GC.KeepAlive((object)this);
+			return false;
+		}
+
+		/// <summary>
+		/// Clones under the mutex, so the caller gets its own bitmap and must dispose it. Returns
+		/// null when no frame is held.
+		/// </summary>
+		public Bitmap copyLastFrame()
+		{
+			Bitmap result = null;
+			// Held only for the null check and Clone, to keep the blocking window short.
+			_mtx.WaitOne();
+			Bitmap imgFrameBmp = _imgFrameBmp;
+			if (imgFrameBmp != null)
+			{
+				result = (Bitmap)imgFrameBmp.Clone();
+			}
+			_mtx.ReleaseMutex();
+			return result;
+		}
+
+		/// <summary>
+		/// Only the disposing path releases the device. A finalizer-style call with false releases
+		/// nothing.
+		/// </summary>
+		protected virtual void Dispose([MarshalAs(UnmanagedType.U1)] bool disposing)
+		{
+			if (disposing)
+			{
+				releaseDevice();
+			}
+		}
+
+		public void Dispose()
+		{
+			Dispose(true);
+			GC.SuppressFinalize((object)this);
+		}
+	}
+}

@@ -1,0 +1,106 @@
+using System;
+using System.Runtime.CompilerServices;
+using System.Runtime.InteropServices;
+
+namespace ObviFen
+{
+	public partial class DRAVIVIOHandlerDownloadCLI : DownloadObserverRegistry, System.IDisposable
+	{
+		/// <summary>
+		/// Null until a native download handler is attached. While it is null, calls return fixed
+		/// defaults.
+		/// </summary>
+		private unsafe WCVTHandlerDownload* _pwDownloadHandler;
+		private EventDownloadStarted _cbDownloadStarted;
+		private EventDownloadUpdate _cbDownloadUpdate;
+		private EventDownloadFinished _cbDownloadFinished;
+
+		public unsafe DRAVIVIOHandlerDownloadCLI()
+		{
+			_pwDownloadHandler = (WCVTHandlerDownload*)0;
+			_cbDownloadStarted = null;
+			_cbDownloadUpdate = null;
+			_cbDownloadFinished = null;
+		}
+
+		/// <summary>
+		/// Returns false both when no handler is attached and when the native stop reports failure.
+		/// </summary>
+		[return: MarshalAs(UnmanagedType.U1)]
+		public unsafe bool stopDownload()
+		{
+			WCVTHandlerDownload* ptr = _pwDownloadHandler;
+			if (ptr != (WCVTHandlerDownload*)0)
+			{
+				bool result = NativeMethods.DownloadStop(ptr);
+				GC.KeepAlive((object)this);
+				return result;
+			}
+			GC.KeepAlive((object)this);
+			return false;
+		}
+
+		/// <summary>
+		/// Observers are notified in index order. The guard skips the loop entirely when none are
+		/// registered.
+		/// </summary>
+		public void CallbackDownloadStarted()
+		{
+			int i = 0;
+			if (0 < _pObserversCnt)
+			{
+				do
+				{
+					_pObservers[i].OnEventDownloadStarted();
+					i++;
+				}
+				while (i < _pObserversCnt);
+			}
+		}
+
+		public void CallbackDownloadUpdate()
+		{
+			int i = 0;
+			if (0 < _pObserversCnt)
+			{
+				do
+				{
+					_pObservers[i].OnEventDownloadUpdate();
+					i++;
+				}
+				while (i < _pObserversCnt);
+			}
+		}
+
+		public void CallbackDownloadFinished()
+		{
+			int i = 0;
+			if (0 < _pObserversCnt)
+			{
+				do
+				{
+					_pObservers[i].OnEventDownloadFinished();
+					i++;
+				}
+				while (i < _pObserversCnt);
+			}
+		}
+
+		/// <summary>
+		/// Only the disposing path calls destroy(). With false, nothing native is released.
+		/// </summary>
+		protected virtual void Dispose([MarshalAs(UnmanagedType.U1)] bool disposing)
+		{
+			if (disposing)
+			{
+				destroy();
+			}
+		}
+
+		public void Dispose()
+		{
+			Dispose(true);
+			GC.SuppressFinalize((object)this);
+		}
+	}
+}

@@ -1,0 +1,671 @@
+// main namespace //
+namespace ObviFen
+{
+
+
+//
+//                            DRAVIVIOHandlerMarkCLI
+// ****************************************************************************
+// Mark handling class for CLI.
+//
+// DESCRIPTION:
+// Technically, the class provides a way for receiving callback event about marks.
+// Thus, it is possible to include the such processing into the UI application as a flow or separate thread.
+// Further, there is a an implementation whose may be reference.
+//
+////////////////////////////////////////////////////////////////////////////////
+public class DRAVIVIOHandlerMarkCLI : MarkObserverList, System.IDisposable
+{
+    /// <summary>
+    /// Null until set. Each method checks it and returns false or 0 when it is null.
+    /// </summary>
+    private unsafe WCVTHandlerMark* _pwMarkHandler;
+
+    private EventDNNClassChanged _cbDNNClassChanged = null;
+    private EventMarkAdded _cbMarkAdded = null;
+    private EventMarkDesigned _cbMarkDesigned = null;
+    private EventMarkFormChanged _cbMarkFormChanged = null;
+    private EventAddInstantlyChanged _cbAddInstantlyChanged = null;
+    private EventMarkModeChanged _cbMarkModeChanged = null;
+    private EventMarkMouseOver _cbMarkMouseOver = null;
+    private EventMarkStateHovered _cbMarkStateHover = null;
+    private EventMarkStateSelected _cbMarkStateSelected = null;
+    private EventMarkStatePOIVisible _cbMarkStatePOIVisible = null;
+    private EventMarkUpdated _cbMarkUpdated = null;
+    private EventMarkRemoved _cbMarkRemoved = null;
+    private EventPOIPointsUpdated _cbPOIPointsUpdated = null;
+    private EventPOISizeUpdated _cbPOISizeUpdated = null;
+    private EventAssistChanged _cbAssistChanged = null;
+
+    //! Constructor.
+    public unsafe DRAVIVIOHandlerMarkCLI()
+    {
+           _pwMarkHandler = (WCVTHandlerMark*)null;
+    }
+
+
+    //
+    //                              destruct
+    // ************************************************************************
+    // Release the instance's resources.
+    //
+    ////////////////////////////////////////////////////////////////////////////
+    private void destruct()
+    {
+    }
+
+
+
+    //
+    //                          setAddInstantly
+    // ************************************************************************
+    // Set mode to add mark instantly or manually by process add designed mark.
+    //
+    // Parameter(s) :
+    // Value - The mode.
+    //
+    ////////////////////////////////////////////////////////////////////////////
+    public void setAddInstantly([System.Runtime.InteropServices.MarshalAs(System.Runtime.InteropServices.UnmanagedType.U1)] bool Value)
+    {
+        // When Value is false, designed marks are expected to be added through addDesignedMark.
+        // With no native handler the setting is dropped.
+        unsafe
+        {
+            WCVTHandlerMark* __pwMarkHandler = _pwMarkHandler;
+            if ((__pwMarkHandler != null))
+            {
+                Module1.dks(__pwMarkHandler, Value);
+            }
+            System.GC.KeepAlive((object)this);
+        }
+    }
+
+
+
+    //
+    //                       getAddInstantly
+    // ************************************************************************
+    // Get mode to check add mark instantly or not.
+    //
+    ////////////////////////////////////////////////////////////////////////////
+    public bool getAddInstantly()
+    {
+        // Reports false when there is no native handler, whatever value was passed to
+        // setAddInstantly.
+        unsafe
+        {
+            WCVTHandlerMark* __pwMarkHandler = _pwMarkHandler;
+            bool result;
+            if ((__pwMarkHandler != null))
+            {
+                result = Module1.dkt(__pwMarkHandler);
+                System.GC.KeepAlive((object)this);
+                return result;
+            }
+
+            System.GC.KeepAlive((object)this);
+        }
+        return false;
+    }
+
+
+
+    //
+    //                       addDesignedMark
+    // ************************************************************************
+    // Add designed mark into the mark handler.
+    //
+    ////////////////////////////////////////////////////////////////////////////
+    public bool addDesignedMark()
+    {
+        // Returns false when there is no native handler, so nothing was added.
+        unsafe
+        {
+            WCVTHandlerMark* __pwMarkHandler = _pwMarkHandler;
+            bool result;
+            if ((__pwMarkHandler != null))
+            {
+                result = Module1.dkv(__pwMarkHandler);
+                System.GC.KeepAlive((object)this);
+                return result;
+            }
+
+            System.GC.KeepAlive((object)this);
+        }
+        return false;
+    }
+
+
+
+    //
+    //                       clearDesignMark
+    // ************************************************************************
+    // Clear designing mark.
+    //
+    ////////////////////////////////////////////////////////////////////////////
+    public void clearDesignMark()
+    {
+        // Does nothing when there is no native handler.
+        unsafe
+        {
+            WCVTHandlerMark* __pwMarkHandler = _pwMarkHandler;
+            if ((__pwMarkHandler != null))
+            {
+                Module1.dkw(__pwMarkHandler);
+            }
+        }
+    }
+
+
+
+    //
+    //                          getMarkCount
+    // ************************************************************************
+    // Get mark count corresponding to current active train set's index.
+    //
+    ////////////////////////////////////////////////////////////////////////////
+    public unsafe uint getMarkCount()
+    {
+        // Unsigned count. With no native handler it returns 0, the same as a train set with no
+        // marks.
+        WCVTHandlerMark* __pwMarkHandler = _pwMarkHandler;
+        uint result;
+        if ((__pwMarkHandler != null))
+        {
+            result = Module1.dkx(__pwMarkHandler);
+            System.GC.KeepAlive((object)this);
+            return result;
+        }
+
+        System.GC.KeepAlive((object)this);
+        return 0;
+    }
+
+
+
+    //
+    //                         getMarksHoveredCnt
+    // ************************************************************************
+    // Get mark hover count corresponding to current active train set's index.
+    //
+    ////////////////////////////////////////////////////////////////////////////
+    public unsafe int getMarksHoveredCnt()
+    {
+        // Signed count, unlike getMarkCount. It returns 0 when there is no native handler.
+        WCVTHandlerMark* __pwMarkHandler = _pwMarkHandler;
+        int result;
+        if ((__pwMarkHandler != null))
+        {
+            result = Module1.dle(__pwMarkHandler);
+            System.GC.KeepAlive((object)this);
+            return result;
+        }
+
+        System.GC.KeepAlive((object)this);
+        return 0;
+    }
+
+
+
+    //
+    //                        getMarksSelectedCnt
+    // ************************************************************************
+    // Get mark selection count corresponding to current active train set's index.
+    //
+    ////////////////////////////////////////////////////////////////////////////
+    public unsafe int getMarksSelectedCnt()
+    {
+        // Signed count, with a fallback of 0 when there is no native handler.
+        WCVTHandlerMark* __pwMarkHandler = _pwMarkHandler;
+        int result;
+        if ((__pwMarkHandler != null))
+        {
+            result = Module1.dli(__pwMarkHandler);
+            System.GC.KeepAlive((object)this);
+            return result;
+        }
+
+        System.GC.KeepAlive((object)this);
+        return 0;
+    }
+
+
+
+    //
+    //                       removeSelectedMarks
+    // ************************************************************************
+    // Remove seleted markers.
+    //
+    ////////////////////////////////////////////////////////////////////////////
+    public void removeSelectedMarks()
+    {
+        // Does nothing when there is no native handler, even if getMarksSelectedCnt would report
+        // selections.
+        unsafe
+        {
+            WCVTHandlerMark* __pwMarkHandler = _pwMarkHandler;
+            if ((__pwMarkHandler != null))
+            {
+                Module1.dln(__pwMarkHandler);
+            }
+            System.GC.KeepAlive((object)this);
+        }
+    }
+
+
+
+    //
+    //                         applyAssistDesignMark
+    // ************************************************************************
+    // Apply the mark's assist.
+    //
+    ////////////////////////////////////////////////////////////////////////////
+    public void applyAssistDesignMark()
+    {
+        // No effect when there is no native handler.
+        unsafe
+        {
+            WCVTHandlerMark* __pwMarkHandler = _pwMarkHandler;
+            if ((__pwMarkHandler != null))
+            {
+                Module1.dmc(__pwMarkHandler);
+            }
+        }
+    }
+
+
+
+    //
+    //                         applyAssistLastDesignPoint
+    // ************************************************************************
+    // Add the last design point of mark's assist.
+    //
+    ////////////////////////////////////////////////////////////////////////////
+    public void applyAssistLastDesignPoint()
+    {
+        // No effect when there is no native handler.
+        unsafe
+        {
+            WCVTHandlerMark* __pwMarkHandler = _pwMarkHandler;
+            if ((__pwMarkHandler != null))
+            {
+                Module1.dmd(__pwMarkHandler);
+            }
+        }
+    }
+
+
+
+        //
+        //                    CallbackDNNClassChanged
+        // ********************************************************************
+        // Callback for handling dnn-class-changed event.
+        // This function is called from the controller.
+        //
+    public void CallbackDNNClassChanged()
+    {
+        // Dispatch runs in registration order over the first _pObserversCnt slots. The guard keeps
+        // a possibly null array from being read when nobody is registered.
+        int i = 0;
+        if (0 < _pObserversCnt)
+        {
+            do
+            {
+                _pObservers[i].OnEventDNNClassChanged();
+                i = i + 1;
+            }
+            while (i < _pObserversCnt);
+        }
+    }
+
+
+
+        //
+        //                    CallbackMarkAdded
+        // ********************************************************************
+        // Callback for handling mark-added event.
+        // This function is called from the controller.
+        //
+    public void CallbackMarkAdded()
+    {
+        // Same dispatch rule. The count is read again after each observer returns.
+        int i = 0;
+        if (0 < _pObserversCnt)
+        {
+            do
+            {
+                _pObservers[i].OnEventMarkAdded();
+                i = i + 1;
+            }
+            while (i < _pObserversCnt);
+        }
+    }
+
+
+
+        //
+        //                    CallbackMarkDesigned
+        // ********************************************************************
+        // Callback for handling mark-desinged event.
+        // This function is called from the controller.
+        //
+    public void CallbackMarkDesigned()
+    {
+        // Each registered observer is notified once per registration, so a duplicate registration
+        // is notified twice.
+        int i = 0;
+        if (0 < _pObserversCnt)
+        {
+            do
+            {
+                _pObservers[i].OnEventMarkDesigned();
+                i = i + 1;
+            }
+            while (i < _pObserversCnt);
+        }
+    }
+
+
+
+        //
+        //                    CallbackMarkFormChanged
+        // ********************************************************************
+        // Callback for handling mark-formchanged event.
+        // This function is called from the controller.
+        //
+    public void CallbackMarkFormChanged()
+    {
+        // Notifies observers in the order they were registered; nothing is called when there are
+        // none.
+        int i = 0;
+        if (0 < _pObserversCnt)
+        {
+            do
+            {
+                _pObservers[i].OnEventMarkFormChanged();
+                i = i + 1;
+            }
+            while (i < _pObserversCnt);
+        }
+    }
+
+
+
+        //
+        //                    CallbackAddInstantlyChanged
+        // ********************************************************************
+        // Callback for handling mark-add-instantly-changed event.
+        // This function is called from the controller.
+        //
+    public void CallbackAddInstantlyChanged()
+    {
+        // Same dispatch rule as the other mark events.
+        int i = 0;
+        if (0 < _pObserversCnt)
+        {
+            do
+            {
+                _pObservers[i].OnEventAddInstantlyChanged();
+                i = i + 1;
+            }
+            while (i < _pObserversCnt);
+        }
+    }
+
+
+
+        //
+        //                    CallbackMarkModeChanged
+        // ********************************************************************
+        // Callback for handling mark-mode-changed event.
+        // This function is called from the controller.
+        //
+    public void CallbackMarkModeChanged()
+    {
+        // Notifies every registered observer in registration order.
+        int i = 0;
+        if (0 < _pObserversCnt)
+        {
+            do
+            {
+                _pObservers[i].OnEventMarkModeChanged();
+                i = i + 1;
+            }
+            while (i < _pObserversCnt);
+        }
+    }
+
+
+
+        //
+        //                    CallbackMarkMouseOver
+        // ********************************************************************
+        // Callback for handling mark-mouse-over event.
+        // This function is called from the controller.
+        //
+    public void CallbackMarkMouseOver()
+    {
+        // Notifies in registration order. With zero observers the array is never read.
+        int i = 0;
+        if (0 < _pObserversCnt)
+        {
+            do
+            {
+                _pObservers[i].OnEventMarkMouseOver();
+                i = i + 1;
+            }
+            while (i < _pObserversCnt);
+        }
+    }
+
+
+
+        //
+        //                    CallbackMarkStateHovered
+        // ********************************************************************
+        // Callback for handling mark-hovered event.
+        // This function is called from the controller.
+        //
+    public void CallbackMarkStateHovered()
+    {
+        // Same dispatch rule. The loop bound is reread on every pass.
+        int i = 0;
+        if (0 < _pObserversCnt)
+        {
+            do
+            {
+                _pObservers[i].OnEventMarkStateHovered();
+                i = i + 1;
+            }
+            while (i < _pObserversCnt);
+        }
+    }
+
+
+
+        //
+        //                    CallbackMarkStateSelected
+        // ********************************************************************
+        // Callback for handling mark-selected event.
+        // This function is called from the controller.
+        //
+    public void CallbackMarkStateSelected()
+    {
+        // Notifies every registered observer in order; nothing runs when none are registered.
+        int i = 0;
+        if (0 < _pObserversCnt)
+        {
+            do
+            {
+                _pObservers[i].OnEventMarkStateSelected();
+                i = i + 1;
+            }
+            while (i < _pObserversCnt);
+        }
+    }
+
+
+
+        //
+        //                    CallbackMarkStatePOIVisible
+        // ********************************************************************
+        // Callback for handling mark-poi-visible event.
+        // This function is called from the controller.
+        //
+    public void CallbackMarkStatePOIVisible()
+    {
+        // Same dispatch rule as the other mark events.
+        int i = 0;
+        if (0 < _pObserversCnt)
+        {
+            do
+            {
+                _pObservers[i].OnEventMarkStatePOIVisible();
+                i = i + 1;
+            }
+            while (i < _pObserversCnt);
+        }
+    }
+
+
+
+        //
+        //                    CallbackMarkUpdated
+        // ********************************************************************
+        // Callback for handling mark-updated event.
+        // This function is called from the controller.
+        //
+    public void CallbackMarkUpdated()
+    {
+        // Notifies observers in registration order.
+        int i = 0;
+        if (0 < _pObserversCnt)
+        {
+            do
+            {
+                _pObservers[i].OnEventMarkUpdated();
+                i = i + 1;
+            }
+            while (i < _pObserversCnt);
+        }
+    }
+
+
+
+        //
+        //                    CallbackMarkRemoved
+        // ********************************************************************
+        // Callback for handling mark-removed event.
+        // This function is called from the controller.
+        //
+    public void CallbackMarkRemoved()
+    {
+        // Same dispatch rule. With zero observers the array is not accessed.
+        int i = 0;
+        if (0 < _pObserversCnt)
+        {
+            do
+            {
+                _pObservers[i].OnEventMarkRemoved();
+                i = i + 1;
+            }
+            while (i < _pObserversCnt);
+        }
+    }
+
+
+
+        //
+        //                    CallbackPOIPointsUpdated
+        // ********************************************************************
+        // Callback for handling poi-points-updated event.
+        // This function is called from the controller.
+        //
+    public void CallbackPOIPointsUpdated()
+    {
+        // Notifies in registration order.
+        int i = 0;
+        if (0 < _pObserversCnt)
+        {
+            do
+            {
+                _pObservers[i].OnEventPOIPointsUpdated();
+                i = i + 1;
+            }
+            while (i < _pObserversCnt);
+        }
+    }
+
+
+
+        //
+        //                    CallbackPOISizeUpdated
+        // ********************************************************************
+        // Callback for handling poi-size-updated event.
+        // This function is called from the controller.
+        //
+    public void CallbackPOISizeUpdated()
+    {
+        // Same dispatch rule as the POI points event.
+        int i = 0;
+        if (0 < _pObserversCnt)
+        {
+            do
+            {
+                _pObservers[i].OnEventPOISizeUpdated();
+                i = i + 1;
+            }
+            while (i < _pObserversCnt);
+        }
+    }
+
+
+
+        //
+        //                    CallbackAssistChanged
+        // ********************************************************************
+        // Callback for handling mark-assist-changed event.
+        // This function is called from the controller.
+        //
+    public void CallbackAssistChanged()
+    {
+        // Notifies every registered observer in registration order.
+        int i = 0;
+        if (0 < _pObserversCnt)
+        {
+            do
+            {
+                _pObservers[i].OnEventAssistChanged();
+                i = i + 1;
+            }
+            while (i < _pObserversCnt);
+        }
+    }
+
+
+    //
+    //                              Dispose
+    // ************************************************************************
+    // Dispose class instance.
+    // 
+    // Parameter(s):
+    // A_0 - If true, it is called from user dispose.
+    //        Otherwise it is called from finalizer.
+    //
+    ////////////////////////////////////////////////////////////////////////////
+    protected virtual void Dispose([System.Runtime.InteropServices.MarshalAs(System.Runtime.InteropServices.UnmanagedType.U1)] bool A_0)
+    {
+        // destruct is reached only from an explicit Dispose; the false path does nothing.
+        if (A_0)
+        {
+            destruct();
+        }
+    }
+
+    public void Dispose()
+    {
+        Dispose(true);
+        System.GC.SuppressFinalize((object)this);
+    }
+}
+}

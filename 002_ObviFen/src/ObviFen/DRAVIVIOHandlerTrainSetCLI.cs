@@ -1,0 +1,346 @@
+namespace ObviFen
+{
+//
+//                        DRAVIVIOHandlerTrainSetCLI
+// ****************************************************************************
+// Train set handling class for CLI.
+//
+// DESCRIPTION:
+// Technically, the class provides a way for executing trainset processes.
+// Thus, it is possible to include the such processing into the UI application as flow or separate thread.
+// Further, there is a an implementation whose may be reference.
+//
+////////////////////////////////////////////////////////////////////////////////
+public class DRAVIVIOHandlerTrainSetCLI : ObserverRegistry2, System.IDisposable
+{
+    /// <summary>
+    /// Null until set. Getters then return 0 or false, and setters are dropped.
+    /// </summary>
+    private unsafe WCVTHandlerTrainSet* _pwTrainSetHandler;
+
+    /// <summary>
+    /// The observer array and count used by the callbacks come from the ObserverRegistry2 base
+    /// class.
+    /// </summary>
+    private EventTrainSetChanged _cbTrainSetChanged = null;
+    private EventCommentUpdated _cbCommentUpdated = null;
+    private EventUseSpecialTestUpdated _cbUseSpecialTestUpdated = null;
+    private EventImageLoaded _cbImageLoaded = null;
+    private EventRemoveChanged _cbRemoveChanged = null;
+    private EventWorkflowChanged _cbWorkflowChanged = null;
+
+    //! Constructor.
+    public unsafe DRAVIVIOHandlerTrainSetCLI()
+    {
+           _pwTrainSetHandler = (WCVTHandlerTrainSet*)null;
+    }
+
+    //
+    //                              destruct
+    // ************************************************************************
+    // Release the instance's resources.
+    //
+    ////////////////////////////////////////////////////////////////////////////
+    private void destruct()
+    {
+    }
+
+    //
+    //                       getTrainSetCount
+    // ************************************************************************
+    // Get train set count.
+    //
+    ////////////////////////////////////////////////////////////////////////////
+    public unsafe uint getTrainSetCount()
+    {
+        // With no native handler this returns 0, the same as an empty project.
+        WCVTHandlerTrainSet* __pwTrainSetHandler = _pwTrainSetHandler;
+        uint result;
+        if ((__pwTrainSetHandler != null))
+        {
+            result = Module1.dpm(__pwTrainSetHandler);
+            System.GC.KeepAlive((object)this);
+            return result;
+        }
+
+        System.GC.KeepAlive((object)this);
+        return 0;
+    }
+
+
+
+    //
+    //                        getTrainSetCurIdx
+    // ************************************************************************
+    // Get train set's active index.
+    //
+    ////////////////////////////////////////////////////////////////////////////
+    public unsafe uint getTrainSetCurIdx()
+    {
+        // With no native handler this returns 0, which cannot be told apart from a real active
+        // index of 0.
+        WCVTHandlerTrainSet* __pwTrainSetHandler = _pwTrainSetHandler;
+        uint result;
+        if ((__pwTrainSetHandler != null))
+        {
+            result = Module1.dpn(__pwTrainSetHandler);
+            System.GC.KeepAlive((object)this);
+            return result;
+        }
+
+        System.GC.KeepAlive((object)this);
+        return 0;
+    }
+
+
+
+    //
+    //                        setUseSpecialTest
+    // ************************************************************************
+    // Set trainset to use special test mode.
+    //
+    ////////////////////////////////////////////////////////////////////////////
+    public unsafe void setUseSpecialTest([System.Runtime.InteropServices.MarshalAs(System.Runtime.InteropServices.UnmanagedType.U1)] bool Value)
+    {
+        // With no native handler the value is dropped, and getUseSpecialTest then reports false.
+        WCVTHandlerTrainSet* __pwTrainSetHandler = _pwTrainSetHandler;
+        if ((__pwTrainSetHandler != null))
+        {
+            Module1.dpu(__pwTrainSetHandler, Value);
+        }
+
+        System.GC.KeepAlive((object)this);
+    }
+
+
+
+    //
+    //                        getUseSpecialTest
+    // ************************************************************************
+    // Check whether trainset is using special test mode.
+    //
+    ////////////////////////////////////////////////////////////////////////////
+    public unsafe bool getUseSpecialTest()
+    {
+        // false is the fallback when there is no native handler.
+        WCVTHandlerTrainSet* __pwTrainSetHandler = _pwTrainSetHandler;
+        bool result;
+        if ((__pwTrainSetHandler != null))
+        {
+            result = Module1.dpv(__pwTrainSetHandler);
+            System.GC.KeepAlive((object)this);
+            return result;
+        }
+
+        System.GC.KeepAlive((object)this);
+        return false;
+    }
+
+
+
+    //
+    //                            setRemove
+    // ************************************************************************
+    // Set trainset to remove.
+    //
+    ////////////////////////////////////////////////////////////////////////////
+    public unsafe void setRemove([System.Runtime.InteropServices.MarshalAs(System.Runtime.InteropServices.UnmanagedType.U1)] bool Value)
+    {
+        // With no native handler the flag is not stored anywhere.
+        WCVTHandlerTrainSet* __pwTrainSetHandler = _pwTrainSetHandler;
+        if ((__pwTrainSetHandler != null))
+        {
+            Module1.dpw(__pwTrainSetHandler, Value);
+        }
+
+        System.GC.KeepAlive((object)this);
+    }
+
+
+
+    //
+    //                             getRemove
+    // ************************************************************************
+    // Getting trainset remove state.
+    //
+    ////////////////////////////////////////////////////////////////////////////
+    public unsafe bool getRemove()
+    {
+        // false is the fallback when there is no native handler.
+        WCVTHandlerTrainSet* __pwTrainSetHandler = _pwTrainSetHandler;
+        bool result;
+        if ((__pwTrainSetHandler != null))
+        {
+            result = Module1.dpx(__pwTrainSetHandler);
+            System.GC.KeepAlive((object)this);
+            return result;
+        }
+
+        System.GC.KeepAlive((object)this);
+        return false;
+    }
+
+
+
+        //
+        //                    CallbackTrainSetChanged
+        // ********************************************************************
+        // Callback for handling train set changed event.
+        // This function is called from the controller.
+        //
+    public void CallbackTrainSetChanged()
+    {
+        // Observers are called in registration order. Nothing runs when none are registered.
+        int i = 0;
+        if (0 < _pObserversCnt)
+        {
+            do
+            {
+                _pObservers[i].OnEventTrainSetChanged();
+                i = i + 1;
+            }
+            while (i < _pObserversCnt);
+        }
+    }
+
+
+
+        //
+        //                    CallbackCommentUpdated
+        // ********************************************************************
+        // Callback for handling comment updated event.
+        // This function is called from the controller.
+        //
+    public void CallbackCommentUpdated()
+    {
+        // Same dispatch rule. The count is reread after each call.
+        int i = 0;
+        if (0 < _pObserversCnt)
+        {
+            do
+            {
+                _pObservers[i].OnEventCommentUpdated();
+                i = i + 1;
+            }
+            while (i < _pObserversCnt);
+        }
+    }
+
+
+
+        //
+        //                    CallbackUseSpecialTestUpdated
+        // ********************************************************************
+        // Callback for handling use special test updated event.
+        // This function is called from the controller.
+        //
+    public void CallbackUseSpecialTestUpdated()
+    {
+        // Notifies every registered observer once per registration.
+        int i = 0;
+        if (0 < _pObserversCnt)
+        {
+            do
+            {
+                _pObservers[i].OnEventUseSpecialTestUpdated();
+                i = i + 1;
+            }
+            while (i < _pObserversCnt);
+        }
+    }
+
+
+
+        //
+        //                    CallbackImageLoaded
+        // ********************************************************************
+        // Callback for handling image loaded event.
+        // This function is called from the controller.
+        //
+    public void CallbackImageLoaded()
+    {
+        // Notifies observers in registration order.
+        int i = 0;
+        if (0 < _pObserversCnt)
+        {
+            do
+            {
+                _pObservers[i].OnEventImageLoaded();
+                i = i + 1;
+            }
+            while (i < _pObserversCnt);
+        }
+    }
+
+
+
+        //
+        //                    CallbackRemoveChanged
+        // ********************************************************************
+        // Callback for handling train set remove changed event.
+        // This function is called from the controller.
+        //
+    public void CallbackRemoveChanged()
+    {
+        // Same dispatch rule as the other train set events.
+        int i = 0;
+        if (0 < _pObserversCnt)
+        {
+            do
+            {
+                _pObservers[i].OnEventRemoveChanged();
+                i = i + 1;
+            }
+            while (i < _pObserversCnt);
+        }
+    }
+
+
+
+        //
+        //                    CallbackWorkflowChanged
+        // ********************************************************************
+        // Callback for handling train set workflow changed event.
+        // This function is called from the controller.
+        //
+    public void CallbackWorkflowChanged()
+    {
+        // Notifies in registration order. With zero observers the array is not read.
+        int i = 0;
+        if (0 < _pObserversCnt)
+        {
+            do
+            {
+                _pObservers[i].OnEventWorkflowChanged();
+                i = i + 1;
+            }
+            while (i < _pObserversCnt);
+        }
+    }
+
+    //
+    //                              Dispose
+    // ************************************************************************
+    // Dispose class instance.
+    // 
+    // Parameter(s):
+    // A_0 - If true, it is called from user dispose.
+    //        Otherwise it is called from finalizer.
+    //
+    ////////////////////////////////////////////////////////////////////////////
+    protected virtual void Dispose([System.Runtime.InteropServices.MarshalAs(System.Runtime.InteropServices.UnmanagedType.U1)] bool A_0)
+    {
+        // destruct runs only from an explicit Dispose.
+        if (A_0)
+        {
+            destruct();
+        }
+    }
+
+    public void Dispose()
+    {
+        Dispose(true);
+        System.GC.SuppressFinalize((object)this);
+    }
+}
+}

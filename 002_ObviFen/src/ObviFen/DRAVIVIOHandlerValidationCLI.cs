@@ -1,0 +1,383 @@
+using System.Collections.Generic;
+using System.Drawing;
+using System.Windows.Media.Imaging;
+
+
+// main namespace //
+namespace ObviFen
+{
+
+
+//
+//                           DRAVIVIOHandlerValidationCLI
+// ****************************************************************************
+// Validation generator handling class for CLI.
+//
+// DESCRIPTION:
+// Technically, the class provides a way for process validation generation and stop it.
+// Thus, it is possible to include the such processing into the UI application as flow or separate thread.
+// Further, there is a an implementation whose may be reference.
+//
+////////////////////////////////////////////////////////////////////////////////
+public class DRAVIVIOHandlerValidationCLI : ValidationObserverList, System.IDisposable
+{
+    /// <summary>
+    /// Null until set. Every method checks it and returns a fixed fallback instead of calling
+    /// native code when it is null.
+    /// </summary>
+    private unsafe WCVTHandlerValidation* _pwValidationHandler;
+
+    private EventValidGenStarted _cbValidGenStarted = null;
+    private EventValidGenUpdate _cbValidGenUpdate = null;
+    private EventValidGenFinished _cbValidGenFinished = null;
+
+    /// <summary>
+    /// Holds the WPF and the System.Drawing bitmap for one image index.
+    /// </summary>
+    private class ImageCache
+    {
+        public System.Windows.Media.Imaging.WriteableBitmap _imgWBmp;
+        public System.Drawing.Bitmap _imgBmp;
+        public ImageCache() { _imgWBmp = null; _imgBmp = null; }
+    }
+
+    /// <summary>
+    /// Keyed by image index. It stays null until created, so every access checks for null first.
+    /// </summary>
+    private Dictionary<int, ImageCache> _imageCache = null;
+
+    //! Constructor.
+    public unsafe DRAVIVIOHandlerValidationCLI()
+    {
+        _pwValidationHandler = (WCVTHandlerValidation*)null;
+    }
+
+
+
+    //
+    //                 processGeneration
+    // ************************************************************************
+    // Start to generate validation set (test set).
+    //
+    ////////////////////////////////////////////////////////////////////////////
+    public bool processGeneration()
+    {
+        unsafe
+        {
+            // The field is read once into a local, so the null check and the native call use the
+            // same pointer.
+            WCVTHandlerValidation* __pwValidationHandler = _pwValidationHandler;
+            bool result;
+            if ((__pwValidationHandler != null))
+            {
+                result = Module1.dje(__pwValidationHandler);
+                // Keeps this wrapper reachable until the native call returns, so it cannot be
+                // collected while its pointer is in use.
+                System.GC.KeepAlive((object)this);
+                return result;
+            }
+
+            System.GC.KeepAlive((object)this);
+        }
+        // Without a native handler, generation cannot start and false is returned.
+        return false;
+    }
+
+
+
+    //
+    //                         processStop
+    // ************************************************************************
+    // Stop generating.
+    //
+    ////////////////////////////////////////////////////////////////////////////
+    public void processStop()
+    {
+        unsafe
+        {
+            // With no native handler, stopping does nothing.
+            WCVTHandlerValidation* __pwValidationHandler = _pwValidationHandler;
+            if ((__pwValidationHandler != null))
+            {
+                Module1.djf(__pwValidationHandler);
+            }
+
+            System.GC.KeepAlive((object)this);
+        }
+    }
+
+
+
+    //
+    //                      processIsStopped
+    // ************************************************************************
+    // Check whether the validation process is stopped.
+    //
+    ////////////////////////////////////////////////////////////////////////////
+    public bool processIsStopped()
+    {
+        unsafe
+        {
+            WCVTHandlerValidation* __pwValidationHandler = _pwValidationHandler;
+            bool result;
+            if ((__pwValidationHandler != null))
+            {
+                result = Module1.djg(__pwValidationHandler);
+                System.GC.KeepAlive((object)this);
+                return result;
+            }
+
+            System.GC.KeepAlive((object)this);
+        }
+        // With no native handler nothing can be running, so the process reports itself as stopped.
+        return true;
+    }
+
+
+
+    //
+    //                      processIsStopping
+    // ************************************************************************
+    // Check whether the validation is stopping.
+    //
+    ////////////////////////////////////////////////////////////////////////////
+    public bool processIsStopping()
+    {
+        unsafe
+        {
+            WCVTHandlerValidation* __pwValidationHandler = _pwValidationHandler;
+            bool result;
+            if ((__pwValidationHandler != null))
+            {
+                result = Module1.djh(__pwValidationHandler);
+                System.GC.KeepAlive((object)this);
+                return result;
+            }
+
+            System.GC.KeepAlive((object)this);
+        }
+
+        // With no native handler there is no stop in progress, so false is returned.
+        return false;
+    }
+
+
+
+    //
+    //                          unloadImage
+    // ************************************************************************
+    // Unload a specific image.
+    //
+    // Parameter(s):
+    // Index - A specified index to unload.
+    //
+    ////////////////////////////////////////////////////////////////////////////
+    public void unloadImage(int Index)
+    {
+        // The managed cache entry is dropped before the native unload. An absent cache or an
+        // unknown index is ignored.
+        if ((_imageCache != null) && _imageCache.ContainsKey(Index))
+        {
+            _imageCache.Remove(Index);
+        }
+
+        unsafe
+        {
+            WCVTHandlerValidation* __pwValidationHandler = _pwValidationHandler;
+            if ((__pwValidationHandler != null))
+            {
+                Module1.djm(__pwValidationHandler, Index);
+            }
+
+            System.GC.KeepAlive((object)this);
+        }
+    }
+
+
+
+    //
+    //                            unloadAll
+    // ************************************************************************
+    // Unload every image.
+    // 
+    ////////////////////////////////////////////////////////////////////////////
+    public void unloadAll()
+    {
+        // The managed cache is emptied before the native side, and the cache object is kept for
+        // reuse.
+        if (_imageCache != null)
+        {
+            _imageCache.Clear();
+        }
+
+        unsafe
+        {
+            WCVTHandlerValidation* __pwValidationHandler = _pwValidationHandler;
+            if ((__pwValidationHandler != null))
+            {
+                Module1.djo(__pwValidationHandler);
+            }
+
+            System.GC.KeepAlive((object)this);
+        }
+    }
+
+
+
+    //
+    //                            getTrainSetIndex
+    // ************************************************************************
+    // Get the train set corresponding to a specific index.
+    //
+    // Parameter(s) :
+    // Index  - A specified index.
+    // 
+    ////////////////////////////////////////////////////////////////////////////
+    public int getTrainSetIndex(int Index)
+    {
+        unsafe
+        {
+            WCVTHandlerValidation* __pwValidationHandler = _pwValidationHandler;
+            int result;
+            if ((__pwValidationHandler != null))
+            {
+                result = Module1.djp(__pwValidationHandler, Index);
+                System.GC.KeepAlive((object)this);
+                return result;
+            }
+
+            System.GC.KeepAlive((object)this);
+        }
+
+        // -1 is returned when there is no native handler.
+        return -1;
+    }
+
+
+
+    //
+    //                              getMarkUniqueId
+    // ************************************************************************
+    // Get mark's unique ID corressponding to a specific index.
+    //
+    // Parameter(s) :
+    // Index  - A specified index.
+    // 
+    ////////////////////////////////////////////////////////////////////////////
+    public int getMarkUniqueId(int Index)
+    {
+        unsafe
+        {
+            WCVTHandlerValidation* __pwValidationHandler = _pwValidationHandler;
+            int result;
+            if ((__pwValidationHandler != null))
+            {
+                result = Module1.djq(__pwValidationHandler, Index);
+                System.GC.KeepAlive((object)this);
+                return result;
+            }
+
+            System.GC.KeepAlive((object)this);
+        }
+
+        // -1 is returned when there is no native handler, the same fallback as getTrainSetIndex.
+        return -1;
+    }
+
+
+
+    //
+    //                          CallbackValidGenStarted
+    // ************************************************************************
+    // Callback for handling valid-generation started event.
+    // This function is called from the controller.
+    //
+    ////////////////////////////////////////////////////////////////////////////
+    public void CallbackValidGenStarted()
+    {
+        // Observers are called in registration order. With none registered the array is never
+        // read, which matters because it may still be null.
+        int i = 0;
+        if (0 < _pObserversCnt)
+        {
+            do
+            {
+                _pObservers[i].OnEventValidGenStarted();
+                i = i + 1;
+            }
+            while (i < _pObserversCnt);
+        }
+    }
+
+
+
+    //
+    //                          CallbackValidGenUpdate
+    // ************************************************************************
+    // Callback for handling valid-generation update event.
+    // This function is called from the controller.
+    //
+    ////////////////////////////////////////////////////////////////////////////
+    public void CallbackValidGenUpdate()
+    {
+        // Same dispatch as the start event: registration order, and nothing runs when the count is
+        // zero.
+        int i = 0;
+        if (0 < _pObserversCnt)
+        {
+            do
+            {
+                _pObservers[i].OnEventValidGenUpdate();
+                i = i + 1;
+            }
+            while (i < _pObserversCnt);
+        }
+    }
+
+
+
+    //
+    //                          CallbackValidGenFinished
+    // ************************************************************************
+    // Callback for handling valid-generation finished event.
+    // This function is called from the controller.
+    //
+    ////////////////////////////////////////////////////////////////////////////
+    public void CallbackValidGenFinished()
+    {
+        // Same dispatch rule. The count is reread after every call.
+        int i = 0;
+        if (0 < _pObserversCnt)
+        {
+            do
+            {
+                _pObservers[i].OnEventValidGenFinished();
+                i = i + 1;
+            }
+            while (i < _pObserversCnt);
+        }
+    }
+
+
+
+    //
+    //                              Dispose
+    // ************************************************************************
+    // Dispose class instance.
+    // 
+    // Parameter(s):
+    // A_0 - If true, it is called from user dispose.
+    //        Otherwise it is called from finalizer.
+    //
+    ////////////////////////////////////////////////////////////////////////////
+    protected virtual void Dispose([System.Runtime.InteropServices.MarshalAs(System.Runtime.InteropServices.UnmanagedType.U1)] bool A_0)
+    {
+    }
+
+    public void Dispose()
+    {
+        Dispose(true);
+        System.GC.SuppressFinalize((object)this);
+    }
+}
+}

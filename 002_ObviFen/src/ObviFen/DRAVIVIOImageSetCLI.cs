@@ -1,0 +1,101 @@
+using System;
+using System.Runtime.CompilerServices;
+using System.Runtime.InteropServices;
+
+namespace ObviFen
+{
+	public partial class DRAVIVIOImageSetCLI : System.IDisposable
+	{
+		private unsafe WCVTImageSet* _pwImageSet;
+		private string _toStringValue;
+
+		public unsafe DRAVIVIOImageSetCLI()
+		{
+			_pwImageSet = (WCVTImageSet*)0;
+			_toStringValue = null;
+		}
+
+		/// <summary>
+		/// Destroys the native set and frees it, then nulls the pointer so later calls, including
+		/// Dispose, do nothing.
+		/// </summary>
+		private unsafe void releaseImageSet()
+		{
+			WCVTImageSet* ptr = _pwImageSet;
+			if (ptr != (WCVTImageSet*)0)
+			{
+				WCVTImageSet* imageSet = ptr;
+				NativeMethods.ImageSetDestroy(imageSet);
+				NativeMethods.@delete((void*)imageSet, 8uL);
+				_pwImageSet = (WCVTImageSet*)0;
+			}
+			GC.KeepAlive((object)this);
+		}
+
+		/// <summary>
+		/// Returns the raw pointer, which may be null. It stays owned by this object and is
+		/// dangling once released.
+		/// </summary>
+		public unsafe WCVTImageSet* getWrapperImageSet()
+		{
+			return _pwImageSet;
+		}
+
+		public unsafe uint getTrainSetCount()
+		{
+			WCVTImageSet* ptr = _pwImageSet;
+			if (ptr != (WCVTImageSet*)0)
+			{
+				uint count = NativeMethods.ImageSetGetTrainSetCount(ptr);
+				GC.KeepAlive((object)this);
+				return count;
+			}
+			GC.KeepAlive((object)this);
+			return 0u;
+		}
+
+		[return: MarshalAs(UnmanagedType.U1)]
+		public unsafe bool getActive()
+		{
+			WCVTImageSet* ptr = _pwImageSet;
+			if (ptr != (WCVTImageSet*)0)
+			{
+				bool result = NativeMethods.ImageSetGetActive(ptr);
+				GC.KeepAlive((object)this);
+				return result;
+			}
+			GC.KeepAlive((object)this);
+			return false;
+		}
+
+		public void setToString(string Value)
+		{
+			_toStringValue = Value;
+		}
+
+		public override string ToString()
+		{
+			// Text given to setToString takes precedence. Passing null restores the getName()
+			// fallback.
+			if (_toStringValue != (System.String)null)
+			{
+				return _toStringValue;
+			}
+			return getName();
+		}
+
+		protected virtual void Dispose([MarshalAs(UnmanagedType.U1)] bool disposing)
+		{
+			if (disposing)
+			{
+				releaseImageSet();
+			}
+		}
+
+		public void Dispose()
+		{
+			Dispose(true);
+			GC.SuppressFinalize((object)this);
+		}
+	}
+}

@@ -1,0 +1,168 @@
+using System;
+using System.Drawing;
+using System.Runtime.CompilerServices;
+using System.Runtime.InteropServices;
+
+namespace ObviFen
+{
+	public class DRAVIVIOMarkCLI : System.IDisposable
+	{
+		private unsafe NativeMarkLayout* _pwMark;
+
+		public unsafe DRAVIVIOMarkCLI()
+		{
+			_pwMark = (NativeMarkLayout*)0;
+		}
+
+		/// <summary>
+		/// The pointer is cleared even when it was already null, so repeated calls, including from
+		/// Dispose, are harmless.
+		/// </summary>
+		private unsafe void releaseMark()
+		{
+			NativeMarkLayout* ptr = _pwMark;
+			if (ptr != (NativeMarkLayout*)0)
+			{
+				NativeMethods.MarkDestroy(ptr);
+				NativeMethods.@delete((void*)ptr, 8uL);
+			}
+			_pwMark = (NativeMarkLayout*)0;
+			GC.KeepAlive((object)this);
+		}
+
+		/// <summary>
+		/// Returns the raw pointer, which may be null. It remains owned by this object and is
+		/// dangling after release.
+		/// </summary>
+		public unsafe NativeMarkLayout* getWrapperMark()
+		{
+			return _pwMark;
+		}
+
+		/// <summary>
+		/// Returns 0 when no mark is attached.
+		/// </summary>
+		public unsafe int getUniqueId()
+		{
+			NativeMarkLayout* ptr = _pwMark;
+			if (ptr != (NativeMarkLayout*)0)
+			{
+				int id = NativeMethods.MarkGetUniqueId(ptr);
+				GC.KeepAlive((object)this);
+				return id;
+			}
+			GC.KeepAlive((object)this);
+			return 0;
+		}
+
+		[return: MarshalAs(UnmanagedType.U1)]
+		public unsafe bool getIsHovered()
+		{
+			NativeMarkLayout* ptr = _pwMark;
+			if (ptr != (NativeMarkLayout*)0)
+			{
+				bool result = NativeMethods.MarkGetIsHovered(ptr);
+				GC.KeepAlive((object)this);
+				return result;
+			}
+			GC.KeepAlive((object)this);
+			return false;
+		}
+
+		[return: MarshalAs(UnmanagedType.U1)]
+		public unsafe bool getIsSelected()
+		{
+			NativeMarkLayout* ptr = _pwMark;
+			if (ptr != (NativeMarkLayout*)0)
+			{
+				bool result = NativeMethods.MarkGetIsSelected(ptr);
+				GC.KeepAlive((object)this);
+				return result;
+			}
+			GC.KeepAlive((object)this);
+			return false;
+		}
+
+		/// <summary>
+		/// Returns -1 when no mark is attached, which keeps that case apart from a real count of 0.
+		/// Width and height are passed separately.
+		/// </summary>
+		public unsafe int getPOICountForSize(Size ImgSize)
+		{
+			NativeMarkLayout* ptr = _pwMark;
+			if (ptr != (NativeMarkLayout*)0)
+			{
+				NativeMarkLayout* pWMark_ = ptr;
+				int iW_;
+				int iH_ = ImgSize.Height;
+				iW_ = ImgSize.Width;
+				int count = NativeMethods.MarkGetPOICountForSize(pWMark_, iW_, iH_);
+				GC.KeepAlive((object)this);
+				return count;
+			}
+			GC.KeepAlive((object)this);
+			return -1;
+		}
+
+		/// <summary>
+		/// RelativePos is a relative position and ImgSize supplies the pixel dimensions for the
+		/// native side. Returns -1 when no mark is attached, otherwise the native anchor index.
+		/// </summary>
+		public unsafe int isInsideEditAnchor(PointF RelativePos, Size ImgSize)
+		{
+			NativeMarkLayout* ptr = _pwMark;
+			if (ptr != (NativeMarkLayout*)0)
+			{
+				NativeMarkLayout* _pwMark_ = ptr;
+				double relX;
+				double relY;
+				int iW_;
+				int iH_ = ImgSize.Height;
+				iW_ = ImgSize.Width;
+				relY = RelativePos.Y;
+				relX = RelativePos.X;
+				int anchorIdx = NativeMethods.MarkIsInsideEditAnchor(_pwMark_, relX, relY, iW_, iH_);
+				GC.KeepAlive((object)this);
+				return anchorIdx;
+			}
+			GC.KeepAlive((object)this);
+			return -1;
+		}
+
+		/// <summary>
+		/// Takes the same relative position and image size form as isInsideEditAnchor. The call is
+		/// ignored when no mark is attached.
+		/// </summary>
+		public unsafe void updateEditAnchor(int AnchorIdx, PointF RelativePos, Size ImgSize)
+		{
+			NativeMarkLayout* ptr = _pwMark;
+			if (ptr != (NativeMarkLayout*)0)
+			{
+				NativeMarkLayout* _pwMark_ = ptr;
+				double relX;
+				double relY;
+				int iW_;
+				int iH_ = ImgSize.Height;
+				iW_ = ImgSize.Width;
+				relY = RelativePos.Y;
+				relX = RelativePos.X;
+				NativeMethods.MarkUpdateEditAnchor(_pwMark_, AnchorIdx, relX, relY, iW_, iH_);
+			}
+			GC.KeepAlive((object)this);
+		}
+
+		protected virtual void Dispose([MarshalAs(UnmanagedType.U1)] bool disposing)
+		{
+			if (disposing)
+			{
+				releaseMark();
+			}
+		}
+
+		public void Dispose()
+		{
+			Dispose(true);
+			GC.SuppressFinalize((object)this);
+		}
+	}
+}

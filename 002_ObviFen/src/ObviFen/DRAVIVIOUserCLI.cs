@@ -1,0 +1,199 @@
+// main namespace //
+namespace ObviFen
+{
+
+
+//
+//                               DRAVIVIOUserCLI
+// ****************************************************************************
+// User class for CLI.
+//
+// DESCRIPTION:
+// Technically, the class provides user initialize, to dispose and functions like that.
+// Thus, it is possible to include the such processing into the UI application as flow or separate thread.
+// Further, there is a an implementation whose may be reference.
+//
+////////////////////////////////////////////////////////////////////////////////
+public class DRAVIVIOUserCLI : System.IDisposable
+{
+    /// <summary>
+    /// Owned native user. It is deleted by destruct and null afterwards.
+    /// </summary>
+    private unsafe WCVTUser* _pwUser;
+
+
+    //
+    //                              destruct
+    // ************************************************************************
+    // Release the native user.
+    //
+    ////////////////////////////////////////////////////////////////////////////
+    private unsafe void destruct()
+    {
+        WCVTUser* __pwUser = _pwUser;
+        if ((__pwUser != null))
+        {
+            // The native cleanup runs before the memory is freed. After that the pointer is
+            // cleared, so a second destruct or Dispose does nothing.
+            Module1.dqb(__pwUser);
+            Module1.delete((void *)__pwUser ,8);
+        }
+
+        _pwUser = (WCVTUser*)null;
+        System.GC.KeepAlive((object)this);
+    }
+
+
+
+    //
+    //                           getWrapperUser
+    // ************************************************************************
+    // Get user.
+    //
+    // Parameter(s):
+    // N\A.
+    //
+    ////////////////////////////////////////////////////////////////////////////
+    public unsafe WCVTUser* getWrapperUser()
+    {
+        // Returns the raw pointer without handing over ownership. It must not be used after
+        // Dispose, which deletes the object.
+        return _pwUser;
+    }
+
+
+
+    //
+    //                                 load
+    // ************************************************************************
+    // Load user's data backend.
+    //
+    ////////////////////////////////////////////////////////////////////////////
+    public bool load()
+    {
+        unsafe
+        {
+            WCVTUser* __pwUser = _pwUser;
+            bool result;
+            if ((__pwUser != null))
+            {
+                result = Module1.dqc(__pwUser);
+                System.GC.KeepAlive((object)this);
+                return result;
+            }
+
+            System.GC.KeepAlive((object)this);
+        }
+        // With no native user this returns false, which cannot be told apart from a false native
+        // result.
+        return false;
+    }
+
+
+
+    //
+    //                               create
+    // ************************************************************************
+    // Create a new user.
+    //
+    ////////////////////////////////////////////////////////////////////////////
+    public bool create()
+    {
+        unsafe
+        {
+            WCVTUser* __pwUser = _pwUser;
+            bool result;
+            if ((__pwUser != null))
+            {
+                result = Module1.dqd(__pwUser);
+                System.GC.KeepAlive((object)this);
+                return result;
+            }
+
+            System.GC.KeepAlive((object)this);
+        }
+        // Fallback of false when no native user exists, as in load.
+        return false;
+    }
+
+
+
+    //
+    //                               update
+    // ************************************************************************
+    // Update user's data on the backend.
+    //
+    ////////////////////////////////////////////////////////////////////////////
+    public bool update()
+    {
+        unsafe
+        {
+            WCVTUser* __pwUser = _pwUser;
+            bool result;
+            if ((__pwUser != null))
+            {
+                result = Module1.dqe(__pwUser);
+                System.GC.KeepAlive((object)this);
+                return result;
+            }
+
+            System.GC.KeepAlive((object)this);
+        }
+        return false;
+    }
+
+
+
+    //
+    //                               remove
+    // ************************************************************************
+    // Remove a user on the backend.
+    //
+    ////////////////////////////////////////////////////////////////////////////
+    public bool remove()
+    {
+        unsafe
+        {
+            WCVTUser* __pwUser = _pwUser;
+            bool result;
+            if ((__pwUser != null))
+            {
+                result = Module1.dqf(__pwUser);
+                System.GC.KeepAlive((object)this);
+                return result;
+            }
+
+            System.GC.KeepAlive((object)this);
+        }
+        return false;
+    }
+
+
+
+    //
+    //                              Dispose
+    // ************************************************************************
+    // Dispose class instance.
+    // 
+    // Parameter(s):
+    // A_0 - If true, it is called from user dispose.
+    //        Otherwise it is called from finalizer.
+    //
+    ////////////////////////////////////////////////////////////////////////////
+    protected virtual void Dispose([System.Runtime.InteropServices.MarshalAs(System.Runtime.InteropServices.UnmanagedType.U1)] bool A_0)
+    {
+        // Native memory is released only on an explicit Dispose; the false path leaves it
+        // untouched.
+        if (A_0)
+        {
+            destruct();
+        }
+    }
+
+    public void Dispose()
+    {
+        Dispose(true);
+        System.GC.SuppressFinalize((object)this);
+    }
+}
+}

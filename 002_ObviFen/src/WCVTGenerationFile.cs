@@ -1,0 +1,20 @@
+using System.Runtime.CompilerServices;
+using System.Runtime.InteropServices;
+
+[StructLayout(LayoutKind.Sequential, Size = 8)]
+[NativeCppClass]
+public struct WCVTGenerationFile
+{
+    /// <summary>
+    /// Opaque 8-byte native handle; the layout size must match this field.
+    /// </summary>
+    private long _native;
+
+    /// <summary>
+    /// Native teardown of the generation file; call once per pointer.
+    /// </summary>
+    public static unsafe void ReleaseNative(WCVTGenerationFile* generationFile)
+    {
+        Module1.DestroyGenerationFile(generationFile);
+    }
+}
