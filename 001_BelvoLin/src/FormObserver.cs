@@ -5,357 +5,488 @@ using ObviFen;
 
 namespace BelvoLin
 {
-    /// <summary>
-    /// Mirrors events from the train set, image view and mark handlers into the toolbar, the status
-    /// strip and the settings panel. Events may arrive off the UI thread, so each update runs
-    /// through Invoke when InvokeRequired is true.
-    /// </summary>
-    public class FormObserver : DRAVIVIOHandlerTrainSetObserverCLI, DRAVIVIOHandlerImageViewObserverCLI, DRAVIVIOHandlerMarkObserverCLI
+    // <Summary>
+    // DRAVIVIOMainProcessCLI Observer.
+    // Obsever is used to connect the classes and track site effects of all changes.
+    // resposible for all FormMain element handling and updating
+    // </Summary>
+    /// <exclude />
+    public class FormObserver : DRAVIVIOHandlerTrainSetObserverCLI,
+        DRAVIVIOHandlerImageViewObserverCLI,
+        DRAVIVIOHandlerMarkObserverCLI,
+        DRAVIVIOHandlerProjectObserverCLI
     {
-        /// ///////////////////////////////////////////////////////////////////////
-        // PRIVATE VARIABLES
-        private System.Windows.Forms.ToolStrip refToolStrip;
-        private System.Windows.Forms.StatusStrip reference;
-        public DateTime lastTime;
-        private DRAVIVIOMainProcessCLI mainProcess;
-        private SplitContainer refPanel;
-        private UserControlMarkSettings markUserControl;
-        private UserControlPOISettings poiUserControl;
-        private FormMain mainref;
-        private Dictionary<ToolbarItems, object> toolbarObjects;
-
-        /// ///////////////////////////////////////////////////////////////////////
-        // CONSTRUCTOR / DESTRUCTOR
-        public FormObserver(DRAVIVIOMainProcessCLI Refernce, Dictionary<ToolbarItems,object> toolbarItems, System.Windows.Forms.StatusStrip statusBar, System.Windows.Forms.ToolStrip toolStrip, SplitContainer referencePanel, UserControlMarkSettings markUC, UserControlPOISettings poiUC, FormMain mainref)
-        {
-            //Registrieren der Beobachter
-            Refernce.getHndImageView().registerObserver(this);
-            Refernce.getHndTrainSet().registerObserver(this);
-            Refernce.getHndMark().registerObserver(this);
-
-            //Übergabe Referenz
-            this.reference = statusBar;
-            this.refToolStrip = toolStrip;
-            this.refPanel = referencePanel;
-            this.markUserControl = markUC;
-            this.poiUserControl = poiUC;
-            this.mainref = mainref;
-            this.toolbarObjects = toolbarItems;
-            this.mainProcess = Refernce;
-        }
         /// <summary>
-        /// Handlers that check mainProcess for null skip their work once it is cleared.
+        /// Each value is an index into _formStatusStrip.Items, so the status strip must keep its
+        /// items in this order. Status at 0, cache label at 1, save label at 2.
         /// </summary>
+        private enum StatusStripItems
+        {
+            Status = 0,
+            CacheLabel = 1,
+            SaveLabel = 2
+        }
+        private FormMain _formMain;
+        private Dictionary<ToolbarItems, object> _formToolbarObjects;
+        private SplitContainer _formSplitContainer;
+        private StatusStrip _formStatusStrip;
+        private ToolStrip _formToolStrip;
+        private DRAVIVIOMainProcessCLI _mainProcess;
+        public DateTime _lastTime;
+
+        private UserControlMarkSettings _ucMarkSettings;
+        private UserControlPOISettings _ucPOISettings;
+
+        public FormObserver()
+        {
+        }
+
+        /// <summary>
+        /// The setters only store references. Call them all before init(), because once init()
+        /// registers this observer the callbacks use these controls straight away.
+        /// </summary>
+        public void setMainProcess(DRAVIVIOMainProcessCLI MainProcess)
+        {
+            _mainProcess = MainProcess;
+        }
+        public void setFormMain(FormMain Form)
+        {
+            _formMain = Form;
+        }
+        public void setToolbarMap(Dictionary<ToolbarItems, object> ToolbarItems)
+        {
+            _formToolbarObjects = ToolbarItems;
+        }
+        public void setSplitContainer(SplitContainer Container)
+        {
+            _formSplitContainer = Container;
+        }
+        public void setStatusStrip(StatusStrip Strip)
+        {
+            _formStatusStrip = Strip;
+        }
+        public void setToolStrip(ToolStrip Strip)
+        {
+            _formToolStrip = Strip;
+        }
+        public void setUCMarkSettings(UserControlMarkSettings UC)
+        {
+            _ucMarkSettings = UC;
+        }
+        public void setUCPOISettings(UserControlPOISettings UC)
+        {
+            _ucPOISettings = UC;
+        }
+
+
+        /// <summary>
+        /// Registers this object with the image view, train set, mark and project handlers. It does
+        /// nothing if setMainProcess was not called first.
+        /// </summary>
+        public void init()
+        {
+            if (_mainProcess != null)
+            {
+                _mainProcess.getHndImageView().registerObserver(this);
+                
+                _mainProcess.getHndTrainSet().registerObserver(this);
+
+                _mainProcess.getHndMark().registerObserver(this);
+
+                _mainProcess.getHndProject().registerObserver(this);
+            }
+        }
+
         ~FormObserver()
         {
-            this.mainProcess = null;
-
+            _mainProcess = null;
         }
 
+        // <Summary>
+        // When called, updates the number of images in current project. .
+        // </Summary>
         public void updateImageCount()
         {
-            // The index is zero-based and is shown one-based, e.g. index 0 of 12 images shows "1 /
-            // 12".
-            uint currentindex = mainProcess.getHndTrainSet().getTrainSetCurIdx()+1;
-            if (refToolStrip.InvokeRequired)
+            // The train set index is zero-based and the label is one-based. Index 0 of 12 images
+            // shows "1 / 12".
+            uint currentindex = _mainProcess.getHndTrainSet().getTrainSetCurIdx() + 1;
+            // Handler events can arrive on a worker thread, but controls may only be touched on
+            // the UI thread. Invoke runs the delegate there and blocks the caller until it
+            // finishes.
+            if (_formToolStrip.InvokeRequired)
             {
-                this.refToolStrip.Invoke((MethodInvoker)delegate
+                _formToolStrip.Invoke((MethodInvoker)delegate
                 {
-                    object temp;
-                    // The dictionary must map ImageCount to a ToolStripLabel. Otherwise temp is
-                    // null or the cast fails.
-                    this.toolbarObjects.TryGetValue(ToolbarItems.ImageCount, out temp);
-                    ((ToolStripLabel)temp).Text = currentindex.ToString() + " / " + this.mainProcess.getHndTrainSet().getTrainSetCount().ToString();
-                }
-                );
+                    object tstrip;
+                    // The toolbar map must hold a ToolStripLabel under ImageCount.
+                    _formToolbarObjects.TryGetValue(ToolbarItems.ImageCount, out tstrip);
+                    (tstrip as ToolStripLabel).Text = currentindex.ToString() + " / " + _mainProcess.getHndTrainSet().getTrainSetCount().ToString();
+                });
             }
             else
             {
-                object temp;
-                this.toolbarObjects.TryGetValue(ToolbarItems.ImageCount, out temp);
-                ((ToolStripLabel)temp).Text = currentindex.ToString() + " / " + this.mainProcess.getHndTrainSet().getTrainSetCount().ToString();
+                object tstrip;
+                _formToolbarObjects.TryGetValue(ToolbarItems.ImageCount, out tstrip);
+                (tstrip as ToolStripLabel).Text = currentindex.ToString() + " / " + _mainProcess.getHndTrainSet().getTrainSetCount().ToString();
             }
         }
-        /// <summary>
-        /// Rebuilds the workflow list from the active project. An active project must be open.
-        /// </summary>
+
+        // <Summary>
+        // Update the workflow combobox in tool strip.
+        // </Summary>
         public void updateWorkflows()
         {
-            if (this.refToolStrip.InvokeRequired)
+            // Without a project the combo box is left as it was.
+            if (_mainProcess != null)
             {
-                this.refToolStrip.Invoke((MethodInvoker)delegate
+                if (_mainProcess.getHndProject().getProject() != null)
                 {
-                    object tempWFcb;
-                    this.toolbarObjects.TryGetValue(ToolbarItems.WorkflowCB, out tempWFcb);
-                    ToolStripComboBox WorkflowCB = (ToolStripComboBox)tempWFcb;
-                    // DropDownList lets the user pick only listed entries and not type free text.
-                    WorkflowCB.ComboBox.DropDownStyle = ComboBoxStyle.DropDownList;
-                    // The DataSource must be cleared before Items is changed, because WinForms
-                    // throws when the Items of a data-bound ComboBox are modified.
-                    WorkflowCB.ComboBox.DataSource = null;
-                    WorkflowCB.ComboBox.Items.Clear();
-                    WorkflowCB.ComboBox.Items.Add("All Workflows");
-                    WorkflowCB.ComboBox.Items.AddRange(this.mainref.getActiveProject().getWorkflows());
-                    // Index 0 is always the "All Workflows" entry, so workflows start at index 1.
-                    // Selecting 0 resets the box to that entry after every rebuild.
-                    WorkflowCB.ComboBox.SelectedIndex = 0;
-                }
-                );
-            }
-            else
-            {
-                object tempWFcb;
-                this.toolbarObjects.TryGetValue(ToolbarItems.WorkflowCB, out tempWFcb);
-                ToolStripComboBox WorkflowCB = (ToolStripComboBox)tempWFcb;
-                WorkflowCB.ComboBox.DropDownStyle = ComboBoxStyle.DropDownList;
-                WorkflowCB.ComboBox.DataSource = null;
-                WorkflowCB.ComboBox.Items.Clear();
-                WorkflowCB.ComboBox.Items.Add("All Workflows");
-                WorkflowCB.ComboBox.Items.AddRange(this.mainref.getActiveProject().getWorkflows());
-                WorkflowCB.ComboBox.SelectedIndex = 0;
-            }
-        }
-
-
-        /// <summary>
-        /// Shows the local time of the latest save in the second status strip item, in white.
-        /// </summary>
-        public void OnEventProjectSaved()
-        {
-            //Ermitteln Zeit
-            if(reference.InvokeRequired)
-            {
-                this.reference.Invoke((MethodInvoker)delegate {
-                    lastTime = DateTime.Now.ToLocalTime();
-
-                    // Item 1 is created on the first save and reused afterwards. This expects the
-                    // strip to hold at least one item already, or Items[1] is out of range.
-                    if (reference.Items.Count == 1)
+                    if (_formToolStrip.InvokeRequired)
                     {
-                        reference.Items.Add("Last Save: " + lastTime.ToString());
+                        _formToolStrip.Invoke((MethodInvoker)delegate {
+                            object tstrip;
+                            _formToolbarObjects.TryGetValue(ToolbarItems.WorkflowCB, out tstrip);
+                            ToolStripComboBox workflowlist = (tstrip as ToolStripComboBox);
+                            workflowlist.ComboBox.DropDownStyle = ComboBoxStyle.DropDownList;
+                            // DataSource must be cleared before Items.Clear, because WinForms will
+                            // not let Items be changed while a data source is bound.
+                            workflowlist.ComboBox.DataSource = null;
+                            workflowlist.ComboBox.Items.Clear();
+                            // "All Workflows" takes index 0, so workflow i of getWorkflows() ends
+                            // up at combo index i + 1.
+                            workflowlist.ComboBox.Items.Add("All Workflows");
+                            workflowlist.ComboBox.Items.AddRange(_mainProcess.getHndProject().getProject().getWorkflows());
+                            // Every refresh resets the selection to "All Workflows". Setting
+                            // SelectedIndex also raises SelectedIndexChanged.
+                            workflowlist.ComboBox.SelectedIndex = 0;
+                        });
                     }
-                    reference.Items[1].Text = "Last Save: " + lastTime.ToString();
-                    reference.Items[1].ForeColor = System.Drawing.Color.White;
+                    else
+                    {
+                        object tstrip;
+                        _formToolbarObjects.TryGetValue(ToolbarItems.WorkflowCB, out tstrip);
+                        ToolStripComboBox workflowlist = (tstrip as ToolStripComboBox);
+                        workflowlist.ComboBox.DropDownStyle = ComboBoxStyle.DropDownList;
+                        workflowlist.ComboBox.DataSource = null;
+                        workflowlist.ComboBox.Items.Clear();
+                        workflowlist.ComboBox.Items.Add("All Workflows");
+                        workflowlist.ComboBox.Items.AddRange(_mainProcess.getHndProject().getProject().getWorkflows());
+                        workflowlist.ComboBox.SelectedIndex = 0;
+                    }
                 }
-                );
             }
-            else
-            {
-                lastTime = DateTime.Now.ToLocalTime();
-
-                if (reference.Items.Count == 1)
-                {
-                    reference.Items.Add("Last Save: " + lastTime.ToString());
-                }
-                reference.Items[1].Text = "Last Save: " + lastTime.ToString();
-                reference.Items[1].ForeColor = System.Drawing.Color.White;
-            }
-                
         }
+
         public void OnEventZoomLevelChanged()
         {
-            if (mainProcess != null)
+            if (_mainProcess != null)
             {
-                if (this.refToolStrip.InvokeRequired)
+                if (_formToolStrip.InvokeRequired)
                 {
-                    this.refToolStrip.Invoke((MethodInvoker)delegate
+                    _formToolStrip.Invoke((MethodInvoker)delegate
                     {
-                        // The zoom level is a factor shown as a percentage, e.g. 1.5 shows "150%".
+                        // The zoom factor is shown as a percentage. 1.5 shows "150%".
                         // Convert.ToInt32 rounds halves to even, so 0.125 shows "12%".
-                        int temp = (Convert.ToInt32(mainProcess.getHndImageView().getZoomLevel() * 100));
-                        // Toolbar items are addressed by position: 14 shows the zoom, 16 and 17
-                        // reflect the mark mode, and 1 reflects the remove flag. Reordering the
-                        // toolbar breaks these lookups.
-                        refToolStrip.Items[14].Text = temp.ToString() + "%";
-                    }
-                    );
+                        int v = Convert.ToInt32(_mainProcess.getHndImageView().getZoomLevel()*100);
+                        // Toolbar items are found by position. Inserting or removing an item
+                        // before index 14 moves the zoom label.
+                        _formToolStrip.Items[14].Text = v.ToString() + "%";
+                    });
                 }
                 else
                 {
-                    int temp = (Convert.ToInt32(mainProcess.getHndImageView().getZoomLevel() * 100));
-                    refToolStrip.Items[14].Text = temp.ToString() + "%";
+                    // update toolstrip
+                    int v = Convert.ToInt32(_mainProcess.getHndImageView().getZoomLevel() * 100);
+                    _formToolStrip.Items[14].Text = v.ToString() + "%";
                 }
             }
         }
+
         public void OnEventMarkModeChanged()
         {
-            if (mainProcess != null)
+            if (_mainProcess != null)
             {
-                // The mode is compared case-sensitively. Any value other than "Create" or "Edit"
-                // leaves the toolbar and the panel unchanged.
-                string mode = mainProcess.getHndMark().getMarkMode();
-                if (mode == "Create")
+                // The mode is compared as a string. Any value other than "Create" or "Edit" leaves
+                // the buttons and the side panel unchanged.
+                if (_mainProcess.getHndMark().getMarkMode() == "Create")
                 {
-                    if (this.refToolStrip.InvokeRequired)
+                    if (_formToolStrip.InvokeRequired)
                     {
-                        this.refToolStrip.Invoke((MethodInvoker)delegate
+                        _formToolStrip.Invoke((MethodInvoker)delegate
                         {
-                            ((ToolStripButton)refToolStrip.Items[17]).Checked = false;
-                            ((ToolStripButton)refToolStrip.Items[16]).Checked = true;
-                            //Controls einbetten
-                            refPanel.Panel1.Controls.Remove(poiUserControl);
-                            // The other settings control is removed first so that Panel1 holds
-                            // only one of the two. Removing a control that is not in the
+                            ((ToolStripButton)_formToolStrip.Items[17]).Checked = false;
+                            ((ToolStripButton)_formToolStrip.Items[16]).Checked = true;
+                            // The other settings control is removed first, so Panel1 only ever
+                            // shows one of the two. Removing a control that is not in the
                             // collection does nothing.
-                            refPanel.Panel1.Controls.Add(this.markUserControl);
-                        }
-                        );
+                            _formSplitContainer.Panel1.Controls.Remove(_ucPOISettings);
+                            _formSplitContainer.Panel1.Controls.Add(_ucMarkSettings);
+                        });
                     }
                     else
                     {
-                        ((ToolStripButton)refToolStrip.Items[17]).Checked = false;
-                        ((ToolStripButton)refToolStrip.Items[16]).Checked = true;
-                        //Controls einbetten
-                        refPanel.Panel1.Controls.Remove(poiUserControl);
-                        refPanel.Panel1.Controls.Add(this.markUserControl);
+                        ((ToolStripButton)_formToolStrip.Items[17]).Checked = false;
+                        ((ToolStripButton)_formToolStrip.Items[16]).Checked = true;
+                        _formSplitContainer.Panel1.Controls.Remove(_ucPOISettings);
+                        _formSplitContainer.Panel1.Controls.Add(_ucMarkSettings);
                     }
-
                 }
-                else if (mode == "Edit")
+                else if (_mainProcess.getHndMark().getMarkMode() == "Edit")
                 {
-                    if (this.refToolStrip.InvokeRequired)
+                    if (_formToolStrip.InvokeRequired)
                     {
-                        this.refToolStrip.Invoke((MethodInvoker)delegate
+                        _formToolStrip.Invoke((MethodInvoker)delegate
                         {
-                            ((ToolStripButton)refToolStrip.Items[17]).Checked = true;
-                            ((ToolStripButton)refToolStrip.Items[16]).Checked = false;
-                            //Controls einbetten
-                            refPanel.Panel1.Controls.Remove(this.markUserControl);
-                            refPanel.Panel1.Controls.Add(this.poiUserControl);
-                        }
-                        );
+                            ((ToolStripButton)_formToolStrip.Items[17]).Checked = true;
+                            ((ToolStripButton)_formToolStrip.Items[16]).Checked = false;
+                            _formSplitContainer.Panel1.Controls.Remove(_ucMarkSettings);
+                            _formSplitContainer.Panel1.Controls.Add(_ucPOISettings);
+                        });
                     }
                     else
                     {
-                        ((ToolStripButton)refToolStrip.Items[17]).Checked = true;
-                        ((ToolStripButton)refToolStrip.Items[16]).Checked = false;
-                        //Controls einbetten
-                        refPanel.Panel1.Controls.Remove(this.markUserControl);
-                        refPanel.Panel1.Controls.Add(this.poiUserControl);
+                        ((ToolStripButton)_formToolStrip.Items[17]).Checked = true;
+                        ((ToolStripButton)_formToolStrip.Items[16]).Checked = false;
+                        _formSplitContainer.Panel1.Controls.Remove(_ucMarkSettings);
+                        _formSplitContainer.Panel1.Controls.Add(_ucPOISettings);
                     }
                 }
             }
         }
+
+        // <Summary>
+        // Called when trainset changed. (Selected new Image, added train sample ect.).
+        // </Summary>
         public void OnEventTrainSetChanged()
         {
-            this.mainref.Focus();
-            // updateImageCount marshals to the UI thread on its own.
+            _formMain.Focus();
             updateImageCount();
-            
 
-            //remove check
-            if (mainProcess != null)
+            if (_mainProcess != null)
             {
-                // Keeps the checked state of toolbar item 1 equal to the train set's remove flag.
-                if (mainProcess.getHndTrainSet().getRemove())
+                if (_mainProcess.getHndProject().getProject() != null)
                 {
-                    if (refToolStrip.InvokeRequired)
+                    // Toolbar button 1 mirrors the remove flag of the current train set.
+                    if (_mainProcess.getHndTrainSet().getRemove())
                     {
-                        this.refToolStrip.Invoke((MethodInvoker)delegate
+                        if (_formToolStrip.InvokeRequired)
                         {
-                            ((ToolStripButton)refToolStrip.Items[1]).Checked = true;
+                            _formToolStrip.Invoke((MethodInvoker)delegate {
+                                ((ToolStripButton)_formToolStrip.Items[1]).Checked = true;
+                            });
                         }
-                        );
+                        else
+                        {
+                            ((ToolStripButton)_formToolStrip.Items[1]).Checked = true;
+                        }
+
                     }
                     else
                     {
-                        ((ToolStripButton)refToolStrip.Items[1]).Checked = true;
-                    }
-                }
-                else {
-                    if (refToolStrip.InvokeRequired)
-                    {
-                        this.refToolStrip.Invoke((MethodInvoker)delegate
-                        {                          
-                            ((ToolStripButton)refToolStrip.Items[1]).Checked = false;
+                        if (_formToolStrip.InvokeRequired)
+                        {
+                            _formToolStrip.Invoke((MethodInvoker)delegate {
+                                ((ToolStripButton)_formToolStrip.Items[1]).Checked = false;
+                            });
                         }
-                        );
+                        else
+                        {
+                            ((ToolStripButton)_formToolStrip.Items[1]).Checked = false;
+                        }
                     }
-                    else
+
+                    // The project is written only when it is set to save on every train set
+                    // change.
+                    if (_mainProcess.getHndProject().getProject().getSaveTrainSetChange())
                     {
-                        ((ToolStripButton)refToolStrip.Items[1]).Checked = false;
+                        _mainProcess.getHndProject().projectUpdate(false);
                     }
                 }
+            }
 
+            
+        }
 
-                if (mainProcess.getProject().getSaveTrainSetChange())
+        // <Summary>
+        // Called when a project is opened.
+        // </Summary>
+        public void OnEventProjectOpened()
+        {
+            if (_formMain != null)
+            {
+                _formMain.enableProject();
+            }
+        }
+
+        // <Summary>
+        // Called when a project is closed.
+        // </Summary>
+        public void OnEventProjectClosed()
+        {
+            if (_formMain != null)
+            {
+                _formMain.disableProject();
+            }
+        }
+
+        public void OnEventImageSetActiveChanged()
+        {
+            if (_formMain != null)
+            {
+                // The train set is reset before the main form is flagged. Nothing happens at all
+                // if no main form was set.
+                _mainProcess.getHndTrainSet().resetTrainSet();
+                _formMain.activeImageSetChanged = true;
+            }
+        }
+
+        // <Summary>
+        // Called when a project has been saved.
+        // </Summary>
+        public void OnEventProjectUpdated()
+        {
+            if (_formStatusStrip.InvokeRequired)
+            {
+                _formStatusStrip.Invoke((MethodInvoker)delegate
                 {
-                    //update project data but not images
-                    mainProcess.getProject().update(false);
-                }                
+                    // _lastTime is set inside the UI-thread delegate, so it always matches the
+                    // label text. DateTime.Now is already local, so ToLocalTime returns it
+                    // unchanged.
+                    this._lastTime = System.DateTime.Now.ToLocalTime();
+                    // The time text follows the current culture's date format.
+                    _formStatusStrip.Items[(int)StatusStripItems.SaveLabel].Text = "Last Save: " + this._lastTime.ToString();
+                    _formStatusStrip.Items[(int)StatusStripItems.SaveLabel].ForeColor = System.Drawing.Color.White;
+                });
+            }
+            else
+            {
+                this._lastTime = System.DateTime.Now.ToLocalTime();
+                _formStatusStrip.Items[(int)StatusStripItems.SaveLabel].Text = "Last Save: " + this._lastTime.ToString();
+                _formStatusStrip.Items[(int)StatusStripItems.SaveLabel].ForeColor = System.Drawing.Color.White;
+            }
+        }
+        // <Summary>
+        // Called when a new image is cached.
+        // </Summary>
+        public void OnEventImageLoaded()
+        {
+            if (_formStatusStrip.InvokeRequired)
+            {
+                _formStatusStrip.Invoke((MethodInvoker)delegate
+                {
+                    _formStatusStrip.Items[(int)StatusStripItems.CacheLabel].Text = "Cached Image at: " + System.DateTime.Now.ToLocalTime().ToString();
+                    _formStatusStrip.Items[(int)StatusStripItems.CacheLabel].ForeColor = System.Drawing.Color.White;
+                });
+            }
+            else
+            {
+                _formStatusStrip.Items[(int)StatusStripItems.CacheLabel].Text = "Cached Image at: " + System.DateTime.Now.ToLocalTime().ToString();
+                _formStatusStrip.Items[(int)StatusStripItems.CacheLabel].ForeColor = System.Drawing.Color.White;
             }
         }
         /// <summary>
-        /// Refreshes the image counter for the newly opened project.
-        /// </summary>
-        public void OnEventProjectOpened()
-        {
-            //get Images in MainProcess
-            updateImageCount();
-        }
-        /// <summary>
-        /// These empty handlers exist only to satisfy the observer interfaces. The events are
-        /// ignored here.
+        /// The remaining handlers are required by the observer interfaces. This form does not react
+        /// to those events.
         /// </summary>
         public void OnEventDNNClassChanged()
-        { }
+        {
+        }
+
+        public void OnEventProjectCreated()
+        {
+        }
+        public void OnEventProjectRemoved()
+        {
+        }
         public void OnEventCrossPositionChanged()
-        { }
+        {
+        }
         public void OnEventHelperZoomLevelChanged()
-        { }
+        {
+        }
         public void OnEventHelperModeChanged()
-        { }
+        {
+        }
         public void OnEventHelperWndSizeChanged()
-        { }
+        {
+        }
         public void OnEventHelperShowCrossChanged()
-        { }
+        {
+        }
         public void OnEventMarkStyleChanged()
-        { }
+        {
+        }
         public void OnEventMarkDrawInfoChanged()
-        { }
+        {
+        }
         public void OnEventCrossStyleChanged()
-        { }
+        {
+        }
         public void OnEventMarkDesigned()
-        { }
+        {
+        }
         public void OnEventMarkAdded()
-        { }
+        {
+        }
         public void OnEventMarkFormChanged()
-        { }
+        {
+        }
         public void OnEventAddInstantlyChanged()
-        { }
+        {
+        }
         public void OnEventMarkMouseOver()
-        { }
+        {
+        }
         public void OnEventMarkStateHovered()
-        { }
+        {
+        }
         public void OnEventMarkStateSelected()
-        { }
+        {
+        }
         public void OnEventMarkUpdated()
-        { }
+        {
+        }
         public void OnEventMarkRemoved()
-        { }
+        {
+        }
         public void OnEventCommentUpdated()
-        { }
+        {
+        }
         public void OnEventMarkStatePOIVisible()
-        { }
+        {
+        }
         public void OnEventPOIPointsUpdated()
-        { }
+        {
+        }
         public void OnEventPOISizeUpdated()
-        { }
+        {
+        }
         public void OnEventAssistChanged()
-        { }
-        public void OnEventProjectClosed()
-        { }
+        {
+        }
         public void OnEventUseSpecialTestUpdated()
-        { }
+        {
+        }
         public void OnEventDrawMarkFilledChanged()
-        { }
+        {
+        }
         public void OnEventDrawOnlyDNNsChanged()
-        { }
-        public void OnEventImageLoaded()
-        { }
+        {
+        }
         public void OnEventRemoveChanged()
-        { }
+        {
+        }
         public void OnEventWorkflowChanged()
-        { }
+        {
+        }
+        public void OnEventHelperTypeChanged()
+        {
+        }
+        public void OnEventContrastChanged()
+        {
+        }
+        public void OnEventBrightnessChanged()
+        {
+        }
     }
 }

@@ -2,8 +2,15 @@ namespace BelvoLin
 {
     partial class FormPrepareImages
     {
+        /// <summary>
+        /// Required designer variable.
+        /// </summary>
         private System.ComponentModel.IContainer components = null;
 
+        /// <summary>
+        /// Clean up any resources being used.
+        /// </summary>
+        /// <param name="disposing">true if managed resources should be disposed; otherwise, false.</param>
         protected override void Dispose(bool disposing)
         {
             if (disposing && (components != null))
@@ -13,6 +20,12 @@ namespace BelvoLin
             base.Dispose(disposing);
         }
 
+        #region Windows Form Designer generated code
+
+        /// <summary>
+        /// Required method for Designer support - do not modify
+        /// the contents of this method with the code editor.
+        /// </summary>
         private void InitializeComponent()
         {
             this.LBL_prepareImages_status = new System.Windows.Forms.Label();
@@ -45,6 +58,7 @@ namespace BelvoLin
             // 
             // BTN_prepareImages_cancle
             // 
+            this.BTN_prepareImages_cancle.Anchor = ((System.Windows.Forms.AnchorStyles)((System.Windows.Forms.AnchorStyles.Top | System.Windows.Forms.AnchorStyles.Right)));
             this.BTN_prepareImages_cancle.Location = new System.Drawing.Point(478, 86);
             this.BTN_prepareImages_cancle.Name = "BTN_prepareImages_cancle";
             this.BTN_prepareImages_cancle.Size = new System.Drawing.Size(75, 23);
@@ -66,11 +80,14 @@ namespace BelvoLin
             this.MinimizeBox = false;
             this.Name = "FormPrepareImages";
             this.ShowIcon = false;
+            this.StartPosition = System.Windows.Forms.FormStartPosition.CenterScreen;
             this.Text = "Prepare Images";
             this.Shown += new System.EventHandler(this.FormPrepareImages_Shown);
             this.ResumeLayout(false);
 
         }
+
+        #endregion
 
         private System.Windows.Forms.Label LBL_prepareImages_status;
         private System.Windows.Forms.ProgressBar PB_prepareImages_bar;

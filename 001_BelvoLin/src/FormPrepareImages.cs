@@ -1,79 +1,78 @@
-using ObviFen;
 using System;
 using System.Drawing;
 using System.Windows.Forms;
+using ObviFen;
 
 namespace BelvoLin
 {
+    /// <exclude />
     public partial class FormPrepareImages : Form, DRAVIVIOHandlerValidationObserverCLI
     {
-        private DRAVIVIOMainProcessCLI _mainProcess = null;
-        private DRAVIVIOHandlerValidationCLI _hndValidation = null;
-        int maxCount;
-        int currentCount;
-
-
+        private DRAVIVIOMainProcessCLI _mainProcess;
+        private DRAVIVIOHandlerValidationCLI _hndValidation;
+        private int maxCount;
+        private int currentCount;
+        
         public FormPrepareImages()
         {
             InitializeComponent();
         }
 
-
-
-        /// <summary>
-        /// Must be called before the form is shown, because the Shown handler and the validation
-        /// events use the process and its validation handler.
-        /// </summary>
         public void setMainProcess(DRAVIVIOMainProcessCLI process)
         {
             _mainProcess = process;
-
             if (_mainProcess != null)
             {
-                _hndValidation = _mainProcess.getProject().getHndValidation();
-                _hndValidation.registerObserver(this);                
-            }            
+                // Registration happens here, so this must be called before the dialog is shown.
+                // The observer is removed again in OnEventValidGenFinished.
+                _hndValidation = _mainProcess.getHndValidation();
+                ((DRAVIVIOHandlerValidationCLI)_hndValidation).registerObserver(this);
+            }
         }
-
 
         private void FormPrepareImages_Shown(object sender, EventArgs e)
         {
-            currentCount = 0;
-            // The bar advances one step per update event, one per train set, e.g. 40 train sets
-            // give a range of 0 to 40.
-            maxCount = _mainProcess.getProject().getTrainSets().Length;
-            PB_prepareImages_bar.Maximum = maxCount;
-
-            if (_mainProcess!=null)
+            if (_mainProcess != null)
             {
-                // Generation runs on its own thread so the dialog stays responsive for progress
-                // and cancel. This thread is not a background thread, so it keeps the process
-                // alive until processGeneration returns.
-                System.Threading.Thread temp = new System.Threading.Thread(() =>
+                if (_mainProcess.getHndProject().getProject() != null)
                 {
-                    _hndValidation.processGeneration();
-                });
+                    currentCount = 0;
+                    // Progress is counted in train sets. With none, the bar's Maximum is 0.
+                    maxCount = _mainProcess.getHndProject().getProject().getTrainSets().Length;
+                    PB_prepareImages_bar.Maximum = maxCount;
 
-                temp.Start();
-            }            
+                    if(_mainProcess != null)
+                    {
+                        // Generation runs on its own thread so Shown returns and the dialog stays
+                        // responsive. Because of this, the handler callbacks arrive off the UI
+                        // thread. The thread is a foreground thread, so it keeps the process alive
+                        // until it ends.
+                        System.Threading.Thread myThr = new System.Threading.Thread(() => {
+                        _hndValidation.processGeneration();
+                        });
+                        myThr.Start();
+                    }
+                }
+            }
         }
 
         private void updateProgress(int Value, string Text)
         {
-
-            // Once a stop is requested, progress updates are dropped.
-            if (_hndValidation != null && _hndValidation.processIsStopping())
+            if (_hndValidation != null)
             {
-                return;
+                // Once a stop has been requested, no further progress is drawn.
+                if (_hndValidation.processIsStopping())
+                {
+                    return;
+                }
             }
 
-            // ProgressBar.Value throws outside Minimum to Maximum, so the value is clamped first,
-            // e.g. 41 with a maximum of 40 becomes 40.
+            // ProgressBar.Value throws outside Minimum..Maximum, so the value is clamped. 12
+            // updates with Maximum 10 show 10.
             if (Value < 0)
             {
                 Value = 0;
             }
-
             if (Value > PB_prepareImages_bar.Maximum)
             {
                 Value = PB_prepareImages_bar.Maximum;
@@ -84,83 +83,116 @@ namespace BelvoLin
                 this.Invoke((MethodInvoker)delegate
                 {
                     LBL_prepareImages_status.Text = Text;
-                    // Refresh repaints immediately instead of waiting for the next paint message.
+                    // Refresh repaints at once instead of waiting for the next paint message.
                     LBL_prepareImages_status.Refresh();
+
                     PB_prepareImages_bar.Value = Value;
                     PB_prepareImages_bar.Refresh();
-                }
-                );
+                });
             }
             else
             {
                 LBL_prepareImages_status.Text = Text;
                 LBL_prepareImages_status.Refresh();
+
                 PB_prepareImages_bar.Value = Value;
                 PB_prepareImages_bar.Refresh();
-            }            
+            }
         }
-
-
 
         public void OnEventValidGenFinished()
         {
-            if (this != null && _hndValidation != null)
+            if(this != null)
             {
-                if (_hndValidation.processIsStopping())
+                if (_hndValidation != null)
                 {
-                    updateProgress(currentCount, "Process cancled!");
-                    // Unregistering here stops further validation events from reaching this form
-                    // after it closes.
-                    _mainProcess.getProject().getHndValidation().unregisterObserver(this);
+                    if (_hndValidation.processIsStopping())
+                    {
+                        if (BTN_prepareImages_cancle.InvokeRequired)
+                        {
+                            BTN_prepareImages_cancle.Invoke((Action)(() => {
+                                BTN_prepareImages_cancle.Enabled = false;
+                            }));
+                        }
+                        else
+                        {
+                            BTN_prepareImages_cancle.Enabled = false;
+                        }
 
-                    // On a modally shown form, setting DialogResult closes it with that result.
-                    this.DialogResult = System.Windows.Forms.DialogResult.Cancel;
-                    MessageBox.Show("Images not prepared", "Abort!", MessageBoxButtons.OK);
+                        updateProgress(currentCount, "Process cancled!");
+                        // Unregistering before the modal message box means no further events
+                        // arrive while it is open.
+                        _mainProcess.getHndValidation().unregisterObserver(this);
+                        if (MessageBox.Show("Images not prepared",
+                                "Abort!",
+                                MessageBoxButtons.OK) == DialogResult.OK)
+                        {
+                            // Setting DialogResult on a modal form closes it.
+                            DialogResult = DialogResult.Cancel;
+                        }
+                    }
+                    else
+                    {
+                        if (BTN_prepareImages_cancle.InvokeRequired)
+                        {
+                            BTN_prepareImages_cancle.Invoke((Action)(() => {
+                                BTN_prepareImages_cancle.Enabled = false;
+                            }));
+                        }
+                        else
+                        {
+                            BTN_prepareImages_cancle.Enabled = false;
+                        }
+                        
+
+                        updateProgress(currentCount, "Images Prepared!");
+                        _mainProcess.getHndValidation().unregisterObserver(this);
+                        if (MessageBox.Show("Images prepared successful.",
+                            "Success!",
+                            MessageBoxButtons.OK,
+                            MessageBoxIcon.Information) == DialogResult.OK)
+                        {
+                            DialogResult = DialogResult.OK;
+                        }
+                    }
                 }
-                else
-                {
-                    updateProgress(currentCount, "Images Prepared!");
-                    _mainProcess.getProject().getHndValidation().unregisterObserver(this);
-
-                    this.DialogResult = System.Windows.Forms.DialogResult.OK;
-                    MessageBox.Show("Images successfully prepared", "Success", MessageBoxButtons.OK);
-
-                }
-                
             }
         }
+
         public void OnEventValidGenStarted()
         {
-            updateProgress(currentCount, "Starting Image Prepare");          
+            updateProgress(currentCount, "Starting Image Prepare");
         }
+
         public void OnEventValidGenUpdate()
         {
-            // Each update event counts one more prepared train set.
+            // Each update event counts one image. The third of ten shows "Current Image: 3 / 10".
             currentCount++;
-            updateProgress(currentCount, "Current Image: "+currentCount.ToString()+" / "+maxCount.ToString());          
+            updateProgress(currentCount, "Current Image: " + currentCount.ToString() + " / " + maxCount.ToString());
         }
 
         private void BTN_prepareImages_cancle_Click(object sender, EventArgs e)
         {
-            this.Cursor = Cursors.WaitCursor;
-
-            if (_hndValidation != null)
+            Cursor = Cursors.WaitCursor;
+            if(_hndValidation != null)
             {
-                _mainProcess.getProject().getHndValidation().processStop();
-
-                // Polls every 250 ms on the UI thread until generation reports it has stopped. The
-                // wait cursor shows meanwhile.
-                while (true)
+                if (_mainProcess != null)
                 {
-                    if (_mainProcess.getProject().getHndValidation().processIsStopped())
+                    // Asks the handler to stop, then checks every 250 ms until it reports stopped.
+                    // There is no time limit, and the UI thread is blocked meanwhile, hence the
+                    // wait cursor.
+                    _mainProcess.getHndValidation().processStop();
+                    while (true)
                     {
-                        break;
+                        if (_mainProcess.getHndValidation().processIsStopped())
+                        {
+                            break;
+                        }
+                        System.Threading.Thread.Sleep(250);
                     }
-                    System.Threading.Thread.Sleep(250);
                 }
             }
-
-            this.Cursor = Cursors.Default;
+            Cursor = Cursors.Default;
             this.Close();
         }
     }

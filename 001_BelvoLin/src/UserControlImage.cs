@@ -1,1259 +1,1235 @@
+using ObviFen;
 using System;
-using System.ComponentModel;
+using System.Collections.Generic;
 using System.Drawing;
 using System.IO;
 using System.Windows.Forms;
-using System.Collections.Generic;
-using ObviFen;
 
 namespace BelvoLin
 {
-  public class UserControlImage : UserControl, DRAVIVIOHandlerTrainSetObserverCLI, DRAVIVIOHandlerImageViewObserverCLI, DRAVIVIOHandlerMarkObserverCLI
-  {
-    private DRAVIVIOMainProcessCLI _mainProcess;
-    private string[] _classes;
-    private ContextMenuStrip cms;
-    private IContainer components = null;
-    private System.Windows.Forms.PictureBox PB_image_image;
-    private System.Windows.Forms.Panel panel1;
-    private System.Windows.Forms.StatusStrip TS_userControlImage_toolstrip;
-    private System.Windows.Forms.ToolStripStatusLabel TS_userControlImageView_X_absolute;
-    private System.Windows.Forms.ToolStripStatusLabel TS_userControlImageView_Y_absolute;
-    private System.Windows.Forms.ToolStripStatusLabel TS_userControlImageView_X_relpx;
-    private System.Windows.Forms.ToolStripStatusLabel TS_userControlImageView_Y_relpx;
-    private System.Windows.Forms.ToolStripStatusLabel TS_userControlImageView_absolute;
-    private System.Windows.Forms.ToolStripStatusLabel TS_userControlImageView_relpx;
-    private System.Windows.Forms.ToolStripStatusLabel TS_userControlImageView_rel;
-    private System.Windows.Forms.ToolStripStatusLabel TS_userControlImageView_X_rel;
-    private System.Windows.Forms.ToolStripStatusLabel TS_userControlImageView_Y_rel;
-    private System.Windows.Forms.ToolStripStatusLabel TS_userControlImageView_imageName;
-    /// <summary>
-    /// Points of the mark under construction are stored as fractions of the displayed image size.
-    /// For example, a click at (150, 75) on a 300x150 image is stored as (0.5, 0.5).
-    /// </summary>
-    private List<PointF> clickPoints = new List<PointF>();
-    private List<MarkClass> selectedMarks = new List<MarkClass>();
-    private List<DRAVIVIOMarkCLI> marksFound = new List<DRAVIVIOMarkCLI>();
-    /// <summary>
-    /// This is the panel size at the last layout pass in updateImage.
-    /// </summary>
-    private Size oldSize = new Size(0, 0);
-    /// <summary>
-    /// This is the scroll offset saved as a fraction of the overflow, so it survives a change of
-    /// image size.
-    /// </summary>
-    private PointF before = new PointF(0f, 0f);
-
-    public UserControlImage()
+    public partial class UserControlImage : UserControl, DRAVIVIOHandlerTrainSetObserverCLI, DRAVIVIOHandlerImageViewObserverCLI, DRAVIVIOHandlerMarkObserverCLI
     {
-      InitializeComponent();
+        /// <summary>
+        /// Set through setMainProcess. Most handlers do nothing while it is null.
+        /// </summary>
+        private DRAVIVIOMainProcessCLI _mainProcess = null; // Ref to DRAVIVIOMainprocess
 
-      //double buffer panel
-      SetStyle(ControlStyles.OptimizedDoubleBuffer, true);
-      DoubleBuffered = true;
-    }
+        // Drawing
+        private List<PointF> _clickPoints = new List<PointF>(); // Points of mouseclicks, used to create polygons
+        private List<MarkClass> _selectedMarks = new List<MarkClass>(); // List of selected marks
+        private List<DRAVIVIOMarkCLI> _marksFound = new List<DRAVIVIOMarkCLI>(); // List of hovered marks
+        private int _anchorIdx = -1; // Index of selected handle
+        private DRAVIVIOMarkCLI _anchorMark = null; // Selected mark with handle
+        private bool _anchorMoving = false; // Here the mouse is pressed
+        private Size oldSize = new Size(0, 0); // Panel size at the last layout of the picture box
+        private PointF before = new PointF(0f, 0f); // Relative scroll position before the last layout
 
-    /// <summary>
-    /// Observers are unregistered while _mainProcess is still set. Nulling it afterwards turns the
-    /// mouse and observer handlers that check it into no-ops.
-    /// </summary>
-    public void clear()
-    {
-      if(this._mainProcess!=null)
-      {
-        this._mainProcess.getHndTrainSet().unregisterObserver(this);
-        this._mainProcess.getHndImageView().unregisterObserver(this);
-        this._mainProcess.getHndMark().unregisterObserver(this);
-      }
-        
-      this._mainProcess = null;
-      this.clickPoints = null;
-      this._classes = null;
-      this.cms = null;
-      this.selectedMarks = null;
-      this.marksFound = null;
-      this.updateToolStripeLables(0,0,0,0,0,0);
-    }
-
-    /// <summary>
-    /// This requires setMainProcess to have been called with a non-null process. It recreates the
-    /// lists that clear() nulled and builds the Create-mode menu.
-    /// </summary>
-    public void initUserControl()
-    {
-      if (this.clickPoints==null)
-        this.clickPoints = new List<PointF>();
-
-      if (this.selectedMarks == null)
-        this.selectedMarks = new List<MarkClass>();
-
-      if (this.marksFound == null)
-        this.marksFound = new List<DRAVIVIOMarkCLI>();
-
-      this._classes = this._mainProcess.getHndMark().getAvailableMarkForms();
-      this.cms = new ContextMenuStrip();
-
-      CVTDNNClassCLI[] classes = this._mainProcess.getProject().getDNNClasses();
-
-      // MouseDown and OnEventMarkStateSelected address the items of this menu by position, so the
-      // order of Add calls matters.
-      this.cms.Items.Add("Add", null, this.createAddClickHandler);
-      this.cms.Items.Add("Add Class");
-      for (int i = 0; i < classes.Length; i++)
-      {
-        ((this.cms.Items[1]) as ToolStripMenuItem).DropDownItems.Add(classes[i].getName(), null, this.addClassHandler);
-      }
-      this.cms.Items.Add("Remove last point", null, this.removeLastPtHandler);
-      this.cms.Items.Add("Abort", null, this.removeHandler);
-
-      this.PB_image_image.ContextMenuStrip = this.cms;
-
-      this._mainProcess.getHndImageView().setZoomLevel(this.panel1.Size, 10);
-      this.updateToolStripeLables(0, 0, 0, 0, 0, 0);
-      this.updateImageName();
-    }
-
-    /// <summary>
-    /// Only MouseDown's count &gt; 0 branch enables this entry.
-    /// </summary>
-    private void removeLastPtHandler(object sender, EventArgs e)
-    {
-      this.clickPoints.RemoveAt(this.clickPoints.Count - 1);
-    }
-
-    /// <summary>
-    /// Buffered points belong to the previous image, so they are dropped before the zoom is fitted
-    /// to the panel again.
-    /// </summary>
-    public void OnEventTrainSetChanged()
-    {
-      if (this._mainProcess != null)
-      {
-        this.clickPoints.Clear();
-        this._mainProcess.getHndImageView().setZoomLevel(this.panel1.Size, 10);
-        this.updateImageName();
-      }
-    }
-
-    public void setMainProcess(DRAVIVIOMainProcessCLI MainProcess)
-    {
-      this._mainProcess = MainProcess;
-
-      if (this._mainProcess != null)
-      {
-        this._mainProcess.getHndTrainSet().registerObserver(this);
-        this._mainProcess.getHndImageView().registerObserver(this);
-        this._mainProcess.getHndMark().registerObserver(this);
-      }
-    }
-
-    /// <summary>
-    /// The picture box is centred in its parent using the size reported by the image view. For
-    /// example, a 622x439 parent and a 300x200 image give the location (161, 119).
-    /// </summary>
-    public void setPictureBox(Bitmap image)
-    {
-
-      if (image != null && this._mainProcess !=null)
-      {
-        Size newSize = this._mainProcess.getHndImageView().getARImageSize();
-
-        this.PB_image_image.Size = newSize;
-        this.PB_image_image.Location = new Point(this.PB_image_image.Parent.ClientSize.Width / 2 - this.PB_image_image.Width / 2,
-                                                 this.PB_image_image.Parent.ClientSize.Height / 2 - this.PB_image_image.Height / 2);
-        this.PB_image_image.Refresh();
-        this.PB_image_image.Image = image;
-      }
-      else
-      {
-        this.PB_image_image.Image = null;
-      }
-    }
-
-    /// <summary>
-    /// This redraws the image from the image view, relaying out and keeping the scroll position
-    /// only when the image size or the panel size has changed.
-    /// </summary>
-    private void updateImage()
-    {
-      if (this._mainProcess != null)
-      {
-        bool posChanged = false;
-
-        Bitmap image = this._mainProcess.getHndImageView().getARImage();
-        if (image != null)
+        /// <summary>
+        /// Constructor
+        /// </summary>
+        public UserControlImage()
         {
-          Size imageSize = image.Size;
-          if (imageSize!=this.PB_image_image.Size || this.oldSize!= this.panel1.Size)
-          {
-            // Only the client area not covered by visible scrollbars counts as viewport when
-            // computing the overflow.
-            System.Drawing.Size size = this.panel1.Size;
-            if (this.panel1.VerticalScroll.Visible)
+            this.InitializeComponent();
+            // Double buffering limits flicker, since the image is redrawn on every mouse move.
+            this.SetStyle(ControlStyles.OptimizedDoubleBuffer, true); // double buffered drawing for the best view
+            this.DoubleBuffered = true;
+        }
+
+        /// <summary>
+        /// Sets all the UI elements to standard value if there is no new project loaded
+        /// </summary>
+        public void clear()
+        {
+            _clickPoints.Clear();
+            _selectedMarks.Clear();
+            _marksFound.Clear();
+            updateToolStripeLables(0, 0, 0, 0, 0, 0);
+            PB_image_image.Image = null;
+        }
+
+        /// <summary>
+        /// Inits the view when a new project is loaded
+        /// </summary>
+        public void initUserControl()
+        {
+            if (_mainProcess != null)
             {
-              size.Width -= (int)SystemInformation.VerticalScrollBarWidth;
+                if (_mainProcess.getHndProject().getProject() != null)
+                {
+                    var classes = _mainProcess.getHndProject().getProject().getDNNClasses();
+                    _mainProcess.getHndImageView().setZoomLevel(panel1.Size, 10);
+                    updateToolStripeLables(0, 0, 0, 0, 0, 0);
+                    updateImageName();
+                    TB_contrast.Text = _mainProcess.getHndImageView().getContrast().ToString();
+                    TB_brightness.Text = _mainProcess.getHndImageView().getBrightness().ToString();
+                }
+            }
+        }
+
+        /// <summary>
+        /// Handler for created polygons -> they need at least 3 points for a full polygon, manual drawing must be discarded
+        /// </summary>
+        private void removeLastPtHandler(Object sender, EventArgs e)
+        {
+            // Reached through the Create menu entry, which MouseDown enables only when click
+            // points exist.
+            _clickPoints.RemoveAt(_clickPoints.Count - 1);
+        }
+
+        #region CTVHandlerTrainSetObserverCLI
+
+        /// <summary>
+        /// Updates current image (if existing) when train set is changed
+        /// </summary>
+        public void OnEventTrainSetChanged()
+        {
+            // Update current image
+            PB_image_image.Image = null;
+            if (_mainProcess != null)
+            {
+                _clickPoints.Clear(); // if unfinished polygon was present, discard the clickpoints so their not covering the new image
+                _mainProcess.getHndImageView().setZoomLevel(panel1.Size, 10);
+                updateImageName();
+            }
+        }
+
+        #endregion
+
+        /// <summary>
+        /// Sets the reference to the DRAVIVIOMainProcess class
+        /// </summary>
+        public void setMainProcess(DRAVIVIOMainProcessCLI MainProcess)
+        {
+            _mainProcess = MainProcess;
+
+            // register for observers
+            if (_mainProcess != null)
+            {
+                // unsetMainProcess removes these three registrations.
+                _mainProcess.getHndTrainSet().registerObserver(this);
+                _mainProcess.getHndImageView().registerObserver(this);
+                _mainProcess.getHndMark().registerObserver(this);
+            }
+        }
+
+        /// <summary>
+        /// Unsets the reference to the DRAVIVIOMainProcess class
+        /// </summary>
+        public void unsetMainProcess()
+        {
+            // unregister from observers
+            if (_mainProcess != null)
+            {
+                _mainProcess.getHndTrainSet().unregisterObserver(this);
+                _mainProcess.getHndImageView().unregisterObserver(this);
+                _mainProcess.getHndMark().unregisterObserver(this);
             }
 
-            if (this.panel1.HorizontalScroll.Visible)
-            {
-              size.Height -= (int)SystemInformation.HorizontalScrollBarHeight;
-            }
+            _mainProcess = null;
+        }
 
-            // size2 is how far the picture box overflows the visible area. AutoScrollPosition
-            // reads back as zero or negative, so before holds the scroll offset as a fraction in
-            // [-1, 0]. For example, with a 400 px overflow scrolled 100 px, AutoScrollPosition.X
-            // is -100 and before.X is -0.25.
-            System.Drawing.Size size2 = this.PB_image_image.Size - size;
-            // The default of -0.5 applies to an axis that had no scrollbar before the change. When
-            // that axis gains one, the view is restored to the middle of the new overflow.
-            this.before = new PointF(-0.5f, -0.5f);
+        /// <summary>
+        /// Sets the given bitmap as image in the picture box
+        /// </summary>
+        public void setPictureBox(Bitmap image)
+        {
 
-            if (this.panel1.HorizontalScroll.Visible)
+            if (image != null && _mainProcess != null)
             {
-              this.before.X = (float)this.panel1.AutoScrollPosition.X / (float)size2.Width;
-            }
+                var imagesize = _mainProcess.getHndImageView().getARImageSize();
 
-            if (this.panel1.VerticalScroll.Visible)
-            {
-              this.before.Y = (float)this.panel1.AutoScrollPosition.Y / (float)size2.Height;
-            }
+                PB_image_image.Size = imagesize;
 
-            // A box that fits is centred in the panel. On an axis where the image is larger than
-            // the panel, it is placed at the current scroll origin instead.
-            System.Drawing.Point position = new System.Drawing.Point(this.panel1.Width / 2 - imageSize.Width / 2, this.panel1.Height / 2 - imageSize.Height / 2);
-
-            // The anchor follows the same split. An axis that overflows is pinned to the top or
-            // left, and an axis that fits has no anchor, so WinForms keeps the box centred on that
-            // axis when the panel resizes.
-            if (imageSize.Width > this.panel1.Width && imageSize.Height > this.panel1.Height)
-            {
-              position = this.panel1.AutoScrollPosition;
-              this.PB_image_image.Anchor = AnchorStyles.Top | AnchorStyles.Left;
-            }
-            else if (imageSize.Width > this.panel1.Width)
-            {
-              position.X = this.panel1.AutoScrollPosition.X;
-              this.PB_image_image.Anchor = AnchorStyles.Left;
-            }
-            else if (imageSize.Height > this.panel1.Height)
-            {
-              position.Y = this.panel1.AutoScrollPosition.Y;
-              this.PB_image_image.Anchor = AnchorStyles.Top;
+                // Centres the box in its parent. Example: a client width of 622 and an image width
+                // of 400 give x = 311 - 200 = 111.
+                PB_image_image.Location = new Point(PB_image_image.Parent.ClientSize.Width / 2 - PB_image_image.Width / 2, PB_image_image.Parent.ClientSize.Height / 2 - PB_image_image.Height / 2);
+                PB_image_image.Refresh();
+                PB_image_image.Image = image;
             }
             else
             {
-              this.PB_image_image.Anchor = AnchorStyles.None;
+                PB_image_image.Image = null;
             }
+        }
 
-            this.PB_image_image.Location = position;
-            this.PB_image_image.Size = imageSize;
-            // The panel size is recorded so later calls skip the layout until the image or panel
-            // size changes again. oldSize starts at 0x0, so the first call with an image always
-            // lays out.
-            this.oldSize = this.panel1.Size;
-            posChanged = true;
-          }
-
-          //only refresh if nothing was changed in size
-          if (this.PB_image_image.Image == image)
-          {
-            this.PB_image_image.Refresh();
-          }
-          else
-          {
-            this.PB_image_image.Image = image;
-          }
-
-          if (posChanged)
-          {
-            // The overflow is measured again because the box size and the scrollbar visibility may
-            // have changed during the layout above.
-            System.Drawing.Size size = this.panel1.Size;
-            if (this.panel1.VerticalScroll.Visible)
+        /// <summary>
+        /// Updates the image in the UI (ex: there are new ROIs to be drawn, etc.)
+        /// </summary>
+        void updateImage()
+        {
+            if (_mainProcess != null)
             {
-              size.Width -= (int)SystemInformation.VerticalScrollBarWidth;
-            }
+                bool burnins_drawn = false;
+                // The lock is held only while the bitmap reference is fetched, not while it is
+                // shown.
+                _mainProcess.getHndImageView().lockARImage();
+                Bitmap image = _mainProcess.getHndImageView().getARImage();
+                _mainProcess.getHndImageView().unlockARImage();
 
-            if (this.panel1.HorizontalScroll.Visible)
+                if (image != null)
+                {
+                    // Shows the resolution of the loaded image, not the zoomed size of the
+                    // rendered bitmap.
+                    var imageRes = _mainProcess.getHndImageView().getLoadedImageSize();
+                    LBL_imageResValue.Text = string.Format("{0} x {1} (Px)", imageRes.Width, imageRes.Height);
+                    // The picture box takes on the size of the rendered bitmap.
+                    Size newSize = image.Size;
+
+
+                    // change image size and position of picturebox -> if image size changed
+                    if ((newSize != PB_image_image.Size) || oldSize != panel1.Size)
+                    {
+                        // Reached only when the rendered size or the panel size changed since the
+                        // last layout. oldSize is stored at the end so that a plain redraw skips
+                        // this block.
+                        Size outerSize = panel1.Size;
+                        if (panel1.VerticalScroll.Visible) { outerSize.Width -= SystemInformation.VerticalScrollBarWidth; }
+                        if (panel1.HorizontalScroll.Visible) { outerSize.Height -= SystemInformation.HorizontalScrollBarHeight; }
+
+                        // Scroll range of the content: picture box size minus the visible client
+                        // area, with the scroll bars subtracted while they are shown.
+                        Size innerSize = PB_image_image.Size - outerSize;
+
+                        // get info of scroll position before updating
+                        before = new PointF(-0.5f, -0.5f);
+                        // AutoScrollPosition reads back negative, so each ratio is the current
+                        // offset divided by the scroll range and lies between -1 and 0. The -0.5
+                        // set above stands for centred on an axis without a scroll bar. The ratio
+                        // must be taken from the old picture box size, before the resize below.
+                        if (panel1.HorizontalScroll.Visible) { before.X = (panel1.AutoScrollPosition.X / (float)(innerSize.Width)); }
+                        if (panel1.VerticalScroll.Visible) { before.Y = (panel1.AutoScrollPosition.Y / (float)(innerSize.Height)); }
+
+                        // set default position -> center
+                        Point newLocation = new Point(panel1.Width / 2 - newSize.Width / 2, panel1.Height / 2 - newSize.Height / 2);
+
+                        // Setting Anchor also clears the designer's Dock = Fill, so the explicit
+                        // Location and Size below take effect. An axis without an anchor keeps the
+                        // box centred in the panel on resize; a scrolled axis starts at the
+                        // current scroll offset.
+                        if (newSize.Width > panel1.Width && newSize.Height > panel1.Height) // If the image need to be scrolled in both directions
+                        {
+                            newLocation = panel1.AutoScrollPosition;
+                            PB_image_image.Anchor = ((AnchorStyles.Top | AnchorStyles.Left));
+
+                        }
+                        else if (newSize.Width > panel1.Width)                              // If the image need to be scrolled horizontally
+                        {
+                            newLocation.X = panel1.AutoScrollPosition.X;
+                            PB_image_image.Anchor = ((AnchorStyles.Left));
+                        }
+                        else if (newSize.Height > panel1.Height)                           // If the image need to be scrolled vertically
+                        {
+                            newLocation.Y = panel1.AutoScrollPosition.Y;
+                            PB_image_image.Anchor = (AnchorStyles.Top);
+                        }
+                        else
+                        {
+                            PB_image_image.Anchor = AnchorStyles.None;
+                        }
+
+                        PB_image_image.Location = newLocation;
+                        PB_image_image.Size = newSize;
+                        oldSize = panel1.Size;
+
+                        // The layout changed, so the scroll position is restored once the new
+                        // image is shown.
+                        burnins_drawn = true;
+                    }
+
+                    // Update image -> avoid unneccessery refresh
+                    if (PB_image_image.Image != image)
+                    {
+                        // Assigning a different bitmap repaints by itself. The same bitmap object
+                        // may have been redrawn in place, so it needs an explicit Refresh.
+                        PB_image_image.Image = image;
+                    }
+                    else
+                    {
+                        PB_image_image.Refresh();
+                    }
+
+                    // update scroll position when image size was updated (ex when new images were loaded)
+                    if (burnins_drawn)
+                    {
+                        Size outerSize = panel1.Size;
+                        if (panel1.VerticalScroll.Visible) { outerSize.Width -= SystemInformation.VerticalScrollBarWidth; }
+                        if (panel1.HorizontalScroll.Visible) { outerSize.Height -= SystemInformation.HorizontalScrollBarHeight; }
+
+                        Size innerSize = PB_image_image.Size - outerSize;
+
+                        // Re-applies the saved ratio to the new scroll range so the same relative
+                        // point stays in view. Example: offset -200 over a range of 400 gives
+                        // -0.5; after zooming to a range of 1000 the offset becomes 500.
+                        float newAutoScrollPositionX = before.X * innerSize.Width;
+                        float newAutoScrollPositionY = before.Y * innerSize.Height;
+
+                        // The setter takes positive offsets while the getter returns negative
+                        // ones, hence the sign flip.
+                        panel1.AutoScrollPosition = new Point((-1) * (int)newAutoScrollPositionX, (-1) * (int)newAutoScrollPositionY);
+
+                    }
+                }
+            }
+        }
+
+        /// <summary>
+        /// Is called when the mouse is moved over the PictureBox -> for drawing the cross and to update the positions in the tool strip
+        /// </summary>
+        private void PB_image_image_MouseMove(object sender, MouseEventArgs e)
+        {
+            if (_mainProcess != null)
             {
-              size.Height -= (int)SystemInformation.HorizontalScrollBarHeight;
+                var markMode = _mainProcess.getHndMark().getMarkMode();
+                var imageSize = _mainProcess.getHndImageView().getARImageSize();
+                // Mouse position as a fraction of the displayed image size, so it stays valid at
+                // any zoom. Example: x 300 on a 600 px wide image gives 0.5.
+                PointF posRel = new PointF(e.X / (float)imageSize.Width, e.Y / (float)imageSize.Height);
+
+                if (markMode == "Edit")
+                {
+                    var findSet = _mainProcess.getHndMark().getMarkMouseOver(posRel);
+                    // While a handle is dragged, the hover state is left as it was so other marks
+                    // under the cursor do not take the highlight.
+                    if (!_anchorMoving)
+                    {
+                        _mainProcess.getHndMark().setMarkHoveredOnly(findSet);
+                    }
+
+                    // update selected Edit-Anchor position
+                    if (_anchorMoving)
+                    {
+                        // _anchorMark and _anchorIdx were fixed by the last move before the button
+                        // went down.
+                        _anchorMark.updateEditAnchor(_anchorIdx, posRel, imageSize);
+                    }
+                    else // hover on Edit-Anchor
+                    {
+                        var markArr = _mainProcess.getHndMark().getMarksSelected();
+                        _anchorMark = null;
+                        // -1 means no handle is under the cursor. 0 is a valid handle index, so
+                        // the checks use >= 0.
+                        _anchorIdx = -1; // -1 -> idx==0 makes problem -> check with >0
+
+                        foreach (var markSet in markArr) // find selected handle
+                        {
+                            var idx = markSet.isInsideEditAnchor(posRel, imageSize);
+                            if (idx >= 0)
+                            {
+                                _anchorMark = markSet;
+                                _anchorIdx = idx;
+                                break;
+                            }
+                        }
+
+                        Cursor = (_anchorIdx >= 0) ? Cursors.SizeAll : Cursors.Default; // move cursor if mouse is over point -> allways if in Edit Mode since only one should be selected
+                    }
+
+                }
+                else if (markMode == "Create")
+                {
+                    var form = _mainProcess.getHndMark().getMarkForm();
+                    var clickPoints = new List<PointF>(_clickPoints);
+                    var classes = _mainProcess.getHndMark().getDNNClassSelected();
+                    var min = _mainProcess.getHndMark().getMarkMinConstructionPoints(form);
+                    var max = _mainProcess.getHndMark().getMarkMaxConstructionPoints(form);
+
+                    // Draw new Marks
+                    if (clickPoints.Count < max) // only if not yet finished
+                    {
+                        // After the first click, and while the form still takes more points, the
+                        // cursor is appended as a trailing preview point. The copy leaves
+                        // _clickPoints unchanged.
+                        if (_clickPoints.Count < max && _clickPoints.Count >= 1)
+                        {
+                            clickPoints.Add(posRel);
+                        }
+
+                        if (clickPoints.Count <= max) // Create temp Mark and Draw the mark
+                        {
+                            _mainProcess.getHndMark().designMark(clickPoints.ToArray(), form, classes);
+                        }
+                    }
+                }
+                var posPxRel = _mainProcess.getHndImageView().getCrossPositionPixelRelative();
+                var posPxAbs = _mainProcess.getHndImageView().getCrossPositionPixelAbsolute();
+                updateToolStripeLables(posPxAbs.X, posPxAbs.Y, posPxRel.X, posPxRel.Y, posRel.X, posRel.Y);
+                // The cross is set before updateImage so the redraw shows it at the new position.
+                _mainProcess.getHndImageView().setCrossPosition(posRel);
+                updateImage();
             }
-
-            System.Drawing.Size size2 = this.PB_image_image.Size - size;
-            // This reapplies the fraction saved before the layout change to the new overflow. With
-            // before.X = -0.25 and a new overflow of 800 px, num is -200, and the setter gets the
-            // positive value 200, because AutoScrollPosition is assigned positive and read
-            // negative.
-            float num = this.before.X * (float)size2.Width;
-            float num2 = this.before.Y * (float)size2.Height;
-            this.panel1.AutoScrollPosition = new System.Drawing.Point(-1 * (int)num, -1 * (int)num2);
-          }
-
-
         }
-      }
-    }
-    /// <summary>
-    /// Cursor positions are converted to fractions of the displayed image size. In Edit mode the
-    /// mark under the cursor becomes the only hovered one. In Create mode a preview of the mark is
-    /// designed.
-    /// </summary>
-    private void PB_image_image_MouseMove(object sender, MouseEventArgs e)
-    {
-      if (this._mainProcess != null)
-      {
-        string markMode = this._mainProcess.getHndMark().getMarkMode();
-        Size sizePB = this._mainProcess.getHndImageView().getARImageSize();
-        PointF ptClickRatio = new PointF((float)e.X / (float)sizePB.Width, (float)e.Y / (float)sizePB.Height);
 
-        if (markMode == "Edit")
+        /// <summary>
+        /// Sets the positions in the tool strip
+        /// </summary>
+        private void updateToolStripeLables(float AbsPxX, float AbsPxY, float RelPxX, float RelPxY, float RelX, float RelY)
         {
-          DRAVIVIOMarkCLI mark = this._mainProcess.getHndMark().getMarkMouseOver(ptClickRatio);
-          this._mainProcess.getHndMark().setMarkHoveredOnly(mark);
+            // Math.Round to one decimal followed by an int cast truncates. 12.96 rounds to 13.0
+            // and shows 13; 12.94 rounds to 12.9 and shows 12.
+            TS_userControlImageView_X_absolute.Text = "X: " + (int)Math.Round(AbsPxX, 1);
+            TS_userControlImageView_Y_absolute.Text = "Y: " + (int)Math.Round(AbsPxY, 1);
+
+            TS_userControlImageView_X_relpx.Text = "X: " + (int)Math.Round(RelPxX, 1);
+            TS_userControlImageView_Y_relpx.Text = "Y: " + (int)Math.Round(RelPxY, 1);
+
+            // Relative values show five decimals, for example 0.5 as "0.50000".
+            TS_userControlImageView_X_rel.Text = "X: " + RelX.ToString("#0.00000");
+            TS_userControlImageView_Y_rel.Text = "Y: " + RelY.ToString("#0.00000");
+
+            // Repaints at once, since this runs on every mouse move.
+            TS_userControlImage_toolstrip.Refresh();
         }
-        else if(markMode == "Create")
-        {
-          string markForm = this._mainProcess.getHndMark().getMarkForm();
-          // The preview works on a copy, so the cursor point never enters the real click buffer.
-          List<PointF> clickPoints = new List<PointF>(this.clickPoints);
-          CVTDNNClassCLI[] markClasses = this._mainProcess.getHndMark().getDNNClassSelected();
-          int i_minPoints = this._mainProcess.getHndMark().getMarkMinConstructionPoints(markForm);
-          int i_maxPoints = this._mainProcess.getHndMark().getMarkMaxConstructionPoints(markForm);
 
-          if (clickPoints.Count < i_maxPoints)
-          {
-            // The cursor is appended as a trailing point only after the first click. With no
-            // points buffered, the preview is designed from an empty array.
-            if (clickPoints.Count < i_maxPoints && clickPoints.Count >= 1)// for lines since they are definied BY than the first 2 points
+        /// <summary>
+        /// Sets name of loaded image in tool strip
+        /// </summary>
+        public void updateImageName()
+        {
+            if (_mainProcess != null && _mainProcess.getHndProject().getProject() != null && _mainProcess.getHndProject().getProject().getTrainSets().Length != 0)
             {
-              clickPoints.Add(ptClickRatio);
+                var trainSet = _mainProcess.getHndTrainSet().getTrainSetCur();
+                if (trainSet != null)
+                {
+                    var path = Path.GetFileName(trainSet.getImagePath());
+                    TS_userControlImageView_imageName.Text = "Current Image: " + path;
+                }
+                else
+                {
+                    TS_userControlImageView_imageName.Text = "No Train Sets found!";
+                }
             }
-
-            if (clickPoints.Count <= i_maxPoints)
+            else
             {
-              this._mainProcess.getHndMark().designMark(clickPoints.ToArray(), markForm, markClasses);
+                // Without a project, the label keeps its current text.
+                if (_mainProcess != null && _mainProcess.getHndProject().getProject() != null && _mainProcess.getHndProject().getProject().getTrainSets().Length == 0)
+                {
+                    TS_userControlImageView_imageName.Text = "No Train Sets found!";
+                }
             }
-          }
         }
 
-        PointF relativePxPos = this._mainProcess.getHndImageView().getCrossPositionPixelRelative();
-        PointF absolutePxPos = this._mainProcess.getHndImageView().getCrossPositionPixelAbsolute();
-
-        updateToolStripeLables(absolutePxPos.X, absolutePxPos.Y, relativePxPos.X, relativePxPos.Y, ptClickRatio.X, ptClickRatio.Y);
-
-        this._mainProcess.getHndImageView().setCrossPosition(ptClickRatio);
-        this.updateImage();
-      }
-    }
-
-    /// <param name="AbsPxX">
-    /// absolute x value of px
-    /// </param>
-    /// <param name="AbsPxY">
-    /// absolute y value of px
-    /// </param>
-    /// <param name="RelPxX">
-    /// relative x value of px
-    /// </param>
-    /// <param name="RelPxY">
-    /// relative y value of px
-    /// </param>
-    /// <param name="RelX">
-    /// relative (0,1) x value
-    /// </param>
-    /// <param name="RelY">
-    /// relative (0,1) y value
-    /// </param>
-    private void updateToolStripeLables(float AbsPxX, float AbsPxY, float RelPxX, float RelPxY, float RelX, float RelY)
-    {
-        // The value is rounded to one decimal and then truncated by the cast. For example, 12.96
-        // becomes 13 and 12.94 becomes 12.
-        this.TS_userControlImageView_X_absolute.Text = "X: " + (int)Math.Round((double)AbsPxX, 1);
-        this.TS_userControlImageView_Y_absolute.Text = "Y: " + (int)Math.Round((double)AbsPxY, 1);
-        this.TS_userControlImageView_X_relpx.Text = "X: " + (int)Math.Round((double)RelPxX, 1);
-        this.TS_userControlImageView_Y_relpx.Text = "Y: " + (int)Math.Round((double)RelPxY, 1);
-        this.TS_userControlImageView_X_rel.Text = "X: " + RelX.ToString("#0.00000");
-        this.TS_userControlImageView_Y_rel.Text = "Y: " + RelY.ToString("#0.00000");
-        this.TS_userControlImage_toolstrip.Refresh();
-    }
-
-    /// <summary>
-    /// The label shows the current image's file name. When the project has no train sets, or none
-    /// is current, it shows a notice instead.
-    /// </summary>
-    public void updateImageName()
-    {
-      if (this._mainProcess != null && this._mainProcess.getProject().getTrainSets().Length != 0)
-      {
-        ObviFen.DRAVIVIOTrainSetCLI path = this._mainProcess.getHndTrainSet().getTrainSetCur();
-        if (path != null)
+        /// <summary>
+        /// Is called when the mouse is right / left clicked -> new mark shape is drawn / context menu is opened
+        /// </summary>
+        private void PB_image_image_MouseDown(object sender, MouseEventArgs e)
         {
-          string imName = System.IO.Path.GetFileName(path.getImagePath());
-          this.TS_userControlImageView_imageName.Text = "Current Image: " + imName;
-        }
-        else
-        {
-          this.TS_userControlImageView_imageName.Text = "No Train Sets found!";
-        }
-      }
-      else
-      {
-        if (this._mainProcess.getProject().getTrainSets().Length == 0)
-        {
-          this.TS_userControlImageView_imageName.Text = "No Train Sets found!";
-        }
-      }
-    }
-
-    /// <summary>
-    /// In Edit mode, a left click toggles selection of the mark under the cursor, and a click on
-    /// empty space deselects every mark. In Create mode, each click appends a point.
-    /// </summary>
-    private void PB_image_image_MouseDown(object sender, MouseEventArgs e)
-    {
-      if (this._mainProcess == null)
-      {
-        return;
-      }
-
-      if (e.Button == MouseButtons.Left)
-      {
-        Size imageSize = this._mainProcess.getHndImageView().getARImageSize();
-        string markMode = this._mainProcess.getHndMark().getMarkMode();
-        
-
-        if (markMode == "Edit")
-        {
-          PointF ptClickRatio = new PointF((float)e.X / (float)imageSize.Width, (float)e.Y / (float)imageSize.Height);
-
-          DRAVIVIOMarkCLI mark = this._mainProcess.getHndMark().getMarkMouseOver(ptClickRatio);
-
-          DRAVIVIOMarkCLI[] allMarks = this._mainProcess.getHndMark().getAllMarks();
-
-          if (mark!=null)
-          {
-            this._mainProcess.getHndMark().setMarkSelected(mark, !mark.getIsSelected());
-          }
-          else
-          {
-            this._mainProcess.getHndMark().setAllMarksSelected(false, new DRAVIVIOMarkCLI[0]);
-          }
-        }
-        if (markMode == "Create")
-        {
-          this.clickPoints.Add(new PointF((float)e.X/ (float)imageSize.Width, (float)e.Y/ (float) imageSize.Height));
-          string markForm = this._mainProcess.getHndMark().getMarkForm();
-          bool addInstantly = this._mainProcess.getHndMark().getAddInstantly();
-          int i_minPoints = this._mainProcess.getHndMark().getMarkMinConstructionPoints(markForm);
-          int i_maxPoints = this._mainProcess.getHndMark().getMarkMaxConstructionPoints(markForm);
-
-          // The mark is designed once the count reaches the form's minimum. For a form with min 2
-          // and max 2, the second click designs it. With add-instantly on, the mark is added at
-          // once and the buffer is emptied.
-          if (clickPoints.Count >= i_minPoints && clickPoints.Count <= i_maxPoints)
-          {
-            this._mainProcess.getHndMark().designMark(clickPoints.ToArray(), markForm, null);
-            if (addInstantly)
+            if (_mainProcess == null) { return; }
+            if (e.Button == MouseButtons.Left)
             {
-              this._mainProcess.getHndMark().applyAssistDesignMark();
+                var imageSize = _mainProcess.getHndImageView().getARImageSize();
+                var markMode = _mainProcess.getHndMark().getMarkMode();
+                PointF posRel = new PointF(e.X / (float)imageSize.Width, e.Y / (float)imageSize.Height);
 
-              // this Mark.formType could a) not exist at all b) there is no possibilty to access only Create Lines or such
-              // fast workaround
-              this._mainProcess.getHndMark().addDesignedMark();
-              this.clickPoints.Clear();
-            }
-          }
-  
-          // Without add-instantly, a further click pushes the count past the maximum, and both the
-          // preview and the buffer are reset. For example, a third click on a two-point form
-          // resets them.
-          if (clickPoints.Count > i_maxPoints)
-          {
-            //too many points reset buffer
-            this._mainProcess.getHndMark().designMark(new PointF[0], markForm, null);
-            clickPoints.Clear();
-          }
+                if (markMode == "Edit")
+                {
+                    // The anchor fields come from the preceding MouseMove. A press on a handle
+                    // starts a drag that MouseUp ends.
+                    if (_anchorIdx >= 0 && _anchorMark != null)
+                    {
+                        _anchorMoving = true;
+                    }
+                    else // not found on anchor
+                    {
+                        var mark = _mainProcess.getHndMark().getMarkMouseOver(posRel);
+                        if (mark != null)
+                        {
+                            // Clicking a mark toggles its selection.
+                            _mainProcess.getHndMark().setMarkSelected(mark, !mark.getIsSelected());
+                        }
+                        else // deselct all if no mark is hovered
+                        {
+                            _mainProcess.getHndMark().setAllMarksSelected(false, new DRAVIVIOMarkCLI[0]);
+                        }
+                    }
+                }
 
-        }
-      }
+                // Click-Event Create Mark
+                if (markMode == "Create")
+                {
+                    // Uses the same relative coordinates as MouseMove.
+                    _clickPoints.Add(new PointF(e.X / (float)imageSize.Width, e.Y / (float)imageSize.Height));
 
-      // A right click only changes which entries of the current menu are enabled. The menu opened
-      // by the picture box shows that state.
-      if (e.Button == MouseButtons.Right)
-      {
-        string markMode = this._mainProcess.getHndMark().getMarkMode();
-        if (markMode == "Edit")
-        {
-          int selected = this._mainProcess.getHndMark().getMarksSelectedCnt();
-          if (selected == 0)
-          {
-            foreach(object o in this.cms.Items)
+                    var form = _mainProcess.getHndMark().getMarkForm();
+                    var instantAdd = _mainProcess.getHndMark().getAddInstantly();
+                    var min = _mainProcess.getHndMark().getMarkMinConstructionPoints(form);
+                    var max = _mainProcess.getHndMark().getMarkMaxConstructionPoints(form);
+
+
+                    // A mark is designed once the count reaches the form's minimum. With instant
+                    // add it is committed at once and a new point list starts.
+                    if (_clickPoints.Count >= min && _clickPoints.Count <= max)
+                    {
+                        _mainProcess.getHndMark().designMark(_clickPoints.ToArray(), form, null);
+                        if (instantAdd)
+                        {
+                            _mainProcess.getHndMark().applyAssistDesignMark();
+                            _mainProcess.getHndMark().addDesignedMark();
+                            _clickPoints.Clear();
+                        }
+                    }
+                    // A click past the form's maximum discards the design and all points. Example:
+                    // with a maximum of 4, a fifth click leaves an empty list.
+                    if (_clickPoints.Count > max)
+                    {
+                        _mainProcess.getHndMark().designMark(new PointF[0], form, null);
+                        _clickPoints.Clear();
+                    }
+                }
+
+            } // if left mouse button
+
+            // Open context menu
+            if (e.Button == MouseButtons.Right)
             {
-              (o as ToolStripItem).Enabled = false;
-            }
-            this.cms.Items[4].Enabled = true;
-            this.cms.Items[5].Enabled = true;
-          }
+                // Item states are set on mouse down, before the context menu strip opens.
+                var markMode = _mainProcess.getHndMark().getMarkMode();
+                ContextMenuStrip contextMenu = PB_image_image.ContextMenuStrip;
+                // enable / disable markstuff
+                if (markMode == "Edit")
+                {
+                    var selectedMarksCnt = _mainProcess.getHndMark().getMarksSelectedCnt();
+                    if (selectedMarksCnt == 0)
+                    {
+                        foreach (var entry in contextMenu.Items)
+                        {
+                            (entry as ToolStripItem).Enabled = false;
+                        }
+                        // Indices follow the Edit menu built in OnEventMarkModeChanged. With
+                        // nothing selected, only the two image saves stay usable.
+                        contextMenu.Items[4].Enabled = true;
+                        contextMenu.Items[5].Enabled = true;
+                    }
+                    if (selectedMarksCnt > 1)
+                    {
+                        // With several marks selected, Edit and the Save submenu are turned off
+                        // because the save handlers use a single selected mark. Change Class and
+                        // Remove stay on.
+                        contextMenu.Items[0].Enabled = false;
+                        contextMenu.Items[1].Enabled = true;
+                        contextMenu.Items[2].Enabled = false;
+                        contextMenu.Items[3].Enabled = true;
+                        contextMenu.Items[4].Enabled = true;
+                        contextMenu.Items[5].Enabled = true;
+                    }
+                    if (selectedMarksCnt == 1)
+                    {
+                        foreach (var entry in contextMenu.Items)
+                        {
+                            (entry as ToolStripItem).Enabled = true;
+                        }
+                    }
+                }
+                else if (markMode == "Create")
+                {
+                    if (_clickPoints.Count == 0)
+                    {
+                        foreach (var entry in contextMenu.Items)
+                        {
+                            (entry as ToolStripItem).Enabled = false;
+                        }
+                        // Without click points, only the image saves are usable in the Create
+                        // menu.
+                        contextMenu.Items[4].Enabled = true;
+                        contextMenu.Items[5].Enabled = true;
+                    }
+                    if (_clickPoints.Count > 0)
+                    {
+                        var form = _mainProcess.getHndMark().getMarkForm();
+                        var min = _mainProcess.getHndMark().getMarkMinConstructionPoints(form);
+                        var max = _mainProcess.getHndMark().getMarkMaxConstructionPoints(form);
+                        // Add, Add Class and Remove last point need a point count within the
+                        // form's min..max. Abort only needs one point.
+                        if (_clickPoints.Count >= min && _clickPoints.Count <= max)
+                        {
+                            contextMenu.Items[0].Enabled = true;
+                            contextMenu.Items[1].Enabled = true;
+                            contextMenu.Items[2].Enabled = true;
+                        }
+                        contextMenu.Items[3].Enabled = true;
+                    }
+                }
+            } // right mouse button
+        }
 
-          // With several marks selected, Edit and Save are disabled, because saving a region uses
-          // a single mark.
-          if (selected > 1)
-          {
-            this.cms.Items[0].Enabled = false;
-            this.cms.Items[1].Enabled = true;
-            this.cms.Items[2].Enabled = false;
-            this.cms.Items[3].Enabled = true;
-            this.cms.Items[4].Enabled = true;
-            this.cms.Items[5].Enabled = true;
+        #region DRAVIVIOHandlerImageViewObserverCLI
 
-          }
-
-          if (selected == 1)
-          {
-            foreach(object o in this.cms.Items)
+        /// <summary>
+        /// Handler of ctrl + mousewheel -> Zoom in / out
+        /// </summary>
+        public void OnEventMouseWheel(object sender, MouseEventArgs e)
+        {
+            // ModifierKeys must equal Control exactly, so Ctrl+Shift with the wheel does not zoom.
+            if (_mainProcess != null && ModifierKeys == Keys.Control)
             {
-              (o as ToolStripItem).Enabled = true;
+                // Zoom in
+                if (e.Delta > 0)
+                {
+                    var zoomLevel = _mainProcess.getHndImageView().getZoomLevel();
+                    // Every wheel event changes the zoom by 0.5, regardless of the size of the
+                    // delta.
+                    zoomLevel += 0.5;
+                    _mainProcess.getHndImageView().setZoomLevel(zoomLevel);
+                }
+                // Zoom out
+                else
+                {
+                    var zoomLevel = _mainProcess.getHndImageView().getZoomLevel();
+                    zoomLevel -= 0.5;
+                    _mainProcess.getHndImageView().setZoomLevel(zoomLevel);
+                }
+
+                // The cursor position in picture box coordinates becomes the new positive scroll
+                // offset.
+                Point scrollPosition = e.Location;
+                panel1.AutoScrollPosition = scrollPosition;
             }
-          }
         }
-        else if(markMode == "Create")
+
+        /// <summary>
+        /// Called when Border Colour of the marks in the config manager is changed
+        /// </summary>
+        public void OnEventMarkStyleChanged()
         {
-          if(clickPoints.Count == 0 )
-          {
-            foreach( object o in cms.Items)
+            updateImage();
+        }
+
+        /// <summary>
+        /// Called when a DrawInfo Item has changed
+        /// </summary>
+        public void OnEventMarkDrawInfoChanged()
+        {
+            updateImage();
+        }
+
+        /// <summary>
+        /// Called when the ZoomLevel has changed
+        /// </summary>
+        public void OnEventZoomLevelChanged()
+        {
+            updateImage();
+        }
+
+        /// <summary>
+        /// Called when the Style of the Cross In the Helper has changed
+        /// </summary>
+        public void OnEventCrossStyleChanged()
+        {
+            updateImage();
+        }
+
+        #endregion
+
+        public Size getUserControlSize()
+        {
+            return panel1.Size;
+        }
+
+        #region DRAVIVIOHandlerMarkObserverCLI
+        /// <summary>
+        /// Called when the Mark Form has changed
+        /// </summary>
+        public void OnEventMarkFormChanged()
+        {
+            if (_mainProcess != null)
             {
-              (o as ToolStripItem).Enabled = false;
+                var form = _mainProcess.getHndMark().getMarkForm();
+                // Points collected for the previous form may not fit the new form's point limits,
+                // so the design and the points start over.
+                _mainProcess.getHndMark().designMark(new PointF[0], form, null);
+                _clickPoints.Clear();
+                updateImage();
             }
-            this.cms.Items[4].Enabled = true;
-            this.cms.Items[5].Enabled = true;
-          }
-          if(clickPoints.Count > 0 )
-          {
-            string markForm = this._mainProcess.getHndMark().getMarkForm();
-            int i_minPoints = this._mainProcess.getHndMark().getMarkMinConstructionPoints(markForm);
-            int i_maxPoints = this._mainProcess.getHndMark().getMarkMaxConstructionPoints(markForm);
-            // Add, Add Class and Remove last point are enabled only while the point count is
-            // within the form's minimum and maximum. Abort is enabled as soon as any point is
-            // buffered.
-            if (clickPoints.Count >= i_minPoints && clickPoints.Count <= i_maxPoints)
+        }
+
+        /// <summary>
+        /// Called when the control is resized -> zoom to size or redraw the image
+        /// </summary>
+        private void UserControlImage_Resize(object sender, EventArgs e)
+        {
+            if (_mainProcess != null)
             {
-              cms.Items[0].Enabled = true;
-              cms.Items[1].Enabled = true;
-              cms.Items[2].Enabled = true;
+                // In zoom-to-size mode the zoom is recomputed from the panel size and no redraw
+                // happens here. Otherwise the layout is redone at the current zoom.
+                if (_mainProcess.getHndImageView().getZoomToSize())
+                {
+                    _mainProcess.getHndImageView().setZoomLevel(panel1.Size, 10);
+                    return;
+                }
+                updateImage();
             }
-            cms.Items[3].Enabled = true;
-            
-          }
-
-
         }
 
-      }
-
-    }
-
-    public void OnEventMarkStyleChanged()
-    {
-      this.updateImage();
-    }
-
-    public void OnEventMarkDrawInfoChanged()
-    {
-      this.updateImage();
-    }
-
-    public void OnEventCrossStyleChanged()
-    {
-      this.updateImage();
-    }
-
-    public void OnEventZoomLevelChanged()
-    {
-      this.updateImage();
-    }
-
-    public Size getUserControlSize()
-    {
-      return this.panel1.Size;
-    }
-
-    /// <summary>
-    /// Points collected for the previous form are discarded because the new form may need a
-    /// different number of them.
-    /// </summary>
-    public void OnEventMarkFormChanged()
-    {
-      if (this._mainProcess!=null)
-      {
-        string markForm = this._mainProcess.getHndMark().getMarkForm(); 
-
-        this._mainProcess.getHndMark().designMark(new PointF[0], markForm, null);
-        this.clickPoints.Clear();
-        this.updateImage();
-      }
-    }
-
-    /// <summary>
-    /// In zoom-to-size mode the zoom is refitted to the new panel size. Otherwise only the layout
-    /// is recomputed.
-    /// </summary>
-    private void UserControlImage_Resize(object sender, EventArgs e)
-    {
-      if (this._mainProcess != null)
-      {
-        if (this._mainProcess.getHndImageView().getZoomToSize())
+        /// <summary>
+        /// Called when the Mark Mode has changed
+        /// </summary>
+        public void OnEventMarkModeChanged()
         {
-          this._mainProcess.getHndImageView().setZoomLevel(this.panel1.Size, 10);
-        }
-        else
-        {
-          this.updateImage();
-        }
-      }
-    }
-
-    /// <summary>
-    /// Each mode builds its own menu, and the two differ at the same indices. In Create the order
-    /// is Add, Add Class, Remove last point, Abort, Save Image, Save AR Image. In Edit it is Edit,
-    /// Change Class, Save, Remove, Save Image, Save AR Image. MouseDown and
-    /// OnEventMarkStateSelected address items by these indices, so the order must be kept.
-    /// </summary>
-    public void OnEventMarkModeChanged()
-    {
-      if (this._mainProcess!=null)
-      {
-        string markMode = this._mainProcess.getHndMark().getMarkMode();
-        if (markMode == "Create")
-        {
-          this._mainProcess.getHndMark().setAllMarksSelected(false, this._mainProcess.getHndMark().getAllMarks());
-          this._mainProcess.getHndMark().setAllMarksHovered(false, this._mainProcess.getHndMark().getAllMarks());
-
-          this.cms = new ContextMenuStrip();
-          CVTDNNClassCLI[] classes = this._mainProcess.getProject().getDNNClasses();
-          this.cms.Items.Add("Add", null, createAddClickHandler);
-          this.cms.Items.Add("Add Class");
-          for (int i = 0; i < classes.Length; i++)
-          {
-            ((this.cms.Items[1]) as ToolStripMenuItem).DropDownItems.Add(classes[i].getName(), null, this.addClassHandler);
-          }
-          this.cms.Items.Add("Remove last point", null, removeLastPtHandler);
-          this.cms.Items.Add("Abort", null, this.removeHandler);
-          this.cms.Items.Add("Save Image", null, this.saveImageHandler);
-          this.cms.Items.Add("Save AR Image", null, this.saveARImageHandler);
-          this.PB_image_image.ContextMenuStrip = this.cms;
-          this._mainProcess.getHndMark().setAllMarksPOIVisible(false, this._mainProcess.getHndMark().getAllMarks());
-        }
-        else if (markMode == "Edit")
-        {
-          this.cms = new ContextMenuStrip();
-          CVTDNNClassCLI[] classes = this._mainProcess.getProject().getDNNClasses();
-          this.cms.Items.Add("Edit", null, this.editClickHandler);
-          this.cms.Items.Add("Change Class");
-
-          for (int i = 0; i < classes.Length; i++)
-          {
-            ((this.cms.Items[1]) as ToolStripMenuItem).DropDownItems.Add(classes[i].getName(), null, this.editClassHandler);
-          }
-
-          this.cms.Items.Add("Save");
-
-          ((this.cms.Items[2]) as ToolStripMenuItem).DropDownItems.Add("Save as Sample Image", null, this.saveAsSampleHandler);
-          ((this.cms.Items[2]) as ToolStripMenuItem).DropDownItems.Add("Save as File", null, this.saveAsFileHandler);
-
-          this.cms.Items.Add("Remove", null, this.removeClassHandler);
-
-          this.cms.Items.Add("Save Image", null, this.saveImageHandler);
-          this.cms.Items.Add("Save AR Image", null, this.saveARImageHandler);
-          this.PB_image_image.ContextMenuStrip = this.cms;
-          this._mainProcess.getHndMark().setAllMarksPOIVisible(true, new DRAVIVIOMarkCLI[0]);
-        }
-        this.updateImage();
-      }
-
-    }
-    
-    /// <summary>
-    /// The cross is moved to (-1, -1), the same value MouseLeave uses, while the image is saved.
-    /// The previous relative position is then restored.
-    /// </summary>
-    private void saveARImageHandler(object sender, EventArgs e)
-    {
-      SaveFileDialog saveDialog = new SaveFileDialog();
-      saveDialog.DefaultExt = "jpg";
-
-      if (saveDialog.ShowDialog() == DialogResult.OK)
-      {
-        if (this._mainProcess != null)
-        {
-          PointF ptRel = this._mainProcess.getHndImageView().getCrossPositionRelative();
-          this._mainProcess.getHndImageView().setCrossPosition(new PointF(-1, -1));
-          this._mainProcess.getHndImageView().saveARImage(saveDialog.FileName);
-          this._mainProcess.getHndImageView().setCrossPosition(ptRel);
-        }
-
-      }
-
-    }
-
-    private void saveImageHandler(object sender, EventArgs e)
-    {
-      SaveFileDialog saveDialog = new SaveFileDialog();
-      saveDialog.DefaultExt = "jpg";
-
-      if (saveDialog.ShowDialog() == DialogResult.OK)
-      {
-        if (this._mainProcess != null)
-        {
-          this._mainProcess.getHndImageView().saveImage(saveDialog.FileName);
-        }
-
-      }
-
-
-    }
-
-    /// <summary>
-    /// saveROIImage takes the directory, with a trailing backslash, and the file name separately.
-    /// The region saved is that of the first selected mark.
-    /// </summary>
-    private void saveAsFileHandler(object sender, EventArgs e)
-    {
-      if (this._mainProcess != null)
-      {
-        SaveFileDialog saveDialog = new SaveFileDialog();
-        saveDialog.Filter = "Bitmap | *.bmp" + "|JPG |*.jpg" + "|PNG | *.png";
-
-        if (saveDialog.ShowDialog() == DialogResult.OK)
-        {
-          if (this._mainProcess != null)
-          {
-            string c_FilePath = saveDialog.FileName;
-            c_FilePath = Path.GetFileName(c_FilePath);
-            string c_FileDir = Path.GetDirectoryName(saveDialog.FileName);
-            c_FileDir += @"\";
-
-            DRAVIVIOMarkCLI[] marks = this._mainProcess.getHndMark().getMarksSelected();
-            // Could just be 1 mark here...
-            this._mainProcess.getHndImageView().saveROIImage(marks[0], c_FileDir, c_FilePath);
-          }
-        }
-      }
-    }
-
-    /// <summary>
-    /// This acts only with exactly one selected mark whose first class index resolves to a project
-    /// class. The region is saved to the samples directory, and the returned path is stored on that
-    /// class; its other fields are passed back unchanged.
-    /// </summary>
-    private void saveAsSampleHandler(object sender, EventArgs e)
-    {
-      if (this._mainProcess != null)
-      {
-
-        DRAVIVIOMarkCLI[] marks = this._mainProcess.getHndMark().getMarksSelected();
-        CVTDNNClassCLI[] projectClasses = this._mainProcess.getProject().getDNNClasses();
-
-        if (marks.Length == 1)
-        {
-          int[] markClasses = marks[0].getClassIdx();
-          CVTDNNClassCLI c = null;
-          if (markClasses.Length > 0)
-          {
-            c = CVTDNNClassCLI.getDNNClassByIdx(projectClasses, markClasses[0]);
-          }
-
-
-          if (c != null)
-          {
-            string savedFilePath = this._mainProcess.getHndImageView().saveROIImage(marks[0], this._mainProcess.getProject().getSamplesDirectoryPath(), "");
-
-            this._mainProcess.getProject().updateDNNClass(c, c.getName(), c.getDNNId(), savedFilePath, c.getComment(), c.getColor());
-          }
-        }
-      }
-    }
-
-    private void removeClassHandler(object sender, EventArgs e)
-    {
-      if (this._mainProcess != null)
-      {
-        this._mainProcess.getHndMark().removeSelectedMarks();
-      }
-    }
-
-    /// <summary>
-    /// The clicked entry's position in the Change Class submenu is used as an index into
-    /// getDNNClasses. This holds only while the submenu was built from the same class array in the
-    /// same order.
-    /// </summary>
-    private void editClassHandler(object sender, EventArgs e)
-    {
-
-      if (this._mainProcess != null)
-      {
-        ToolStripMenuItem tsmi = sender as ToolStripMenuItem;
-
-        if (tsmi != null)
-        {
-          int index = ((tsmi.OwnerItem as ToolStripMenuItem).DropDownItems as ToolStripItemCollection).IndexOf(tsmi);
-
-          CVTDNNClassCLI[] classes = this._mainProcess.getProject().getDNNClasses();
-
-          CVTDNNClassCLI[] newClasses = new CVTDNNClassCLI[] { classes[index] };
-          this._mainProcess.getHndMark().updateSelectedMarks(newClasses);
-        }
-      }
-    }
-
-    private void editClickHandler(object sender, EventArgs e)
-    {
-    }
-
-    /// <summary>
-    /// The cursor is appended as the final point, in the same way as the MouseMove preview. The
-    /// mark is designed with the selected classes and added. The preview and the buffer are then
-    /// cleared whether or not a mark was added.
-    /// </summary>
-    private void addClassHandler(object sender, EventArgs e)
-    {
-      // get current DNN Class
-      if (this._mainProcess != null)
-      {
-        CVTDNNClassCLI[] markClasses = this._mainProcess.getHndMark().getDNNClassSelected();
-        string markForm = this._mainProcess.getHndMark().getMarkForm();
-        List<PointF> clickPoints = new List<PointF>(this.clickPoints);
-
-        Size sizePB = this._mainProcess.getHndImageView().getARImageSize();
-        PointF ptMouse = new PointF((float)MousePosition.X / sizePB.Width, (float)MousePosition.Y / sizePB.Height);
-
-        int i_minPoints = this._mainProcess.getHndMark().getMarkMinConstructionPoints(markForm);
-        int i_maxPoints = this._mainProcess.getHndMark().getMarkMaxConstructionPoints(markForm);
-
-        if (clickPoints.Count < i_maxPoints && clickPoints.Count >= 1)// for lines since they are definied BY than the first 2 points
-        {
-          clickPoints.Add(ptMouse);
-        }
-
-        if (clickPoints.Count <= i_maxPoints)
-        {
-          this._mainProcess.getHndMark().designMark(clickPoints.ToArray(), markForm, markClasses);
-          this._mainProcess.getHndMark().addDesignedMark();
-        }
-
-        markForm = this._mainProcess.getHndMark().getMarkForm();
-        this._mainProcess.getHndMark().designMark(new PointF[0], markForm, markClasses);
-        this.clickPoints.Clear();
-        this.updateImage();
-      }
-
-    }
-
-    /// <summary>
-    /// Abort discards the preview and every buffered point.
-    /// </summary>
-    private void removeHandler(object sender, EventArgs e)
-    {
-      if (this._mainProcess != null)
-      {
-        string markForm = this._mainProcess.getHndMark().getMarkForm();
-        this._mainProcess.getHndMark().designMark(new PointF[0], markForm, null);
-        this.clickPoints.Clear();
-      }
-
-    }
-
-    /// <summary>
-    /// This adds the designed mark only when the buffered point count is within the form's range;
-    /// otherwise the buffer is kept.
-    /// </summary>
-    private void createAddClickHandler(object sender, EventArgs e)
-    {
-      if (this._mainProcess != null)
-      {
-        string markForm = this._mainProcess.getHndMark().getMarkForm();
-        int i_minPoints = this._mainProcess.getHndMark().getMarkMinConstructionPoints(markForm);
-        int i_maxPoints = this._mainProcess.getHndMark().getMarkMaxConstructionPoints(markForm);
-
-        PointF[] pts = this.clickPoints.ToArray();
-        if (clickPoints.Count <= i_maxPoints && clickPoints.Count >= i_minPoints)
-        {
-          this._mainProcess.getHndMark().applyAssistDesignMark();
-
-          // this Mark.formType could a) not exist at all b) there is no possibilty to access only Create Lines or such
-          // fast workaround
-          this._mainProcess.getHndMark().addDesignedMark();
-          this.clickPoints.Clear();
-        }
-      }
-
-    }
-
-    /// <summary>
-    /// With exactly one mark selected, the submenu entry whose class name matches the mark's first
-    /// class is shown in bold. The submenu index is matched to getDNNClasses by position. With zero
-    /// or several marks selected, every entry is shown regular.
-    /// </summary>
-    public void OnEventMarkStateSelected()
-    {
-      this.updateImage();
-
-      if (this._mainProcess.getHndMark().getMarksSelectedCnt() == 1)
-      {
-        CVTDNNClassCLI[] processClasses = this._mainProcess.getProject().getDNNClasses();
-        CVTDNNClassCLI[] markClasses = this._mainProcess.getHndMark().getMarksSelected()[0].getDNNClasses(processClasses);
-        if (markClasses.Length > 0)
-        {
-          for (int i = 0; i < ((cms.Items[1]) as ToolStripMenuItem).DropDownItems.Count; i++)
-          {
-            Font font = new Font(((cms.Items[1]) as ToolStripMenuItem).DropDownItems[i].Font, FontStyle.Regular);
-            if (markClasses[0].getName().Equals(processClasses[i].getName()))
+            if (_mainProcess != null && _mainProcess.getHndProject().getProject() != null)
             {
-              font = new Font(((cms.Items[1]) as ToolStripMenuItem).DropDownItems[i].Font, FontStyle.Bold);
+                var markMode = _mainProcess.getHndMark().getMarkMode();
+
+                // Create Event Context Menue
+                if (markMode == "Create")
+                {
+                    // Entering Create mode clears selection and hover on all marks so no handles
+                    // or highlights stay drawn.
+                    _mainProcess.getHndMark().setAllMarksSelected(false, _mainProcess.getHndMark().getAllMarks()); // dont draw anchors
+                    _mainProcess.getHndMark().setAllMarksHovered(false, _mainProcess.getHndMark().getAllMarks()); // remove burnins on leave
+                    var cmsContextMenu = new ContextMenuStrip();
+
+                    var classes = _mainProcess.getHndProject().getProject().getDNNClasses();
+                    // The order of these Items.Add calls fixes the indices used in MouseDown and
+                    // updateCMSFont: 0 Add, 1 Add Class, 2 Remove last point, 3 Abort, 4 Save
+                    // Image, 5 Save AR Image.
+                    cmsContextMenu.Items.Add("Add", null, createAddClickHandler);
+                    cmsContextMenu.Items.Add("Add Class");
+                    for (int i = 0; i < classes.Length; i++)
+                    {
+                        (cmsContextMenu.Items[1] as ToolStripMenuItem).DropDownItems.Add(classes[i].getName(), null, addClassHandler);
+                    }
+                    cmsContextMenu.Items.Add("Remove last point", null, removeLastPtHandler);
+                    cmsContextMenu.Items.Add("Abort", null, removeHandler);
+                    cmsContextMenu.Items.Add("Save Image", null, saveImageHandler);
+                    cmsContextMenu.Items.Add("Save AR Image", null, saveARImageHandler);
+                    // A new strip replaces the previous one on every mode change, so the class
+                    // list is rebuilt from the current project.
+                    PB_image_image.ContextMenuStrip = cmsContextMenu;
+
+                    _mainProcess.getHndMark().setAllMarksPOIVisible(false, _mainProcess.getHndMark().getAllMarks());
+                }
+                // Edit Event Context Menue
+                else if (markMode == "Edit")
+                {
+                    _clickPoints.Clear(); // if unfinished polygon was present, discard the clickpoints so their not covering the new image
+                    _mainProcess.getHndMark().clearDesignMark();
+
+                    var cmsContextMenu = new ContextMenuStrip();
+
+                    var classes = _mainProcess.getHndProject().getProject().getDNNClasses();
+                    // Same layout as the Create menu: position 1 holds the class drop-down, and 4
+                    // and 5 hold the image saves. The order is 0 Edit, 1 Change Class, 2 Save, 3
+                    // Remove.
+                    cmsContextMenu.Items.Add("Edit", null, editClickHandler);
+                    cmsContextMenu.Items.Add("Change Class");
+                    for (int i = 0; i < classes.Length; i++)
+                    {
+                        (cmsContextMenu.Items[1] as ToolStripMenuItem).DropDownItems.Add(classes[i].getName(), null, editClassHandler);
+                    }
+                    cmsContextMenu.Items.Add("Save");
+                    (cmsContextMenu.Items[2] as ToolStripMenuItem).DropDownItems.Add("Save as Sample Image", null, saveAsSampleHandler);
+                    (cmsContextMenu.Items[2] as ToolStripMenuItem).DropDownItems.Add("Save as File", null, saveAsFileHandler);
+                    cmsContextMenu.Items.Add("Remove", null, removeClassHandler);
+                    cmsContextMenu.Items.Add("Save Image", null, saveImageHandler);
+                    cmsContextMenu.Items.Add("Save AR Image", null, saveARImageHandler);
+
+                    PB_image_image.ContextMenuStrip = cmsContextMenu;
+                    _mainProcess.getHndMark().setAllMarksPOIVisible(true, new DRAVIVIOMarkCLI[0]);
+                }
+                updateImage();
+
             }
-            ((cms.Items[1]) as ToolStripMenuItem).DropDownItems[i].Font = font;
-
-          }
         }
-      }
-      else
-      {
-        for (int i = 0; i < ((cms.Items[1]) as ToolStripMenuItem).DropDownItems.Count; i++)
+
+        /// <summary>
+        /// Saves the actual image as AR image on the disk
+        /// </summary>
+        private void saveARImageHandler(Object sender, EventArgs e)
         {
-          ((cms.Items[1]) as ToolStripMenuItem).DropDownItems[i].Font = new Font(((cms.Items[1]) as ToolStripMenuItem).DropDownItems[i].Font, FontStyle.Regular);
+
+            SaveFileDialog saveFileDialog = new SaveFileDialog();
+            saveFileDialog.DefaultExt = "jpg";
+
+            if (saveFileDialog.ShowDialog() == DialogResult.OK)
+            {
+                if (_mainProcess != null)
+                {
+                    var pos = _mainProcess.getHndImageView().getCrossPositionRelative();
+                    // (-1, -1) lies outside the image, which hides the cross as in MouseLeave, so
+                    // it is not burned into the saved file. The previous position is restored
+                    // after saving.
+                    _mainProcess.getHndImageView().setCrossPosition(new PointF(-1, -1));
+                    _mainProcess.getHndImageView().saveARImage(saveFileDialog.FileName);
+                    _mainProcess.getHndImageView().setCrossPosition(pos);
+                }
+            }
         }
-      }
-    }
 
-    public void OnEventMarkUpdated()
-    {
-      this.updateImage();
-    }
-
-    public void OnEventDNNClassChanged()
-    {
-      this.updateImage();
-    }
-
-    public void OnEventPOIPointsUpdated()
-    {
-      this.updateImage();
-    }
-
-    public void OnEventPOISizeUpdated()
-    {
-      this.updateImage();
-    }
-
-    public void OnEventMarkRemoved()
-    {
-      this.updateImage();
-    }
-
-    public void OnEventDrawMarkFilledChanged()
-    {
-      this.updateImage();
-    }
-
-    public void OnEventDrawOnlyDNNsChanged()
-    {
-      this.updateImage();
-    }
-
-    /// <summary>
-    /// A cross position of (-1, -1) lies outside the image, which hides the cross once the cursor
-    /// leaves.
-    /// </summary>
-    private void PB_image_image_MouseLeave(object sender, EventArgs e)
-    {
-      if (this._mainProcess != null)
-      {
-        this._mainProcess.getHndImageView().setCrossPosition(new PointF(-1,-1));
-        this.updateImage();
-      }
-    }
-
-    public void OnEventCrossPositionChanged()
-    {
-    }
-
-    public void OnEventProjectSaved()
-    {
-      
-    }
-
-    public void OnEventHelperZoomLevelChanged()
-    {
-     
-    }
-
-    public void OnEventHelperModeChanged()
-    {
-      
-    }
-
-    public void OnEventHelperWndSizeChanged()
-    {
-      
-    }
-
-    public void OnEventHelperShowCrossChanged()
-    {
-      
-    }
-
-    public void OnEventMarkDesigned()
-    {
-      
-    }
-
-    public void OnEventMarkAdded()
-    {
-      
-    }
-
-    public void OnEventAddInstantlyChanged()
-    {
-      
-    }
-
-    public void OnEventMarkMouseOver()
-    {
-     
-    }
-
-    public void OnEventMarkStateHovered()
-    {
-      
-    }
-
-    public void OnEventCommentUpdated()
-    {
-      
-    }
-
-    public void OnEventMarkStatePOIVisible()
-    {
-      
-    }
-
-    public void OnEventAssistChanged()
-    {
-      
-    }
-
-    public void OnEventProjectOpened()
-    {
-      
-    }
-
-    public void OnEventProjectClosed()
-    {
-      
-    }
-
-    public void OnEventUseSpecialTestUpdated()
-    {
-      
-    }
-
-    /// <summary>
-    /// Image loading can be reported from another thread, so the redraw is marshalled to the UI
-    /// thread. Invoke blocks until it has run.
-    /// </summary>
-    public void OnEventImageLoaded()
-    {
-      if (this.InvokeRequired)
-      {
-        this.Invoke((MethodInvoker)(() =>
+        /// <summary>
+        /// Saves the cropped image as JPG
+        /// </summary>
+        private void saveImageHandler(Object sender, EventArgs e)
         {
-          this.updateImage();
-        }));
-      }
-      else
-      {
-        this.updateImage();
-      }
-     
-    }
 
-    public void OnEventRemoveChanged()
-    {
-      
-    }
+            SaveFileDialog saveFileDialog = new SaveFileDialog();
+            saveFileDialog.DefaultExt = "jpg";
 
-    public void OnEventWorkflowChanged()
-    {
-      
-    }
+            if (saveFileDialog.ShowDialog() == DialogResult.OK)
+            {
+                if (_mainProcess != null)
+                {
+                    _mainProcess.getHndImageView().saveImage(saveFileDialog.FileName);
+                }
+            }
+        }
 
-    protected override void Dispose(bool disposing)
-    {
-      if (disposing && (components != null))
-      {
-        components.Dispose();
-      }
-      base.Dispose(disposing);
-    }
+        /// <summary>
+        /// Saves the Mark as File
+        /// </summary>
+        private void saveAsFileHandler(Object sender, EventArgs e)
+        {
+            if (_mainProcess != null)
+            {
+                SaveFileDialog saveFileDialog = new SaveFileDialog();
+                saveFileDialog.Filter = "Bitmap | *.bmp|JPG |*.jpg|PNG | *.png";
 
-    private void InitializeComponent()
-    {
-      this.PB_image_image = new System.Windows.Forms.PictureBox();
-      this.panel1 = new System.Windows.Forms.Panel();
-      this.TS_userControlImage_toolstrip = new System.Windows.Forms.StatusStrip();
-      this.TS_userControlImageView_absolute = new System.Windows.Forms.ToolStripStatusLabel();
-      this.TS_userControlImageView_X_absolute = new System.Windows.Forms.ToolStripStatusLabel();
-      this.TS_userControlImageView_Y_absolute = new System.Windows.Forms.ToolStripStatusLabel();
-      this.TS_userControlImageView_relpx = new System.Windows.Forms.ToolStripStatusLabel();
-      this.TS_userControlImageView_X_relpx = new System.Windows.Forms.ToolStripStatusLabel();
-      this.TS_userControlImageView_Y_relpx = new System.Windows.Forms.ToolStripStatusLabel();
-      this.TS_userControlImageView_rel = new System.Windows.Forms.ToolStripStatusLabel();
-      this.TS_userControlImageView_X_rel = new System.Windows.Forms.ToolStripStatusLabel();
-      this.TS_userControlImageView_Y_rel = new System.Windows.Forms.ToolStripStatusLabel();
-      this.TS_userControlImageView_imageName = new System.Windows.Forms.ToolStripStatusLabel();
-      ((System.ComponentModel.ISupportInitialize)(this.PB_image_image)).BeginInit();
-      this.panel1.SuspendLayout();
-      this.TS_userControlImage_toolstrip.SuspendLayout();
-      this.SuspendLayout();
-      // 
-      // PB_image_image
-      // 
-      this.PB_image_image.Anchor = System.Windows.Forms.AnchorStyles.None;
-      this.PB_image_image.Location = new System.Drawing.Point(198, 132);
-      this.PB_image_image.Name = "PB_image_image";
-      this.PB_image_image.Size = new System.Drawing.Size(244, 171);
-      this.PB_image_image.TabIndex = 1;
-      this.PB_image_image.TabStop = false;
-      this.PB_image_image.MouseDown += new System.Windows.Forms.MouseEventHandler(this.PB_image_image_MouseDown);
-      this.PB_image_image.MouseLeave += new System.EventHandler(this.PB_image_image_MouseLeave);
-      this.PB_image_image.MouseMove += new System.Windows.Forms.MouseEventHandler(this.PB_image_image_MouseMove);
-      // 
-      // panel1
-      // 
-      this.panel1.AutoScroll = true;
-      this.panel1.BackColor = System.Drawing.SystemColors.Control;
-      this.panel1.Controls.Add(this.PB_image_image);
-      this.panel1.Dock = System.Windows.Forms.DockStyle.Fill;
-      this.panel1.Location = new System.Drawing.Point(0, 0);
-      this.panel1.Margin = new System.Windows.Forms.Padding(2);
-      this.panel1.Name = "panel1";
-      this.panel1.Size = new System.Drawing.Size(622, 439);
-      this.panel1.TabIndex = 2;
-      // 
-      // TS_userControlImage_toolstrip
-      // 
-      this.TS_userControlImage_toolstrip.BackColor = System.Drawing.Color.LightGray;
-      this.TS_userControlImage_toolstrip.ImageScalingSize = new System.Drawing.Size(32, 32);
-      this.TS_userControlImage_toolstrip.Items.AddRange(new System.Windows.Forms.ToolStripItem[] {
-        this.TS_userControlImageView_absolute,
-        this.TS_userControlImageView_X_absolute,
-        this.TS_userControlImageView_Y_absolute,
-        this.TS_userControlImageView_relpx,
-        this.TS_userControlImageView_X_relpx,
-        this.TS_userControlImageView_Y_relpx,
-        this.TS_userControlImageView_rel,
-        this.TS_userControlImageView_X_rel,
-        this.TS_userControlImageView_Y_rel,
-        this.TS_userControlImageView_imageName});
-      this.TS_userControlImage_toolstrip.Location = new System.Drawing.Point(0, 439);
-      this.TS_userControlImage_toolstrip.MaximumSize = new System.Drawing.Size(0, 26);
-      this.TS_userControlImage_toolstrip.Name = "TS_userControlImage_toolstrip";
-      this.TS_userControlImage_toolstrip.Padding = new System.Windows.Forms.Padding(0, 0, 7, 0);
-      this.TS_userControlImage_toolstrip.Size = new System.Drawing.Size(622, 26);
-      this.TS_userControlImage_toolstrip.TabIndex = 3;
-      this.TS_userControlImage_toolstrip.Text = "statusStrip1";
-      // 
-      // TS_userControlImageView_absolute
-      // 
-      this.TS_userControlImageView_absolute.Name = "TS_userControlImageView_absolute";
-      this.TS_userControlImageView_absolute.Size = new System.Drawing.Size(78, 21);
-      this.TS_userControlImageView_absolute.Text = "Absolute (Px)";
-      this.TS_userControlImageView_absolute.TextAlign = System.Drawing.ContentAlignment.MiddleLeft;
-      // 
-      // TS_userControlImageView_X_absolute
-      // 
-      this.TS_userControlImageView_X_absolute.AutoSize = false;
-      this.TS_userControlImageView_X_absolute.Name = "TS_userControlImageView_X_absolute";
-      this.TS_userControlImageView_X_absolute.Size = new System.Drawing.Size(50, 21);
-      this.TS_userControlImageView_X_absolute.Text = "X: 0";
-      this.TS_userControlImageView_X_absolute.TextAlign = System.Drawing.ContentAlignment.MiddleLeft;
-      // 
-      // TS_userControlImageView_Y_absolute
-      // 
-      this.TS_userControlImageView_Y_absolute.AutoSize = false;
-      this.TS_userControlImageView_Y_absolute.Name = "TS_userControlImageView_Y_absolute";
-      this.TS_userControlImageView_Y_absolute.Size = new System.Drawing.Size(100, 21);
-      this.TS_userControlImageView_Y_absolute.Text = "Y: 0";
-      this.TS_userControlImageView_Y_absolute.TextAlign = System.Drawing.ContentAlignment.MiddleLeft;
-      // 
-      // TS_userControlImageView_relpx
-      // 
-      this.TS_userControlImageView_relpx.Name = "TS_userControlImageView_relpx";
-      this.TS_userControlImageView_relpx.Size = new System.Drawing.Size(72, 21);
-      this.TS_userControlImageView_relpx.Text = "Relative (Px)";
-      this.TS_userControlImageView_relpx.TextAlign = System.Drawing.ContentAlignment.MiddleLeft;
-      // 
-      // TS_userControlImageView_X_relpx
-      // 
-      this.TS_userControlImageView_X_relpx.AutoSize = false;
-      this.TS_userControlImageView_X_relpx.Name = "TS_userControlImageView_X_relpx";
-      this.TS_userControlImageView_X_relpx.Size = new System.Drawing.Size(50, 21);
-      this.TS_userControlImageView_X_relpx.Text = "X: 0";
-      this.TS_userControlImageView_X_relpx.TextAlign = System.Drawing.ContentAlignment.MiddleLeft;
-      // 
-      // TS_userControlImageView_Y_relpx
-      // 
-      this.TS_userControlImageView_Y_relpx.AutoSize = false;
-      this.TS_userControlImageView_Y_relpx.Name = "TS_userControlImageView_Y_relpx";
-      this.TS_userControlImageView_Y_relpx.Size = new System.Drawing.Size(100, 21);
-      this.TS_userControlImageView_Y_relpx.Text = "Y: 0";
-      this.TS_userControlImageView_Y_relpx.TextAlign = System.Drawing.ContentAlignment.MiddleLeft;
-      // 
-      // TS_userControlImageView_rel
-      // 
-      this.TS_userControlImageView_rel.Name = "TS_userControlImageView_rel";
-      this.TS_userControlImageView_rel.Size = new System.Drawing.Size(48, 21);
-      this.TS_userControlImageView_rel.Text = "Relative";
-      this.TS_userControlImageView_rel.TextAlign = System.Drawing.ContentAlignment.MiddleLeft;
-      // 
-      // TS_userControlImageView_X_rel
-      // 
-      this.TS_userControlImageView_X_rel.AutoSize = false;
-      this.TS_userControlImageView_X_rel.Name = "TS_userControlImageView_X_rel";
-      this.TS_userControlImageView_X_rel.Size = new System.Drawing.Size(70, 21);
-      this.TS_userControlImageView_X_rel.Text = "X: 0";
-      this.TS_userControlImageView_X_rel.TextAlign = System.Drawing.ContentAlignment.MiddleLeft;
-      // 
-      // TS_userControlImageView_Y_rel
-      // 
-      this.TS_userControlImageView_Y_rel.AutoSize = false;
-      this.TS_userControlImageView_Y_rel.Name = "TS_userControlImageView_Y_rel";
-      this.TS_userControlImageView_Y_rel.Size = new System.Drawing.Size(100, 21);
-      this.TS_userControlImageView_Y_rel.Text = "Y: 0";
-      this.TS_userControlImageView_Y_rel.TextAlign = System.Drawing.ContentAlignment.MiddleLeft;
-      // 
-      // TS_userControlImageView_imageName
-      // 
-      this.TS_userControlImageView_imageName.DisplayStyle = System.Windows.Forms.ToolStripItemDisplayStyle.Text;
-      this.TS_userControlImageView_imageName.Name = "TS_userControlImageView_imageName";
-      this.TS_userControlImageView_imageName.Size = new System.Drawing.Size(72, 15);
-      this.TS_userControlImageView_imageName.Text = "ImageName";
-      this.TS_userControlImageView_imageName.TextAlign = System.Drawing.ContentAlignment.MiddleRight;
-      // 
-      // UserControlImage
-      // 
-      this.AutoScaleDimensions = new System.Drawing.SizeF(6F, 13F);
-      this.AutoScaleMode = System.Windows.Forms.AutoScaleMode.Font;
-      this.Controls.Add(this.panel1);
-      this.Controls.Add(this.TS_userControlImage_toolstrip);
-      this.Name = "UserControlImage";
-      this.Size = new System.Drawing.Size(622, 465);
-      this.Resize += new System.EventHandler(this.UserControlImage_Resize);
-      ((System.ComponentModel.ISupportInitialize)(this.PB_image_image)).EndInit();
-      this.panel1.ResumeLayout(false);
-      this.TS_userControlImage_toolstrip.ResumeLayout(false);
-      this.TS_userControlImage_toolstrip.PerformLayout();
-      this.ResumeLayout(false);
-      this.PerformLayout();
+                if (saveFileDialog.ShowDialog() == DialogResult.OK)
+                {
+                    if (_mainProcess != null)
+                    {
+                        string path = saveFileDialog.FileName;
+                        // The chosen path is split into a file name and a folder with a trailing
+                        // backslash, the two arguments saveROIImage takes.
+                        path = Path.GetFileName(path);
+                        string folder = Path.GetDirectoryName(saveFileDialog.FileName);
+                        folder += @"\";
+                        DRAVIVIOMarkCLI[] f_vaselecMarks = _mainProcess.getHndMark().getMarksSelected();
+                        _mainProcess.getHndImageView().saveROIImage(f_vaselecMarks[0], folder, path);
+                    }
+                }
+            }
+        }
+
+        /// <summary>
+        /// Saves the Mark as Sample
+        /// </summary>
+        private void saveAsSampleHandler(Object sender, EventArgs e)
+        {
+            if (_mainProcess != null && _mainProcess.getHndProject().getProject() != null)
+            {
+                var f_vaselecMarks = _mainProcess.getHndMark().getMarksSelected();
+                var f_vclasses = _mainProcess.getHndProject().getProject().getDNNClasses();
+                // A sample image is set only for exactly one selected mark that has at least one
+                // class, and only the first class gets it.
+                if (f_vaselecMarks.Length == 1)
+                {
+                    var classIdx = f_vaselecMarks[0].getClassIdx();
+                    CVTDNNClassCLI dnnClass = null;
+                    if (classIdx.Length > 0)
+                    {
+                        dnnClass = CVTDNNClassCLI.getDNNClassByIdx(f_vclasses, classIdx[0]);
+                    }
+                    if (dnnClass != null)
+                    {
+                        var imagePath = _mainProcess.getHndImageView().saveROIImage(f_vaselecMarks[0], _mainProcess.getHndProject().getProject().getSamplesDirectoryPath(), "");
+                        // All other class fields are passed back unchanged, so only the sample
+                        // image path changes.
+                        _mainProcess.getHndProject().getProject().updateDNNClass(dnnClass, dnnClass.getName(), dnnClass.getDNNId(), imagePath, dnnClass.getComment(), dnnClass.getColor());
+                    }
+
+                }
+            }
+
+        }
+
+        /// <summary>
+        /// Removes the selected Marks
+        /// </summary>
+        private void removeClassHandler(Object sender, EventArgs e)
+        {
+            if (_mainProcess != null)
+            {
+                _mainProcess.getHndMark().removeSelectedMarks();
+            }
+        }
+
+        /// <summary>
+        /// Edit the class of a existing Mark
+        /// </summary>
+        private void editClassHandler(Object sender, EventArgs e)
+        {
+            if (_mainProcess != null && _mainProcess.getHndProject().getProject() != null)
+            {
+                if (sender is ToolStripMenuItem test)
+                {
+                    var strip = test.OwnerItem as ToolStripMenuItem;
+                    int index = strip.DropDownItems.IndexOf(test);
+                    var f_vclasses = _mainProcess.getHndProject().getProject().getDNNClasses();
+                    // The drop-down was filled from getDNNClasses in the same order in
+                    // OnEventMarkModeChanged, so the clicked item's position is the class index.
+                    CVTDNNClassCLI[] param = { f_vclasses[index] };
+                    _mainProcess.getHndMark().updateSelectedMarks(param);
+                }
+            }
+        }
+
+        /// <summary>
+        /// Start editing by click on the designed Mark, unused now!
+        /// </summary>
+        private void editClickHandler(Object sender, EventArgs e)
+        {
+        }
+
+        /// <summary>
+        /// Add Class to a designed Mark
+        /// </summary>
+        private void addClassHandler(Object sender, EventArgs e)
+        {
+            if (_mainProcess != null)
+            {
+                var classes = _mainProcess.getHndMark().getDNNClassSelected();
+                var form = _mainProcess.getHndMark().getMarkForm();
+                var clickPoints = new List<PointF>(_clickPoints);
+                var imageSize = _mainProcess.getHndImageView().getARImageSize();
+                PointF posRel = new PointF(Control.MousePosition.X / (float)imageSize.Width, Control.MousePosition.Y / (float)imageSize.Height);
+
+                var min = _mainProcess.getHndMark().getMarkMinConstructionPoints(form);
+                var max = _mainProcess.getHndMark().getMarkMaxConstructionPoints(form);
+
+                // Draw new Marks
+                if (_clickPoints.Count < max && _clickPoints.Count >= 1)
+                {
+                    clickPoints.Add(posRel);
+                }
+
+                // The design is added with the selected classes. It is then reset to an empty
+                // design and the click points are cleared.
+                if (clickPoints.Count <= max) // Create temp Mark and Draw the mark
+                {
+                    _mainProcess.getHndMark().designMark(clickPoints.ToArray(), form, classes);
+                    _mainProcess.getHndMark().addDesignedMark();
+                }
+
+                form = _mainProcess.getHndMark().getMarkForm(); // switch to another Annotation class
+                _mainProcess.getHndMark().designMark(new PointF[0], form, classes);
+                _clickPoints.Clear();
+                updateImage();
+            }
+        }
+
+        /// <summary>
+        /// Abort the Mark, and take another one
+        /// </summary>
+        private void removeHandler(Object sender, EventArgs e)
+        {
+            if (_mainProcess != null)
+            {
+                var form = _mainProcess.getHndMark().getMarkForm();
+                // An empty point array clears the designed mark for the current form.
+                _mainProcess.getHndMark().designMark(new PointF[0], form, null);
+                _clickPoints.Clear();
+            }
+        }
+
+        /// <summary>
+        /// Adds the designed Mark
+        /// </summary>
+        private void createAddClickHandler(Object sender, EventArgs e)
+        {
+            if (_mainProcess != null)
+            {
+                var form = _mainProcess.getHndMark().getMarkForm();
+                var min = _mainProcess.getHndMark().getMarkMinConstructionPoints(form);
+                var max = _mainProcess.getHndMark().getMarkMaxConstructionPoints(form);
+                var finalPoints = _clickPoints.ToArray();
+
+                // Same rule and order as instant add in MouseDown: only within min..max, with the
+                // assist applied before the mark is added and the point list cleared afterwards.
+                if (_clickPoints.Count <= max && _clickPoints.Count >= min)
+                {
+                    _mainProcess.getHndMark().applyAssistDesignMark();
+                    _mainProcess.getHndMark().addDesignedMark();
+                    _clickPoints.Clear();
+                }
+            }
+        }
+
+        /// <summary>
+        /// Called when a MarkState hovered has changed (to not draw hovered)
+        /// </summary>
+        public void OnEventMarkStateSelected()
+        {
+            updateImage();
+            updateCMSFont();
+        }
+
+        /// <summary>
+        /// Update the font in the Cms after Mark Selection has changed
+        /// </summary>
+        private void updateCMSFont()
+        {
+            var cms = PB_image_image.ContextMenuStrip;
+            if (_mainProcess != null && _mainProcess.getHndProject().getProject() != null && _mainProcess.getHndMark().getMarksSelectedCnt() == 1 && cms != null)
+            {
+                var classes = _mainProcess.getHndProject().getProject().getDNNClasses();
+                var classesA = _mainProcess.getHndMark().getMarksSelected()[0].getDNNClasses(classes);
+                if (classesA.Length != 0)
+                {
+                    for (int i = 0; i < (cms.Items[1] as ToolStripMenuItem).DropDownItems.Count; i++)
+                    {
+                        var font = new Font((cms.Items[1] as ToolStripMenuItem).DropDownItems[i].Font, FontStyle.Regular);
+                        // Drop-down item i was built from classes[i], so the positions line up.
+                        // Items[1] is Add Class in Create mode and Change Class in Edit mode. The
+                        // first class of the single selected mark is shown bold and all others
+                        // regular.
+                        if (classesA[0].getName().Equals(classes[i].getName()))
+                        {
+                            font = new Font((cms.Items[1] as ToolStripMenuItem).DropDownItems[i].Font, FontStyle.Bold);
+                        }
+                        (cms.Items[1] as ToolStripMenuItem).DropDownItems[i].Font = font;
+                    }
+                }
+            }
+            else if (cms != null)
+            {
+                // Without exactly one selected mark, no entry is bold.
+                for (int i = 0; i < (cms.Items[1] as ToolStripMenuItem).DropDownItems.Count; i++)
+                {
+                    (cms.Items[1] as ToolStripMenuItem).DropDownItems[i].Font = new Font((cms.Items[1] as ToolStripMenuItem).DropDownItems[i].Font, FontStyle.Regular);
+                }
+            }
+        }
+
+        public void OnEventMarkUpdated()
+        {
+            updateImage();
+            updateCMSFont();
+        }
+
+        public void OnEventDNNClassChanged()
+        {
+            updateImage();
+        }
+
+        public void OnEventPOIPointsUpdated()
+        {
+            updateImage();
+        }
+
+        public void OnEventPOISizeUpdated()
+        {
+            updateImage();
+        }
+
+        public void OnEventMarkRemoved()
+        {
+            updateImage();
+        }
+
+        public void OnEventDrawMarkFilledChanged()
+        {
+            updateImage();
+        }
+
+        public void OnEventDrawOnlyDNNsChanged()
+        {
+            updateImage();
+        }
+
+        /// <summary>
+        /// Called when mouse is leaving the PictureBox -> delete cross/burnins
+        /// </summary>
+        private void PB_image_image_MouseLeave(object sender, EventArgs e)
+        {
+            if (_mainProcess != null)
+            {
+                _mainProcess.getHndImageView().setCrossPosition(new PointF(-1, -1));
+                updateImage();
+            }
+        }
+
+        /// <summary>
+        /// Called when left mouse button is released -> if handle was dragged, stop it
+        /// </summary>
+        private void PB_image_image_MouseUp(object sender, MouseEventArgs e)
+        {
+            if (_anchorMoving)
+            {
+                _anchorMoving = false;
+            }
+        }
+
+        public void OnEventImageLoaded()
+        {
+            // This event may be raised off the UI thread. Controls may only be touched on the
+            // thread that created them, so the update is marshalled with Invoke.
+            if (InvokeRequired)
+            {
+                Invoke((MethodInvoker)delegate ()
+                {
+                    updateImage();
+                });
+
+            }
+            else
+            {
+                updateImage();
+            }
+
+        }
+
+        public void OnEventMarkStateHovered()
+        {
+            updateImage();
+        }
+
+        #endregion
+
+        #region Contrast and Brightness
+        private void TRB_contrast_Scroll(object sender, EventArgs e)
+        {
+            if (_mainProcess != null)
+            {
+                _mainProcess.getHndImageView().setContrast(TRB_contrast.Value);
+            }
+        }
+
+        private void TRB_brightness_Scroll(object sender, EventArgs e)
+        {
+            if (_mainProcess != null)
+            {
+                _mainProcess.getHndImageView().setBrightness(TRB_brightness.Value);
+            }
+        }
+
+        private void TB_contrast_Leave(object sender, EventArgs e)
+        {
+            int val; 
+            // 0..200 matches the Minimum and Maximum of TRB_contrast, and assigning a Value
+            // outside that range would throw. Invalid input is reverted to the track bar value.
+            if (!int.TryParse(TB_contrast.Text, out val) || val < 0 || val > 200)
+            {
+                
+                MessageBox.Show("Please Enter a Number between 0 and 200", "Input Error", MessageBoxButtons.OK, MessageBoxIcon.Error);
+                TB_contrast.Text = TRB_contrast.Value.ToString();
+            }
+            else
+            {
+                if (_mainProcess != null)
+                {
+                    TRB_contrast.Value = val;
+                    _mainProcess.getHndImageView().setContrast(val);
+                }
+            }
+        }
+
+        private void TB_brightness_Leave(object sender, EventArgs e)
+        {
+            int val;
+            // -100..100 matches the Minimum and Maximum of TRB_brightness; invalid input is
+            // reverted the same way.
+            if (!int.TryParse(TB_brightness.Text, out val) || val < -100 || val > 100)
+            {
+                
+                MessageBox.Show("Please Enter a Number between -100 and 100", "Input Error", MessageBoxButtons.OK, MessageBoxIcon.Error);
+                TB_brightness.Text = TRB_brightness.Value.ToString();
+            }
+            else
+            {
+                if (_mainProcess != null)
+                {
+                    TRB_brightness.Value = val;
+                    _mainProcess.getHndImageView().setBrightness(val);
+                }
+            }
+        }
+
+        public void OnEventContrastChanged()
+        {
+            if (_mainProcess != null)
+            {
+                int contrast = _mainProcess.getHndImageView().getContrast();
+                // Setting Value in code does not raise Scroll, so this sync does not call
+                // setContrast again.
+                TRB_contrast.Value = contrast;
+                TB_contrast.Text = contrast.ToString();
+                updateImage();
+            }
+        }
+
+        public void OnEventBrightnessChanged()
+        {
+            if (_mainProcess != null)
+            {
+                int brightness = _mainProcess.getHndImageView().getBrightness();
+                // As with contrast, a Value set in code does not raise Scroll.
+                TRB_brightness.Value = brightness;
+                TB_brightness.Text = brightness.ToString();
+                updateImage();
+            }
+        }
+
+        private void TB_contrast_KeyDown(object sender, KeyEventArgs e)
+        {
+            if(e.KeyCode == Keys.Return)
+            {
+                // The Leave handler ignores its arguments, so Enter can reuse it with nulls.
+                TB_contrast_Leave(null, null);
+            }
+        }
+
+        private void TB_brightness_KeyDown(object sender, KeyEventArgs e)
+        {
+            if(e.KeyCode == Keys.Return)
+            {
+                TB_brightness_Leave(null, null);
+            }
+        }
+
+        private void BTN_contrastDefault_Click(object sender, EventArgs e)
+        {
+            if(_mainProcess != null)
+            {
+                _mainProcess.getHndImageView().setContrast(100);
+            }
+        }
+
+        private void BTN_brightnessDefault_Click(object sender, EventArgs e)
+        {
+            if(_mainProcess != null)
+            {
+                _mainProcess.getHndImageView().setBrightness(0);
+            }
+        }
+        #endregion
+
+        #region unused
+        public void OnEventHelperTypeChanged() { }
+
+        public void OnEventCrossPositionChanged() { }
+
+        public void OnEventProjectSaved() { }
+
+        public void OnEventHelperZoomLevelChanged() { }
+
+        public void OnEventHelperModeChanged() { }
+
+        public void OnEventHelperWndSizeChanged() { }
+
+        public void OnEventHelperShowCrossChanged() { }
+
+        public void OnEventMarkDesigned() { }
+
+        public void OnEventMarkAdded() { }
+
+        public void OnEventAddInstantlyChanged() { }
+
+        public void OnEventMarkMouseOver() { }
+
+        public void OnEventCommentUpdated() { }
+
+        public void OnEventMarkStatePOIVisible() { }
+
+        public void OnEventAssistChanged() { }
+
+        public void OnEventProjectOpened() { }
+
+        public void OnEventProjectClosed() { }
+
+        public void OnEventUseSpecialTestUpdated() { }
+
+        public void OnEventRemoveChanged() { }
+
+        public void OnEventWorkflowChanged() { }
+        #endregion
     }
-  }
 }

@@ -27,9 +27,35 @@ namespace ObviFen
             }
             return _pInstance;
         }
+        /// <summary>
+        /// Returns the shared instance, reading the configuration from the given file.
+        /// </summary>
+        public static DRAVIVIOAppConfigCLI getInstance(String ConfigPath)
+        {
+            DRAVIVIOAppConfigCLI instance = getInstance();
+            instance._configPath = ConfigPath;
+            return instance;
+        }
         private static DRAVIVIOAppConfigCLI _pInstance = null;
 
-        private String _configPath = "./app.cfg";
+        private String _configPath = getDefaultPath();
+
+        public String getProjectsPath()
+        {
+            return DRAVIVIOAppConfig.load(_configPath).projectsPath;
+        }
+        public String getPlatformsPath()
+        {
+            return DRAVIVIOAppConfig.load(_configPath).platformsPath;
+        }
+        public String getAugmentsPath()
+        {
+            return DRAVIVIOAppConfig.load(_configPath).augmentsPath;
+        }
+        public String getDocumentsSoftwareDir()
+        {
+            return DRAVIVIOAppConfig.load(_configPath).documentsDir;
+        }
         /// <summary>
         /// The constructor is private, so getInstance is the only way to obtain an object.
         /// </summary>

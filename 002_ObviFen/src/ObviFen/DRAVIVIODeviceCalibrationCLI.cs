@@ -14,11 +14,8 @@ namespace ObviFen
         private unsafe WCVTDeviceCalibration* _pwRef;
         #region Managed Resources
 
-        private System.Windows.Media.Imaging.WriteableBitmap _imgPatternWBmp;
         private System.Drawing.Bitmap _imgPatternBmp;
-        private System.Windows.Media.Imaging.WriteableBitmap _imgPreviewWBmp;
         private System.Drawing.Bitmap _imgPreviewBmp;
-        private System.Windows.Media.Imaging.WriteableBitmap _imgCoverWBmp;
         private System.Drawing.Bitmap _imgCoverBmp;
 
         #endregion
@@ -28,11 +25,8 @@ namespace ObviFen
         public unsafe DRAVIVIODeviceCalibrationCLI()
         {
             _pwRef = null;
-            _imgPatternWBmp = null;
             _imgPatternBmp = null;
-            _imgPreviewWBmp = null;
             _imgPreviewBmp = null;
-            _imgCoverWBmp = null;
             _imgCoverBmp = null;
             // The native object is placed in an 8-byte block; destroy frees it with the same size.
             // A failed allocation leaves _pwRef null.

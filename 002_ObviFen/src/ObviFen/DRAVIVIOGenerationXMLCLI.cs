@@ -91,10 +91,6 @@ namespace ObviFen
             {
                 ReleaseNative();
             }
-            else
-            {
-                base.Finalize();
-            }
         }
 
         public void Dispose()

@@ -19,6 +19,28 @@ namespace ObviFen
       _cbGenerationFinished = null;
     }
 
+    // Wraps the main process's augment handler and routes its events to the Callback methods.
+    internal unsafe DRAVIVIOHandlerAugmentCLI(WCVTHandlerAugment* Handler)
+    {
+      _pwAugmentHandler = Handler;
+      _cbGenerationStarted = CallbackGenerationStarted;
+      _cbGenerationUpdate = CallbackGenerationUpdate;
+      _cbGenerationFinished = CallbackGenerationFinished;
+      NativeMethods.AugmentSetCallbacks(Handler, _cbGenerationStarted, _cbGenerationUpdate, _cbGenerationFinished);
+    }
+
+    public unsafe void destroy()
+    {
+      WCVTHandlerAugment* handler = _pwAugmentHandler;
+      if (handler != null)
+      {
+        NativeMethods.AugmentDestroy(handler);
+        NativeMethods.@delete((void*)handler, 8uL);
+        _pwAugmentHandler = null;
+      }
+      System.GC.KeepAlive((object)this);
+    }
+
     /// <summary>
     /// Returns false when no native handler is attached, and otherwise the native result.
     /// </summary>

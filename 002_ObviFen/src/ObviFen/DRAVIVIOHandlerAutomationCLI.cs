@@ -14,6 +14,11 @@ namespace ObviFen
 			_pwRef = (WCVTHandlerAutomation*)0;
 		}
 
+		internal unsafe DRAVIVIOHandlerAutomationCLI(WCVTHandlerAutomation* Handler)
+		{
+			_pwRef = Handler;
+		}
+
 		/// <summary>
 		/// Destroys and frees the native handler, then nulls the pointer. After this every call on
 		/// the object does nothing.

@@ -4,9 +4,6 @@ using System.Drawing.Imaging;
 using System.Runtime.CompilerServices;
 using System.Runtime.InteropServices;
 using System.Threading;
-using System.Windows;
-using System.Windows.Interop;
-using System.Windows.Media.Imaging;
 
 namespace ObviFen
 {
@@ -18,15 +15,62 @@ namespace ObviFen
 		/// be released on the thread that acquired it.
 		/// </summary>
 		private Mutex _mtx;
-		private WriteableBitmap _imgFrameWBmp;
 		private Bitmap _imgFrameBmp;
 
 		public unsafe DRAVIVIOHandlerDeviceCLI()
 		{
 			_pWrapper = (WCVTHandlerDevice*)0;
 			_mtx = new Mutex();
-			_imgFrameWBmp = null;
 			_imgFrameBmp = null;
+		}
+
+		internal unsafe DRAVIVIOHandlerDeviceCLI(WCVTHandlerDevice* Handler) : this()
+		{
+			_pWrapper = Handler;
+		}
+
+		// Releases the device, then the native handler.
+		public unsafe void destroy()
+		{
+			releaseDevice();
+			WCVTHandlerDevice* ptr = _pWrapper;
+			if (ptr != (WCVTHandlerDevice*)0)
+			{
+				NativeMethods.DeviceHandlerDestroy(ptr);
+				NativeMethods.@delete((void*)ptr, 8uL);
+				_pWrapper = (WCVTHandlerDevice*)0;
+			}
+			GC.KeepAlive((object)this);
+		}
+
+		/// <summary>
+		/// Makes the device of a stored configuration; false if it cannot be made.
+		/// </summary>
+		[return: MarshalAs(UnmanagedType.U1)]
+		public unsafe bool initDevice(DRAVIVIODeviceConfigCLI Cfg)
+		{
+			WCVTHandlerDevice* ptr = _pWrapper;
+			return ptr != (WCVTHandlerDevice*)0 && Cfg != null && NativeMethods.DeviceInit(ptr, Cfg.getWrapperConfig());
+		}
+
+		/// <summary>
+		/// Grabs a frame and returns a copy of it, or null when none could be grabbed.
+		/// </summary>
+		public unsafe Image getFrame()
+		{
+			if (!grabFrame())
+			{
+				return null;
+			}
+			_mtx.WaitOne();
+			_imgFrameBmp = NativeMethods.DeviceGetLastFrame(_pWrapper);
+			_mtx.ReleaseMutex();
+			return copyLastFrame();
+		}
+
+		private void releaseDevice()
+		{
+			destroyDevice();
 		}
 
 		/// <summary>
@@ -40,7 +84,6 @@ namespace ObviFen
 			if (ptr != (WCVTHandlerDevice*)0)
 			{
 				_imgFrameBmp = null;
-				_imgFrameWBmp = null;
 				bool result = NativeMethods.DeviceDestroy(ptr);
 				GC.KeepAlive((object)this);
 				return result;

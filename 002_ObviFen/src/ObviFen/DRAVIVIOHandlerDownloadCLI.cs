@@ -23,6 +23,28 @@ namespace ObviFen
 			_cbDownloadFinished = null;
 		}
 
+		// Wraps the main process's download handler and routes its events to the Callback methods.
+		internal unsafe DRAVIVIOHandlerDownloadCLI(WCVTHandlerDownload* Handler)
+		{
+			_pwDownloadHandler = Handler;
+			_cbDownloadStarted = CallbackDownloadStarted;
+			_cbDownloadUpdate = CallbackDownloadUpdate;
+			_cbDownloadFinished = CallbackDownloadFinished;
+			NativeMethods.DownloadSetCallbacks(Handler, _cbDownloadStarted, _cbDownloadUpdate, _cbDownloadFinished);
+		}
+
+		public unsafe void destroy()
+		{
+			WCVTHandlerDownload* ptr = _pwDownloadHandler;
+			if (ptr != (WCVTHandlerDownload*)0)
+			{
+				NativeMethods.DownloadDestroy(ptr);
+				NativeMethods.@delete((void*)ptr, 8uL);
+				_pwDownloadHandler = (WCVTHandlerDownload*)0;
+			}
+			GC.KeepAlive((object)this);
+		}
+
 		/// <summary>
 		/// Returns false both when no handler is attached and when the native stop reports failure.
 		/// </summary>

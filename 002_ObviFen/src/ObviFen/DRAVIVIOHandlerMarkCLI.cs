@@ -44,14 +44,45 @@ public class DRAVIVIOHandlerMarkCLI : MarkObserverList, System.IDisposable
     }
 
 
+    // Wraps the main process's mark handler and routes its events to the Callback methods.
+    internal unsafe DRAVIVIOHandlerMarkCLI(WCVTHandlerMark* Handler)
+    {
+        _pwMarkHandler = Handler;
+        _cbDNNClassChanged = CallbackDNNClassChanged;
+        _cbMarkAdded = CallbackMarkAdded;
+        _cbMarkDesigned = CallbackMarkDesigned;
+        _cbMarkFormChanged = CallbackMarkFormChanged;
+        _cbAddInstantlyChanged = CallbackAddInstantlyChanged;
+        _cbMarkModeChanged = CallbackMarkModeChanged;
+        _cbMarkMouseOver = CallbackMarkMouseOver;
+        _cbMarkStateHover = CallbackMarkStateHovered;
+        _cbMarkStateSelected = CallbackMarkStateSelected;
+        _cbMarkStatePOIVisible = CallbackMarkStatePOIVisible;
+        _cbMarkUpdated = CallbackMarkUpdated;
+        _cbMarkRemoved = CallbackMarkRemoved;
+        _cbPOIPointsUpdated = CallbackPOIPointsUpdated;
+        _cbPOISizeUpdated = CallbackPOISizeUpdated;
+        _cbAssistChanged = CallbackAssistChanged;
+        NativeMethods.MarkHandlerSetCallbacks(Handler, _cbDNNClassChanged, _cbMarkAdded, _cbMarkDesigned, _cbMarkFormChanged,
+            _cbAddInstantlyChanged, _cbMarkModeChanged, _cbMarkMouseOver, _cbMarkStateHover, _cbMarkStateSelected,
+            _cbMarkStatePOIVisible, _cbMarkUpdated, _cbMarkRemoved, _cbPOIPointsUpdated, _cbPOISizeUpdated, _cbAssistChanged);
+    }
+
     //
     //                              destruct
     // ************************************************************************
     // Release the instance's resources.
     //
     ////////////////////////////////////////////////////////////////////////////
-    private void destruct()
+    private unsafe void destruct()
     {
+        WCVTHandlerMark* __pwMarkHandler = _pwMarkHandler;
+        if ((__pwMarkHandler != null))
+        {
+            NativeMethods.MarkHandlerDestroy(__pwMarkHandler);
+            NativeMethods.@delete((void*)__pwMarkHandler, 8uL);
+            _pwMarkHandler = (WCVTHandlerMark*)null;
+        }
     }
 
 

@@ -35,6 +35,37 @@ public class DRAVIVIOHandlerTrainSetCLI : ObserverRegistry2, System.IDisposable
            _pwTrainSetHandler = (WCVTHandlerTrainSet*)null;
     }
 
+    // Wraps the main process's train set handler and routes its events to the Callback methods.
+    internal unsafe DRAVIVIOHandlerTrainSetCLI(WCVTHandlerTrainSet* Handler)
+    {
+        _pwTrainSetHandler = Handler;
+        _cbTrainSetChanged = CallbackTrainSetChanged;
+        _cbCommentUpdated = CallbackCommentUpdated;
+        _cbUseSpecialTestUpdated = CallbackUseSpecialTestUpdated;
+        _cbImageLoaded = CallbackImageLoaded;
+        _cbRemoveChanged = CallbackRemoveChanged;
+        _cbWorkflowChanged = CallbackWorkflowChanged;
+        NativeMethods.TrainSetSetCallbacks(Handler, _cbTrainSetChanged, _cbCommentUpdated, _cbUseSpecialTestUpdated, _cbImageLoaded, _cbRemoveChanged, _cbWorkflowChanged);
+    }
+
+    //
+    //                              destroy
+    // ************************************************************************
+    // Destroy the native handler; later calls return their defaults.
+    //
+    ////////////////////////////////////////////////////////////////////////////
+    public unsafe void destroy()
+    {
+        WCVTHandlerTrainSet* __pwTrainSetHandler = _pwTrainSetHandler;
+        if ((__pwTrainSetHandler != null))
+        {
+            NativeMethods.TrainSetDestroy(__pwTrainSetHandler);
+            NativeMethods.@delete((void*)__pwTrainSetHandler, 8uL);
+            _pwTrainSetHandler = (WCVTHandlerTrainSet*)null;
+        }
+        System.GC.KeepAlive((object)this);
+    }
+
     //
     //                              destruct
     // ************************************************************************

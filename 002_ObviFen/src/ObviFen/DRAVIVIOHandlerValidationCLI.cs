@@ -1,6 +1,5 @@
 using System.Collections.Generic;
 using System.Drawing;
-using System.Windows.Media.Imaging;
 
 
 // main namespace //
@@ -36,9 +35,8 @@ public class DRAVIVIOHandlerValidationCLI : ValidationObserverList, System.IDisp
     /// </summary>
     private class ImageCache
     {
-        public System.Windows.Media.Imaging.WriteableBitmap _imgWBmp;
         public System.Drawing.Bitmap _imgBmp;
-        public ImageCache() { _imgWBmp = null; _imgBmp = null; }
+        public ImageCache() { _imgBmp = null; }
     }
 
     /// <summary>
@@ -53,6 +51,16 @@ public class DRAVIVIOHandlerValidationCLI : ValidationObserverList, System.IDisp
     }
 
 
+
+    // Wraps the main process's validation handler and routes its events to the Callback methods.
+    internal unsafe DRAVIVIOHandlerValidationCLI(WCVTHandlerValidation* Handler)
+    {
+        _pwValidationHandler = Handler;
+        _cbValidGenStarted = CallbackValidGenStarted;
+        _cbValidGenUpdate = CallbackValidGenUpdate;
+        _cbValidGenFinished = CallbackValidGenFinished;
+        NativeMethods.ValidationSetCallbacks(Handler, _cbValidGenStarted, _cbValidGenUpdate, _cbValidGenFinished);
+    }
 
     //
     //                 processGeneration
@@ -370,8 +378,16 @@ public class DRAVIVIOHandlerValidationCLI : ValidationObserverList, System.IDisp
     //        Otherwise it is called from finalizer.
     //
     ////////////////////////////////////////////////////////////////////////////
-    protected virtual void Dispose([System.Runtime.InteropServices.MarshalAs(System.Runtime.InteropServices.UnmanagedType.U1)] bool A_0)
+    protected virtual unsafe void Dispose([System.Runtime.InteropServices.MarshalAs(System.Runtime.InteropServices.UnmanagedType.U1)] bool A_0)
     {
+        WCVTHandlerValidation* __pwValidationHandler = _pwValidationHandler;
+        if (A_0 && (__pwValidationHandler != null))
+        {
+            unloadAll();
+            NativeMethods.ValidationDestroy(__pwValidationHandler);
+            NativeMethods.@delete((void*)__pwValidationHandler, 8uL);
+            _pwValidationHandler = (WCVTHandlerValidation*)null;
+        }
     }
 
     public void Dispose()

@@ -15,6 +15,17 @@ namespace ObviFen
 			_toStringValue = null;
 		}
 
+		internal unsafe DRAVIVIOImageSetCLI(WCVTImageSet* ImageSet) : this()
+		{
+			_pwImageSet = ImageSet;
+		}
+
+		public unsafe string getName()
+		{
+			WCVTImageSet* ptr = _pwImageSet;
+			return ptr != (WCVTImageSet*)0 ? NativeMethods.ImageSetGetName(ptr) : null;
+		}
+
 		/// <summary>
 		/// Destroys the native set and frees it, then nulls the pointer so later calls, including
 		/// Dispose, do nothing.

@@ -29,6 +29,37 @@ public class DRAVIVIOMainProcessCLI : System.IDisposable
     private DRAVIVIOHandlerAutomationCLI _pAutomationHandler;
 
     //
+    //                        DRAVIVIOMainProcessCLI
+    // ********************************************************************
+    // Create the native main process from the configuration file and a wrapper for each of
+    // its handlers.
+    //
+    ////////////////////////////////////////////////////////////////////////////
+    public unsafe DRAVIVIOMainProcessCLI(string ConfigPath)
+    {
+        WCVTMainProcess* memory = (WCVTMainProcess*)Module1.@new(8);
+        try
+        {
+            _pwMainProcess = NativeMethods.MainProcessCreate(memory, ConfigPath);
+        }
+        catch
+        {
+            Module1.delete(memory, 8);
+            throw;
+        }
+        _pTrainSetHandler = new DRAVIVIOHandlerTrainSetCLI(NativeMethods.MainProcessGetHndTrainSet(_pwMainProcess));
+        _pMarkHandler = new DRAVIVIOHandlerMarkCLI(NativeMethods.MainProcessGetHndMark(_pwMainProcess));
+        _pImageViewHander = new DRAVIVIOHandlerImageViewCLI(NativeMethods.MainProcessGetHndImageView(_pwMainProcess));
+        _pAugmentHandler = new DRAVIVIOHandlerAugmentCLI(NativeMethods.MainProcessGetHndAugment(_pwMainProcess));
+        _pValidationHandler = new DRAVIVIOHandlerValidationCLI(NativeMethods.MainProcessGetHndValidation(_pwMainProcess));
+        _pDownloadHandler = new DRAVIVIOHandlerDownloadCLI(NativeMethods.MainProcessGetHndDownload(_pwMainProcess));
+        _pProjectHandler = new DRAVIVIOHandlerProjectCLI(NativeMethods.MainProcessGetHndProject(_pwMainProcess));
+        _pDeviceHandler = new DRAVIVIOHandlerDeviceCLI(NativeMethods.MainProcessGetHndDevice(_pwMainProcess));
+        _pLicenseHandler = new DRAVIVIOHandlerLicenseCLI(NativeMethods.MainProcessGetHndLicense(_pwMainProcess));
+        _pAutomationHandler = new DRAVIVIOHandlerAutomationCLI(NativeMethods.MainProcessGetHndAutomation(_pwMainProcess));
+    }
+
+    //
     //                            destroy
     // ********************************************************************
     // Destroy the class.

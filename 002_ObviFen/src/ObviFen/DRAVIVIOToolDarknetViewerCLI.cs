@@ -4,16 +4,11 @@ using System.Runtime.InteropServices;
 using System.Runtime.CompilerServices;
 using System.Drawing;
 using System.Drawing.Imaging;
-using System.Windows.Media.Imaging;
-using System.Windows.Media;
-using System.Windows.Controls;
-using System.Windows;
 namespace ObviFen
 {
     public class DRAVIVIOToolDarknetViewerCLI: IDisposable
     {
         unsafe global::WCVTToolDarknetViewer* _pwDarknetViewer = ((global::WCVTToolDarknetViewer*)0);
-        System.Windows.Media.Imaging.WriteableBitmap _imgSelectedWBmp = null;
         System.Drawing.Bitmap _imgSelectedBmp = null;
         public unsafe DRAVIVIOToolDarknetViewerCLI()
         {

@@ -1,0 +1,209 @@
+using System;
+using System.Collections.Generic;
+using System.Drawing;
+using System.Globalization;
+using System.IO;
+using System.Linq;
+using System.Xml.Linq;
+
+//
+//                              DRAVIVIOProject
+// ****************************************************************************
+// A project: its DNN classes, image sets, workflows, device configurations and settings.
+//
+// DESCRIPTION: A project is the folder <projects>/<name>; its content is the plain XML file
+// project.xml in that folder. Settings are kept under the names of their getters
+// (getCacheImages -> "CacheImages"), so projectStoreSettings can set them by name.
+//
+////////////////////////////////////////////////////////////////////////////////
+internal class DRAVIVIOProject
+{
+    internal const string FileName = "project.xml";
+
+    internal string name;
+    internal string projectsPath;
+    internal string platformsPath;
+    internal string augmentsPath;
+
+    internal List<DRAVIVIODNNClass> classes = new List<DRAVIVIODNNClass>();
+    internal List<DRAVIVIOImageSet> imageSets = new List<DRAVIVIOImageSet>();
+    internal List<DRAVIVIODeviceConfig> deviceConfigs = new List<DRAVIVIODeviceConfig>();
+    internal Dictionary<string, string> settings = new Dictionary<string, string>
+    {
+        { "POIRelSize", "0.1;0.1" },
+        { "POIAbsSize", "32;32" },
+        { "POISizeUse", "1" },
+        { "CacheImages", "False" },
+        { "CacheImagesQuality", "75" },
+        { "CacheImagesMaxSize", "1024" },
+        { "CacheImagesCount", "10" },
+        { "CacheRender", "False" },
+        { "SaveAuto", "False" },
+        { "SaveTrainSetChange", "False" },
+        { "DeviceSaveDirctory", "" },
+        { "Generation", "Darknet" },
+    };
+
+    internal DRAVIVIOProject(string Name, string ProjectsPath, string PlatformsPath, string AugmentsPath)
+    {
+        name = Name;
+        projectsPath = ProjectsPath;
+        platformsPath = PlatformsPath;
+        augmentsPath = AugmentsPath;
+    }
+
+    // The train sets of the active image sets, in order.
+    internal List<DRAVIVIOTrainSet> getActiveTrainSets()
+    {
+        return imageSets.Where(s => s.active).SelectMany(s => s.trainSets).ToList();
+    }
+
+    internal static bool isValidName(string Name)
+    {
+        return !string.IsNullOrWhiteSpace(Name) && Name.Trim() == Name && Name != "." && Name != ".."
+            && Name.IndexOfAny(Path.GetInvalidFileNameChars()) < 0 && Name.IndexOfAny(new[] { '\\', '/', ':', '*', '?', '"', '<', '>', '|' }) < 0;
+    }
+
+    internal static bool exists(string ProjectsPath, string Name)
+    {
+        return isValidName(Name) && File.Exists(Path.Combine(ProjectsPath, Name, FileName));
+    }
+
+    internal string getDirectory()
+    {
+        return Path.Combine(projectsPath, name);
+    }
+
+    //
+    //                               create
+    // ************************************************************************
+    // Write a new project to disk. Fails for a bad name or an existing project.
+    //
+    ////////////////////////////////////////////////////////////////////////////
+    internal bool create()
+    {
+        if (!isValidName(name) || Directory.Exists(getDirectory()))
+        {
+            return false;
+        }
+        Directory.CreateDirectory(getDirectory());
+        save();
+        return true;
+    }
+
+    internal bool load()
+    {
+        if (!exists(projectsPath, name))
+        {
+            return false;
+        }
+        XElement root = XElement.Load(Path.Combine(getDirectory(), FileName));
+        foreach (XElement s in root.Elements("setting"))
+        {
+            settings[(string)s.Attribute("key")] = (string)s.Attribute("value");
+        }
+        classes = root.Elements("class").Select(DRAVIVIODNNClass.fromXml).ToList();
+        return true;
+    }
+
+    internal void save()
+    {
+        XElement root = new XElement("project", new XAttribute("name", name),
+            settings.Select(s => new XElement("setting", new XAttribute("key", s.Key), new XAttribute("value", s.Value))),
+            classes.Select(c => c.toXml()));
+        root.Save(Path.Combine(getDirectory(), FileName));
+    }
+
+    //
+    //                             setSetting
+    // ************************************************************************
+    // Store one setting by name; a name the project does not have changes nothing.
+    //
+    ////////////////////////////////////////////////////////////////////////////
+    internal bool setSetting(string Key, string Value)
+    {
+        if (!settings.ContainsKey(Key))
+        {
+            return false;
+        }
+        settings[Key] = Value;
+        return true;
+    }
+
+    internal string getString(string Key) { return settings[Key]; }
+    internal bool getBool(string Key) { return bool.TryParse(settings[Key], out bool v) && v; }
+    internal int getInt(string Key) { return int.TryParse(settings[Key], NumberStyles.Integer, CultureInfo.InvariantCulture, out int v) ? v : 0; }
+    internal void set(string Key, object Value) { settings[Key] = Convert.ToString(Value, CultureInfo.InvariantCulture); }
+
+    internal SizeF getSize(string Key)
+    {
+        string[] wh = settings[Key].Split(';');
+        float.TryParse(wh[0], NumberStyles.Float, CultureInfo.InvariantCulture, out float w);
+        float.TryParse(wh.Length > 1 ? wh[1] : "", NumberStyles.Float, CultureInfo.InvariantCulture, out float h);
+        return new SizeF(w, h);
+    }
+
+    internal void setSize(string Key, SizeF Size)
+    {
+        settings[Key] = Size.Width.ToString(CultureInfo.InvariantCulture) + ";" + Size.Height.ToString(CultureInfo.InvariantCulture);
+    }
+
+    //
+    //                             addDNNClass
+    // ************************************************************************
+    // Add a class; null for an empty or taken name. UniqueId -1 picks the next free id.
+    //
+    ////////////////////////////////////////////////////////////////////////////
+    internal DRAVIVIODNNClass addDNNClass(string Name, int UniqueId, int DNNId)
+    {
+        if (string.IsNullOrWhiteSpace(Name) || classes.Any(c => c.name == Name))
+        {
+            return null;
+        }
+        if (UniqueId < 0)
+        {
+            UniqueId = classes.Count == 0 ? 0 : classes.Max(c => c.uniqueId) + 1;
+        }
+        DRAVIVIODNNClass cls = new DRAVIVIODNNClass { uniqueId = UniqueId, name = Name, dnnId = DNNId, color = DRAVIVIODNNClass.defaultColor(UniqueId) };
+        classes.Add(cls);
+        return cls;
+    }
+}
+
+//
+//                              DRAVIVIODNNClass
+// ****************************************************************************
+// A class of objects that the network learns (name, DNN id, sample image, comment, colour).
+//
+////////////////////////////////////////////////////////////////////////////////
+internal class DRAVIVIODNNClass
+{
+    private static readonly Color[] Palette = { Color.Red, Color.Lime, Color.Blue, Color.Yellow, Color.Magenta, Color.Cyan, Color.Orange, Color.Purple };
+
+    internal int uniqueId;
+    internal string name;
+    internal int dnnId;
+    internal string samplePath = "";
+    internal string comment = "";
+    internal Color color;
+
+    internal static Color defaultColor(int UniqueId)
+    {
+        return Palette[UniqueId % Palette.Length];
+    }
+
+    internal XElement toXml()
+    {
+        return new XElement("class", new XAttribute("uid", uniqueId), new XAttribute("name", name), new XAttribute("dnn", dnnId),
+            new XAttribute("sample", samplePath), new XAttribute("comment", comment), new XAttribute("color", color.ToArgb()));
+    }
+
+    internal static DRAVIVIODNNClass fromXml(XElement E)
+    {
+        return new DRAVIVIODNNClass
+        {
+            uniqueId = (int)E.Attribute("uid"), name = (string)E.Attribute("name"), dnnId = (int)E.Attribute("dnn"),
+            samplePath = (string)E.Attribute("sample"), comment = (string)E.Attribute("comment"), color = Color.FromArgb((int)E.Attribute("color"))
+        };
+    }
+}

@@ -1,0 +1,170 @@
+using System;
+using System.Collections.Generic;
+using System.Drawing;
+using System.Runtime.InteropServices;
+
+namespace ObviFen
+{
+//
+//                            DRAVIVIOProjectCLI
+// ****************************************************************************
+// Project class for CLI.
+//
+// DESCRIPTION: Please refer to DRAVIVIOProject class definition for details. A project made
+// with the standalone constructor is written with create(); the open project of a main process
+// comes from DRAVIVIOHandlerProjectCLI.getProject().
+//
+////////////////////////////////////////////////////////////////////////////////
+public class DRAVIVIOProjectCLI : IDisposable
+{
+    /// <summary>
+    /// Null after destroy; getters then return defaults and setters are dropped.
+    /// </summary>
+    private unsafe WCVTProject* _pwProject;
+
+    public unsafe DRAVIVIOProjectCLI(string Name, string ProjectsPath, string PlatformsPath, string AugmentsPath)
+    {
+        WCVTProject* memory = (WCVTProject*)NativeMethods.@new(8ul);
+        try
+        {
+            _pwProject = NativeMethods.ProjectCreate(memory, Name, ProjectsPath, PlatformsPath, AugmentsPath);
+        }
+        catch
+        {
+            NativeMethods.delete(memory, 8ul);
+            throw;
+        }
+    }
+
+    internal unsafe DRAVIVIOProjectCLI(WCVTProject* Project)
+    {
+        _pwProject = Project;
+    }
+
+    ~DRAVIVIOProjectCLI()
+    {
+        destroy();
+    }
+
+    public unsafe WCVTProject* getWrapperProject()
+    {
+        return _pwProject;
+    }
+
+    public unsafe void destroy()
+    {
+        WCVTProject* ptr = _pwProject;
+        if (ptr != null)
+        {
+            NativeMethods.ProjectDestroy(ptr);
+            NativeMethods.@delete((void*)ptr, 8uL);
+            _pwProject = null;
+        }
+        GC.KeepAlive((object)this);
+    }
+
+    // Writes the new project to disk; false if it exists or its name is not a valid folder name.
+    [return: MarshalAs(UnmanagedType.U1)]
+    public unsafe bool create()
+    {
+        WCVTProject* ptr = _pwProject;
+        return ptr != null && NativeMethods.ProjectWrite(ptr);
+    }
+
+    public unsafe string getProjectName()
+    {
+        WCVTProject* ptr = _pwProject;
+        return ptr != null ? NativeMethods.ProjectGetName(ptr) : null;
+    }
+
+    // Null for an empty or taken name. UniqueId -1 picks the next free unique id.
+    public unsafe CVTDNNClassCLI addDNNClass(string Name, int UniqueId, int DNNId)
+    {
+        WCVTProject* ptr = _pwProject;
+        return ptr != null ? CVTDNNClassCLI.wrap(NativeMethods.ProjectAddDNNClass(ptr, Name, UniqueId, DNNId)) : null;
+    }
+
+    public unsafe CVTDNNClassCLI[] getDNNClasses()
+    {
+        WCVTProject* ptr = _pwProject;
+        return ptr != null ? Array.ConvertAll(NativeMethods.ProjectGetDNNClasses(ptr), CVTDNNClassCLI.wrap) : new CVTDNNClassCLI[0];
+    }
+
+    public unsafe List<DRAVIVIODeviceConfigCLI> deviceCfgGetAll()
+    {
+        WCVTProject* ptr = _pwProject;
+        return ptr != null ? new List<DRAVIVIODeviceConfigCLI>(Array.ConvertAll(NativeMethods.ProjectGetDeviceConfigs(ptr), DRAVIVIODeviceConfigCLI.wrap)) : new List<DRAVIVIODeviceConfigCLI>();
+    }
+
+    // The settings below are stored under the names of their getters without "get".
+    private unsafe string getSetting(string Key)
+    {
+        WCVTProject* ptr = _pwProject;
+        return ptr != null ? NativeMethods.ProjectGetSetting(ptr, Key) : "";
+    }
+
+    private unsafe void setSetting(string Key, object Value)
+    {
+        WCVTProject* ptr = _pwProject;
+        if (ptr != null)
+        {
+            NativeMethods.ProjectSetSetting(ptr, Key, Convert.ToString(Value, System.Globalization.CultureInfo.InvariantCulture));
+        }
+    }
+
+    private static SizeF toSize(string Value)
+    {
+        string[] wh = (Value + ";").Split(';');
+        float.TryParse(wh[0], System.Globalization.NumberStyles.Float, System.Globalization.CultureInfo.InvariantCulture, out float w);
+        float.TryParse(wh[1], System.Globalization.NumberStyles.Float, System.Globalization.CultureInfo.InvariantCulture, out float h);
+        return new SizeF(w, h);
+    }
+
+    private static string ofSize(SizeF Size)
+    {
+        return Size.Width.ToString(System.Globalization.CultureInfo.InvariantCulture) + ";" + Size.Height.ToString(System.Globalization.CultureInfo.InvariantCulture);
+    }
+
+    private static int toInt(string Value)
+    {
+        int.TryParse(Value, out int result);
+        return result;
+    }
+
+    public SizeF getPOIRelSize() { return toSize(getSetting("POIRelSize")); }
+    public void setPOIRelSize(SizeF Size) { setSetting("POIRelSize", ofSize(Size)); }
+    public SizeF getPOIAbsSize() { return toSize(getSetting("POIAbsSize")); }
+    public void setPOIAbsSize(SizeF Size) { setSetting("POIAbsSize", ofSize(Size)); }
+    public int getPOISizeUse() { return toInt(getSetting("POISizeUse")); }
+    public void setPOISizeUse(int Use) { setSetting("POISizeUse", Use); }
+    public bool getCacheImages() { return getSetting("CacheImages") == "True"; }
+    public void setCacheImages(bool Value) { setSetting("CacheImages", Value); }
+    public int getCacheImagesQuality() { return toInt(getSetting("CacheImagesQuality")); }
+    public void setCacheImagesQuality(int Percent) { setSetting("CacheImagesQuality", Percent); }
+    public int getCacheImagesMaxSize() { return toInt(getSetting("CacheImagesMaxSize")); }
+    public void setCacheImagesMaxSize(int Px) { setSetting("CacheImagesMaxSize", Px); }
+    public int getCacheImagesCount() { return toInt(getSetting("CacheImagesCount")); }
+    public void setCacheImagesCount(int Count) { setSetting("CacheImagesCount", Count); }
+    public bool getCacheRender() { return getSetting("CacheRender") == "True"; }
+    public void setCacheRender(bool Value) { setSetting("CacheRender", Value); }
+    public bool getSaveAuto() { return getSetting("SaveAuto") == "True"; }
+    public void setSaveAuto(bool Value) { setSetting("SaveAuto", Value); }
+    public bool getSaveTrainSetChange() { return getSetting("SaveTrainSetChange") == "True"; }
+    public void setSaveTrainSetChange(bool Value) { setSetting("SaveTrainSetChange", Value); }
+    public void setDeviceSaveDirctory(string Dir) { setSetting("DeviceSaveDirctory", Dir); }
+
+    protected virtual void Dispose([MarshalAs(UnmanagedType.U1)] bool disposing)
+    {
+        if (disposing)
+        {
+            destroy();
+        }
+    }
+
+    public void Dispose()
+    {
+        Dispose(true);
+        GC.SuppressFinalize((object)this);
+    }
+}
+}
