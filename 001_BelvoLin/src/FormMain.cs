@@ -1,22 +1,62 @@
+using System;
+using System.Collections.Generic;
+using System.IO;
 using System.Windows.Forms;
+using ObviFen;
 
 namespace BelvoLin
 {
     /// <summary>
-    /// The main window.
+    /// The main window: the open project's images with their marks, the toolbar to move through
+    /// them, the side panel with the mark, POI and image view settings, and the menus that open
+    /// the other screens.
     /// </summary>
     public partial class FormMain : Form
     {
         private ArgumentManager.ArgumentsProjectExec _arguments;
+        private DRAVIVIOMainProcessCLI _mainProcess;
+        private FormObserver _observer;
+        private Dictionary<ToolbarItems, object> _toolbarItems = new Dictionary<ToolbarItems, object>();
 
         /// <summary>
-        /// Set by the observer when the active image sets changed.
+        /// Set by the observer when the active image sets changed; refreshActiveImageSets() then
+        /// shows the new image and count.
         /// </summary>
         public bool activeImageSetChanged = false;
 
         public FormMain()
         {
             InitializeComponent();
+            TS_main.Renderer = new UIToolStripRender();
+            _arguments.trainSet = -1;
+            foreach (ToolbarItems item in Enum.GetValues(typeof(ToolbarItems)))
+            {
+                _toolbarItems[item] = TS_main.Items[(int)item];
+            }
+
+            _mainProcess = new DRAVIVIOMainProcessCLI(DRAVIVIOAppConfigCLI.getDefaultPath());
+            UC_image.setMainProcess(_mainProcess);
+            UC_imageView.setMainProcess(_mainProcess);
+            UC_markSettings.setMainProcess(_mainProcess);
+            UC_poiSettings.setMainProcess(_mainProcess);
+
+            // The observer gets all its parts before init() registers it with the handlers.
+            _observer = new FormObserver();
+            _observer.setMainProcess(_mainProcess);
+            _observer.setFormMain(this);
+            _observer.setToolbarMap(_toolbarItems);
+            _observer.setSplitContainer(SC_main);
+            _observer.setStatusStrip(SS_main);
+            _observer.setToolStrip(TS_main);
+            _observer.setUCMarkSettings(UC_markSettings);
+            _observer.setUCPOISettings(UC_poiSettings);
+            _observer.init();
+            disableProject();
+        }
+
+        internal DRAVIVIOMainProcessCLI getMainProcess()
+        {
+            return _mainProcess;
         }
 
         /// <summary>
@@ -27,12 +67,235 @@ namespace BelvoLin
             _arguments = Arguments;
         }
 
-        public void enableProject()
+        private void FormMain_Shown(object sender, EventArgs e)
         {
+            if (_arguments.projectOpen != null && !applyArguments())
+            {
+                MessageBox.Show("The project \"" + _arguments.projectOpen + "\" could not be opened.", "Project not opened", MessageBoxButtons.OK, MessageBoxIcon.Error);
+            }
         }
 
+        /// <summary>
+        /// Opens the -project project and moves to the -trainset image (0-based); false when the
+        /// project does not open.
+        /// </summary>
+        internal bool applyArguments()
+        {
+            if (!_mainProcess.getHndProject().projectOpen(_arguments.projectOpen))
+            {
+                return false;
+            }
+            DRAVIVIOHandlerTrainSetCLI trainSets = _mainProcess.getHndTrainSet();
+            if (_arguments.trainSet >= 0 && _arguments.trainSet < trainSets.getTrainSetCount())
+            {
+                moveTrainSet(_arguments.trainSet - (int)trainSets.getTrainSetCurIdx());
+            }
+            return true;
+        }
+
+        /// <summary>
+        /// Switches the window to the open project. May be called from any thread.
+        /// </summary>
+        public void enableProject()
+        {
+            if (InvokeRequired)
+            {
+                Invoke((MethodInvoker)enableProject);
+                return;
+            }
+            DRAVIVIOProjectCLI project = _mainProcess.getHndProject().getProject();
+            if (project == null)
+            {
+                return;
+            }
+            setProjectControls(true);
+            UC_markSettings.initUserControl(project.getDNNClasses());
+            UC_image.initUserControl();
+            _observer.updateWorkflows();
+            _observer.updateImageCount();
+            // The canvas builds its context menu on a mark mode change.
+            _mainProcess.getHndMark().setMarkMode("Create");
+            TSSL_status.Text = "Project: " + project.getProjectName();
+            Text = "BelvoLin - " + project.getProjectName();
+            TMR_autoSave.Start();
+        }
+
+        /// <summary>
+        /// Switches the window to no project. May be called from any thread.
+        /// </summary>
         public void disableProject()
         {
+            if (InvokeRequired)
+            {
+                Invoke((MethodInvoker)disableProject);
+                return;
+            }
+            TMR_autoSave.Stop();
+            setProjectControls(false);
+            UC_image.clear();
+            TSL_imageCount.Text = "0 / 0";
+            TSSL_status.Text = "No project open";
+            Text = "BelvoLin";
+        }
+
+        private void setProjectControls(bool Enabled)
+        {
+            foreach (ToolStripItem item in TS_main.Items)
+            {
+                item.Enabled = Enabled;
+            }
+            SC_main.Enabled = Enabled;
+            TSMI_file_close.Enabled = Enabled;
+            TSMI_file_save.Enabled = Enabled;
+        }
+
+        /// <summary>
+        /// Shows the current image and count again after the active image sets changed.
+        /// </summary>
+        internal void refreshActiveImageSets()
+        {
+            if (activeImageSetChanged)
+            {
+                activeImageSetChanged = false;
+                _observer.updateImageCount();
+                _observer.updateWorkflows();
+                UC_image.updateImageName();
+            }
+        }
+
+        /// <summary>
+        /// The workflow chosen in the toolbar; none for "All Workflows".
+        /// </summary>
+        private DRAVIVIOWorkflowCLI[] getSelectedWorkflows()
+        {
+            DRAVIVIOProjectCLI project = _mainProcess.getHndProject().getProject();
+            int index = TSCB_workflow.SelectedIndex;
+            if (project == null || index <= 0)
+            {
+                return new DRAVIVIOWorkflowCLI[0];
+            }
+            return new[] { project.getWorkflows()[index - 1] };
+        }
+
+        /// <summary>
+        /// Moves Steps images forward (negative: back) within the chosen workflow.
+        /// </summary>
+        private void moveTrainSet(int Steps)
+        {
+            if (Steps > 0)
+            {
+                _mainProcess.getHndTrainSet().setTrainSetForward((uint)Steps, null, getSelectedWorkflows());
+            }
+            else if (Steps < 0)
+            {
+                _mainProcess.getHndTrainSet().setTrainSetBackward((uint)(-Steps), null, getSelectedWorkflows());
+            }
+        }
+
+        private void TSMI_file_open_Click(object sender, EventArgs e)
+        {
+            string projectsPath = DRAVIVIOAppConfigCLI.getInstance(DRAVIVIOAppConfigCLI.getDefaultPath()).getProjectsPath();
+            using (OpenFileDialog dialog = new OpenFileDialog())
+            {
+                dialog.Title = "Open Project";
+                dialog.Filter = "Project (project.xml)|project.xml";
+                dialog.InitialDirectory = projectsPath;
+                if (dialog.ShowDialog(this) == DialogResult.OK)
+                {
+                    string name = Path.GetFileName(Path.GetDirectoryName(dialog.FileName));
+                    if (!_mainProcess.getHndProject().projectOpen(name))
+                    {
+                        MessageBox.Show("The project \"" + name + "\" could not be opened. Projects are opened from " + projectsPath + ".", "Project not opened", MessageBoxButtons.OK, MessageBoxIcon.Error);
+                    }
+                }
+            }
+        }
+
+        private void TSMI_file_close_Click(object sender, EventArgs e)
+        {
+            _mainProcess.getHndProject().projectClose();
+        }
+
+        private void TSMI_file_exit_Click(object sender, EventArgs e)
+        {
+            Close();
+        }
+
+        private void TSB_save_Click(object sender, EventArgs e)
+        {
+            _mainProcess.getHndProject().projectUpdate(false);
+        }
+
+        private void TSB_ignore_Click(object sender, EventArgs e)
+        {
+            DRAVIVIOHandlerTrainSetCLI trainSets = _mainProcess.getHndTrainSet();
+            trainSets.setRemove(!trainSets.getRemove());
+            TSB_ignore.Checked = trainSets.getRemove();
+        }
+
+        private void TSB_tenBack_Click(object sender, EventArgs e) { moveTrainSet(-10); }
+        private void TSB_oneBack_Click(object sender, EventArgs e) { moveTrainSet(-1); }
+        private void TSB_oneForward_Click(object sender, EventArgs e) { moveTrainSet(1); }
+        private void TSB_tenForward_Click(object sender, EventArgs e) { moveTrainSet(10); }
+
+        private void TSB_jump_Click(object sender, EventArgs e)
+        {
+            DRAVIVIOHandlerTrainSetCLI trainSets = _mainProcess.getHndTrainSet();
+            if (trainSets.getTrainSetCount() == 0)
+            {
+                return;
+            }
+            using (FormJumpToImage jump = new FormJumpToImage())
+            {
+                jump.setMaxCount(trainSets.getTrainSetCount());
+                jump.setCurrentIndex(trainSets.getTrainSetCurIdx());
+                if (jump.ShowDialog(this) == DialogResult.OK)
+                {
+                    moveTrainSet((int)jump.newIndex - (int)trainSets.getTrainSetCurIdx());
+                }
+            }
+        }
+
+        private void TSB_zoomIn_Click(object sender, EventArgs e)
+        {
+            _mainProcess.getHndImageView().setZoomLevel(_mainProcess.getHndImageView().getZoomLevel() + 0.5);
+        }
+
+        private void TSB_zoomOut_Click(object sender, EventArgs e)
+        {
+            _mainProcess.getHndImageView().setZoomLevel(_mainProcess.getHndImageView().getZoomLevel() - 0.5);
+        }
+
+        private void TSB_zoomReset_Click(object sender, EventArgs e)
+        {
+            _mainProcess.getHndImageView().setZoomLevel(UC_image.getUserControlSize(), 10);
+        }
+
+        private void TSB_markCreate_Click(object sender, EventArgs e)
+        {
+            _mainProcess.getHndMark().setMarkMode("Create");
+        }
+
+        private void TSB_markEdit_Click(object sender, EventArgs e)
+        {
+            _mainProcess.getHndMark().setMarkMode("Edit");
+        }
+
+        private void TMR_autoSave_Tick(object sender, EventArgs e)
+        {
+            DRAVIVIOProjectCLI project = _mainProcess.getHndProject().getProject();
+            if (project != null && project.getSaveAuto())
+            {
+                _mainProcess.getHndProject().projectUpdate(false);
+            }
+        }
+
+        private void FormMain_FormClosed(object sender, FormClosedEventArgs e)
+        {
+            TMR_autoSave.Stop();
+            UC_image.unsetMainProcess();
+            UC_imageView.clear();
+            _mainProcess.destroy();
         }
     }
 }

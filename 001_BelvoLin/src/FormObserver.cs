@@ -109,7 +109,7 @@ namespace BelvoLin
         {
             // The train set index is zero-based and the label is one-based. Index 0 of 12 images
             // shows "1 / 12".
-            uint currentindex = _mainProcess.getHndTrainSet().getTrainSetCurIdx() + 1;
+            uint currentindex = System.Math.Min(_mainProcess.getHndTrainSet().getTrainSetCurIdx() + 1, _mainProcess.getHndTrainSet().getTrainSetCount());
             // Handler events can arrive on a worker thread, but controls may only be touched on
             // the UI thread. Invoke runs the delegate there and blocks the caller until it
             // finishes.

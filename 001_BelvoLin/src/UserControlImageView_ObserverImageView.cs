@@ -44,5 +44,17 @@ namespace BelvoLin
         public void OnEventWorkflowChanged()
         {
         }
+
+        public void OnEventHelperTypeChanged()
+        {
+        }
+
+        public void OnEventContrastChanged()
+        {
+        }
+
+        public void OnEventBrightnessChanged()
+        {
+        }
     }
 }

@@ -1,10 +1,13 @@
+using System;
 using System.Collections.Generic;
+using System.Linq;
 using ObviFen;
 
 //
 //                          DRAVIVIOHandlerTrainSet
 // ****************************************************************************
-// Moves through the train sets of the open project's active image sets.
+// Moves through the train sets of the open project's active image sets and loads the image of
+// the current one.
 //
 ////////////////////////////////////////////////////////////////////////////////
 internal class DRAVIVIOHandlerTrainSet
@@ -42,10 +45,43 @@ internal class DRAVIVIOHandlerTrainSet
         return curIdx < trainSets.Count ? trainSets[(int)curIdx] : null;
     }
 
+    // Makes the train set at the index current: its image is loaded, then TrainSetChanged fires.
+    internal void setTrainSet(uint Idx)
+    {
+        curIdx = Idx;
+        _main.hndMark.design = null;
+        _main.hndImageView.loadImage();
+        cbTrainSetChanged?.Invoke();
+    }
+
     internal void resetTrainSet()
     {
-        curIdx = 0;
-        cbTrainSetChanged?.Invoke();
+        setTrainSet(0);
+    }
+
+    //
+    //                             moveTrainSet
+    // ************************************************************************
+    // Move Steps train sets forward (negative: backward), counting only train sets of the
+    // given workflows (all without workflows), and stop at the last one that matches.
+    //
+    ////////////////////////////////////////////////////////////////////////////
+    internal void moveTrainSet(int Steps, List<int> Workflows)
+    {
+        List<DRAVIVIOTrainSet> trainSets = getTrainSets();
+        int idx = (int)curIdx;
+        for (int i = idx + Math.Sign(Steps); Steps != 0 && i >= 0 && i < trainSets.Count; i += Math.Sign(Steps))
+        {
+            if (Workflows == null || Workflows.Count == 0 || Workflows.Contains(trainSets[i].workflow))
+            {
+                idx = i;
+                Steps -= Math.Sign(Steps);
+            }
+        }
+        if (idx != curIdx)
+        {
+            setTrainSet((uint)idx);
+        }
     }
 
     internal void setUseSpecialTest(bool Value)

@@ -26,6 +26,7 @@ internal class DRAVIVIOProject
     internal string augmentsPath;
 
     internal List<DRAVIVIODNNClass> classes = new List<DRAVIVIODNNClass>();
+    internal List<DRAVIVIOWorkflow> workflows = new List<DRAVIVIOWorkflow>();
     internal List<DRAVIVIOImageSet> imageSets = new List<DRAVIVIOImageSet>();
     internal List<DRAVIVIODeviceConfig> deviceConfigs = new List<DRAVIVIODeviceConfig>();
     internal Dictionary<string, string> settings = new Dictionary<string, string>
@@ -56,6 +57,12 @@ internal class DRAVIVIOProject
     internal List<DRAVIVIOTrainSet> getActiveTrainSets()
     {
         return imageSets.Where(s => s.active).SelectMany(s => s.trainSets).ToList();
+    }
+
+    // One more than the highest unique id of the project's marks.
+    internal int getNextMarkId()
+    {
+        return imageSets.SelectMany(s => s.trainSets).SelectMany(t => t.marks).Select(m => m.uniqueId).DefaultIfEmpty(-1).Max() + 1;
     }
 
     internal static bool isValidName(string Name)
@@ -103,6 +110,9 @@ internal class DRAVIVIOProject
             settings[(string)s.Attribute("key")] = (string)s.Attribute("value");
         }
         classes = root.Elements("class").Select(DRAVIVIODNNClass.fromXml).ToList();
+        workflows = root.Elements("workflow").Select(DRAVIVIOWorkflow.fromXml).ToList();
+        imageSets = root.Elements("imageset").Select(imageSetFromXml).ToList();
+        deviceConfigs = root.Elements("device").Select(deviceConfigFromXml).ToList();
         return true;
     }
 
@@ -110,8 +120,71 @@ internal class DRAVIVIOProject
     {
         XElement root = new XElement("project", new XAttribute("name", name),
             settings.Select(s => new XElement("setting", new XAttribute("key", s.Key), new XAttribute("value", s.Value))),
-            classes.Select(c => c.toXml()));
+            classes.Select(c => c.toXml()),
+            workflows.Select(w => w.toXml()),
+            imageSets.Select(imageSetToXml),
+            deviceConfigs.Select(deviceConfigToXml));
         root.Save(Path.Combine(getDirectory(), FileName));
+    }
+
+    private static XElement imageSetToXml(DRAVIVIOImageSet Set)
+    {
+        return new XElement("imageset", new XAttribute("name", Set.name), new XAttribute("active", Set.active), new XAttribute("augmentation", Set.augmentation),
+            Set.trainSets.Select(t => new XElement("trainset", new XAttribute("image", t.imagePath), new XAttribute("remove", t.remove),
+                new XAttribute("special", t.useSpecialTest), new XAttribute("workflow", t.workflow), new XAttribute("comment", t.comment),
+                t.marks.Select(m => new XElement("mark", new XAttribute("uid", m.uniqueId), new XAttribute("form", m.form),
+                    new XAttribute("classes", string.Join(",", m.classIds)), new XAttribute("points", pointsToString(m.points)),
+                    new XAttribute("pois", pointsToString(m.poiPoints)), new XAttribute("poisize", pointsToString(new[] { new PointF(m.poiSize.Width, m.poiSize.Height) })))))));
+    }
+
+    private static DRAVIVIOImageSet imageSetFromXml(XElement E)
+    {
+        return new DRAVIVIOImageSet
+        {
+            name = (string)E.Attribute("name"), active = (bool)E.Attribute("active"), augmentation = (string)E.Attribute("augmentation"),
+            trainSets = E.Elements("trainset").Select(t => new DRAVIVIOTrainSet
+            {
+                imagePath = (string)t.Attribute("image"), remove = (bool)t.Attribute("remove"), useSpecialTest = (bool)t.Attribute("special"),
+                workflow = (int)t.Attribute("workflow"), comment = (string)t.Attribute("comment"),
+                marks = t.Elements("mark").Select(m => new DRAVIVIOMark
+                {
+                    uniqueId = (int)m.Attribute("uid"), form = (string)m.Attribute("form"), classIds = idsFromString((string)m.Attribute("classes")),
+                    points = pointsFromString((string)m.Attribute("points")), poiPoints = pointsFromString((string)m.Attribute("pois")),
+                    poiSize = pointsFromString((string)m.Attribute("poisize")).Select(p => new SizeF(p.X, p.Y)).First(),
+                }).ToList(),
+            }).ToList(),
+        };
+    }
+
+    private static XElement deviceConfigToXml(DRAVIVIODeviceConfig Cfg)
+    {
+        return new XElement("device", new XAttribute("uid", Cfg.uniqueId), new XAttribute("name", Cfg.name), new XAttribute("type", Cfg.type), new XAttribute("device", Cfg.device),
+            Cfg.parameters.Select(p => new XElement("param", new XAttribute("key", p.Key), new XAttribute("value", p.Value))));
+    }
+
+    private static DRAVIVIODeviceConfig deviceConfigFromXml(XElement E)
+    {
+        return new DRAVIVIODeviceConfig
+        {
+            uniqueId = (int)E.Attribute("uid"), name = (string)E.Attribute("name"), type = (string)E.Attribute("type"), device = (string)E.Attribute("device"),
+            parameters = E.Elements("param").ToDictionary(p => (string)p.Attribute("key"), p => (string)p.Attribute("value")),
+        };
+    }
+
+    internal static List<int> idsFromString(string Ids)
+    {
+        return Ids.Split(new[] { ',' }, StringSplitOptions.RemoveEmptyEntries).Select(i => int.Parse(i, CultureInfo.InvariantCulture)).ToList();
+    }
+
+    private static string pointsToString(IEnumerable<PointF> Points)
+    {
+        return string.Join(" ", Points.Select(p => p.X.ToString("R", CultureInfo.InvariantCulture) + ";" + p.Y.ToString("R", CultureInfo.InvariantCulture)));
+    }
+
+    private static List<PointF> pointsFromString(string Points)
+    {
+        return Points.Split(new[] { ' ' }, StringSplitOptions.RemoveEmptyEntries).Select(p => p.Split(';'))
+            .Select(xy => new PointF(float.Parse(xy[0], CultureInfo.InvariantCulture), float.Parse(xy[1], CultureInfo.InvariantCulture))).ToList();
     }
 
     //
@@ -168,6 +241,21 @@ internal class DRAVIVIOProject
         classes.Add(cls);
         return cls;
     }
+
+    // Changes a class; false for an empty name or one that another class has.
+    internal bool updateDNNClass(DRAVIVIODNNClass Class, string Name, int DNNId, string SamplePath, string Comment, Color Color)
+    {
+        if (string.IsNullOrWhiteSpace(Name) || classes.Any(c => c != Class && c.name == Name))
+        {
+            return false;
+        }
+        Class.name = Name;
+        Class.dnnId = DNNId;
+        Class.samplePath = SamplePath ?? "";
+        Class.comment = Comment ?? "";
+        Class.color = Color;
+        return true;
+    }
 }
 
 //
@@ -186,6 +274,12 @@ internal class DRAVIVIODNNClass
     internal string samplePath = "";
     internal string comment = "";
     internal Color color;
+
+    // The sample image; a relative sample path is taken from the program's folder.
+    internal Bitmap getSampleImage()
+    {
+        return string.IsNullOrEmpty(samplePath) ? null : DRAVIVIOHandlerImageView.readImage(Path.Combine(AppDomain.CurrentDomain.BaseDirectory, samplePath));
+    }
 
     internal static Color defaultColor(int UniqueId)
     {

@@ -327,6 +327,142 @@ public class DRAVIVIOHandlerMarkCLI : MarkObserverList, System.IDisposable
 
 
 
+    public string[] getAvailableMarkForms() { return NativeMethods.MarkHandlerGetAvailableMarkForms(); }
+    public string[] getAvailableAssists() { return NativeMethods.MarkHandlerGetAvailableAssists(); }
+    public int getMarkMinConstructionPoints(string Form) { return NativeMethods.MarkHandlerGetMinConstructionPoints(Form); }
+    public int getMarkMaxConstructionPoints(string Form) { return NativeMethods.MarkHandlerGetMaxConstructionPoints(Form); }
+
+    // "Create" or "Edit".
+    public unsafe string getMarkMode()
+    {
+        WCVTHandlerMark* ptr = _pwMarkHandler;
+        return ptr != null ? NativeMethods.MarkHandlerGetMarkMode(ptr) : "";
+    }
+
+    public unsafe void setMarkMode(string Mode)
+    {
+        WCVTHandlerMark* ptr = _pwMarkHandler;
+        if (ptr != null) NativeMethods.MarkHandlerSetMarkMode(ptr, Mode);
+    }
+
+    public unsafe string getMarkForm()
+    {
+        WCVTHandlerMark* ptr = _pwMarkHandler;
+        return ptr != null ? NativeMethods.MarkHandlerGetMarkForm(ptr) : "";
+    }
+
+    public unsafe void setMarkForm(string Form)
+    {
+        WCVTHandlerMark* ptr = _pwMarkHandler;
+        if (ptr != null) NativeMethods.MarkHandlerSetMarkForm(ptr, Form);
+    }
+
+    public unsafe void setAssist(string Assist)
+    {
+        WCVTHandlerMark* ptr = _pwMarkHandler;
+        if (ptr != null) NativeMethods.MarkHandlerSetAssist(ptr, Assist);
+    }
+
+    public unsafe CVTDNNClassCLI[] getDNNClassSelected()
+    {
+        WCVTHandlerMark* ptr = _pwMarkHandler;
+        return ptr != null ? CVTDNNClassCLI.wrapAll(NativeMethods.MarkHandlerGetDNNClassSelected(ptr)) : new CVTDNNClassCLI[0];
+    }
+
+    public unsafe void setDNNClassSelected(CVTDNNClassCLI[] Classes)
+    {
+        WCVTHandlerMark* ptr = _pwMarkHandler;
+        if (ptr != null) NativeMethods.MarkHandlerSetDNNClassSelected(ptr, CVTDNNClassCLI.pointers(Classes));
+    }
+
+    // Design a mark from relative points (none discard it); without classes the selected ones are used.
+    public unsafe void designMark(System.Drawing.PointF[] RelPoints, string Form, CVTDNNClassCLI[] Classes)
+    {
+        WCVTHandlerMark* ptr = _pwMarkHandler;
+        if (ptr != null) NativeMethods.MarkHandlerDesignMark(ptr, RelPoints, Form, CVTDNNClassCLI.pointers(Classes));
+    }
+
+    // The marks of the current train set.
+    public unsafe DRAVIVIOMarkCLI[] getAllMarks()
+    {
+        WCVTHandlerMark* ptr = _pwMarkHandler;
+        return ptr != null ? DRAVIVIOMarkCLI.wrapAll(NativeMethods.MarkHandlerGetAllMarks(ptr)) : new DRAVIVIOMarkCLI[0];
+    }
+
+    public unsafe DRAVIVIOMarkCLI[] getMarksSelected()
+    {
+        WCVTHandlerMark* ptr = _pwMarkHandler;
+        return ptr != null ? DRAVIVIOMarkCLI.wrapAll(NativeMethods.MarkHandlerGetMarksSelected(ptr)) : new DRAVIVIOMarkCLI[0];
+    }
+
+    // The mark at the relative position, or null.
+    public unsafe DRAVIVIOMarkCLI getMarkMouseOver(System.Drawing.PointF RelPos)
+    {
+        WCVTHandlerMark* ptr = _pwMarkHandler;
+        System.IntPtr mark = ptr != null ? NativeMethods.MarkHandlerGetMarkMouseOver(ptr, RelPos) : System.IntPtr.Zero;
+        return mark == System.IntPtr.Zero ? null : new DRAVIVIOMarkCLI((NativeMarkLayout*)mark);
+    }
+
+    // Only this mark is hovered (none for null).
+    public unsafe void setMarkHoveredOnly(DRAVIVIOMarkCLI Mark)
+    {
+        WCVTHandlerMark* ptr = _pwMarkHandler;
+        if (ptr != null) NativeMethods.MarkHandlerSetMarkHoveredOnly(ptr, Mark == null ? null : Mark.getWrapperMark());
+    }
+
+    public unsafe void setMarkSelected(DRAVIVIOMarkCLI Mark, [System.Runtime.InteropServices.MarshalAs(System.Runtime.InteropServices.UnmanagedType.U1)] bool Value)
+    {
+        WCVTHandlerMark* ptr = _pwMarkHandler;
+        if (ptr != null && Mark != null) NativeMethods.MarkHandlerSetMarkSelected(ptr, Mark.getWrapperMark(), Value);
+    }
+
+    // The setAllMarks functions change the given marks, or all marks when none are given.
+    public unsafe void setAllMarksSelected([System.Runtime.InteropServices.MarshalAs(System.Runtime.InteropServices.UnmanagedType.U1)] bool Value, DRAVIVIOMarkCLI[] Marks)
+    {
+        WCVTHandlerMark* ptr = _pwMarkHandler;
+        if (ptr != null) NativeMethods.MarkHandlerSetAllMarksSelected(ptr, Value, DRAVIVIOMarkCLI.pointers(Marks));
+    }
+
+    public unsafe void setAllMarksHovered([System.Runtime.InteropServices.MarshalAs(System.Runtime.InteropServices.UnmanagedType.U1)] bool Value, DRAVIVIOMarkCLI[] Marks)
+    {
+        WCVTHandlerMark* ptr = _pwMarkHandler;
+        if (ptr != null) NativeMethods.MarkHandlerSetAllMarksHovered(ptr, Value, DRAVIVIOMarkCLI.pointers(Marks));
+    }
+
+    public unsafe void setAllMarksPOIVisible([System.Runtime.InteropServices.MarshalAs(System.Runtime.InteropServices.UnmanagedType.U1)] bool Value, DRAVIVIOMarkCLI[] Marks)
+    {
+        WCVTHandlerMark* ptr = _pwMarkHandler;
+        if (ptr != null) NativeMethods.MarkHandlerSetAllMarksPOIVisible(ptr, Value, DRAVIVIOMarkCLI.pointers(Marks));
+    }
+
+    // The selected marks get these classes.
+    public unsafe void updateSelectedMarks(CVTDNNClassCLI[] Classes)
+    {
+        WCVTHandlerMark* ptr = _pwMarkHandler;
+        if (ptr != null) NativeMethods.MarkHandlerUpdateSelectedMarks(ptr, CVTDNNClassCLI.pointers(Classes));
+    }
+
+    // Null removes the mark's POIs.
+    public unsafe void setPOIPoints(DRAVIVIOMarkCLI Mark, System.Drawing.PointF[] Points)
+    {
+        WCVTHandlerMark* ptr = _pwMarkHandler;
+        if (ptr != null && Mark != null) NativeMethods.MarkHandlerSetPOIPoints(ptr, Mark.getWrapperMark(), Points);
+    }
+
+    // Relative POI size of the mark.
+    public unsafe void setPOISize(DRAVIVIOMarkCLI Mark, System.Drawing.SizeF Size)
+    {
+        WCVTHandlerMark* ptr = _pwMarkHandler;
+        if (ptr != null && Mark != null) NativeMethods.MarkHandlerSetPOISize(ptr, Mark.getWrapperMark(), Size);
+    }
+
+    // Relative POI width; the height keeps the POI's proportions.
+    public unsafe void setPOISize(DRAVIVIOMarkCLI Mark, double Width)
+    {
+        WCVTHandlerMark* ptr = _pwMarkHandler;
+        if (ptr != null && Mark != null) NativeMethods.MarkHandlerSetPOIWidth(ptr, Mark.getWrapperMark(), Width);
+    }
+
         //
         //                    CallbackDNNClassChanged
         // ********************************************************************

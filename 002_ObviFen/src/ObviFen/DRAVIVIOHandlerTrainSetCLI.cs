@@ -213,6 +213,34 @@ public class DRAVIVIOHandlerTrainSetCLI : ObserverRegistry2, System.IDisposable
 
 
 
+    // The current train set, or null without one.
+    public unsafe DRAVIVIOTrainSetCLI getTrainSetCur()
+    {
+        WCVTHandlerTrainSet* __pwTrainSetHandler = _pwTrainSetHandler;
+        return __pwTrainSetHandler != null ? DRAVIVIOTrainSetCLI.wrap(NativeMethods.TrainSetGetCur(__pwTrainSetHandler)) : null;
+    }
+
+    // Back to the first train set.
+    public unsafe void resetTrainSet()
+    {
+        WCVTHandlerTrainSet* __pwTrainSetHandler = _pwTrainSetHandler;
+        if (__pwTrainSetHandler != null) NativeMethods.TrainSetMove(__pwTrainSetHandler, int.MinValue, null);
+    }
+
+    // Moves Steps train sets forward, counting only train sets of the workflows (all when none
+    // are given); stops at the last one.
+    public unsafe void setTrainSetForward(uint Steps, object Filter, DRAVIVIOWorkflowCLI[] Workflows)
+    {
+        WCVTHandlerTrainSet* __pwTrainSetHandler = _pwTrainSetHandler;
+        if (__pwTrainSetHandler != null) NativeMethods.TrainSetMove(__pwTrainSetHandler, (int)Steps, DRAVIVIOWorkflowCLI.pointers(Workflows));
+    }
+
+    public unsafe void setTrainSetBackward(uint Steps, object Filter, DRAVIVIOWorkflowCLI[] Workflows)
+    {
+        WCVTHandlerTrainSet* __pwTrainSetHandler = _pwTrainSetHandler;
+        if (__pwTrainSetHandler != null) NativeMethods.TrainSetMove(__pwTrainSetHandler, -(int)Steps, DRAVIVIOWorkflowCLI.pointers(Workflows));
+    }
+
         //
         //                    CallbackTrainSetChanged
         // ********************************************************************

@@ -14,6 +14,71 @@ namespace ObviFen
 			_pwMark = (NativeMarkLayout*)0;
 		}
 
+		internal unsafe DRAVIVIOMarkCLI(NativeMarkLayout* Mark)
+		{
+			_pwMark = Mark;
+		}
+
+		~DRAVIVIOMarkCLI()
+		{
+			releaseMark();
+		}
+
+		internal static unsafe DRAVIVIOMarkCLI[] wrapAll(IntPtr[] Marks)
+		{
+			return Array.ConvertAll(Marks, m => new DRAVIVIOMarkCLI((NativeMarkLayout*)m));
+		}
+
+		// The native marks of the wrappers; null stays null.
+		internal static unsafe IntPtr[] pointers(DRAVIVIOMarkCLI[] Marks)
+		{
+			return Marks == null ? null : Array.ConvertAll(Marks, m => (IntPtr)m._pwMark);
+		}
+
+		/// <summary>
+		/// The unique ids of the mark's classes (see CVTDNNClassCLI.getDNNClassByIdx).
+		/// </summary>
+		public unsafe int[] getClassIdx()
+		{
+			NativeMarkLayout* ptr = _pwMark;
+			return ptr != (NativeMarkLayout*)0 ? NativeMethods.MarkGetClassIds(ptr) : new int[0];
+		}
+
+		/// <summary>
+		/// The mark's classes among the given ones.
+		/// </summary>
+		public CVTDNNClassCLI[] getDNNClasses(CVTDNNClassCLI[] ProjectClasses)
+		{
+			int[] ids = getClassIdx();
+			return Array.FindAll(ProjectClasses, c => Array.IndexOf(ids, c.getUniqueId()) >= 0);
+		}
+
+		public string[] getPOIModes()
+		{
+			return NativeMethods.MarkGetPOIModes();
+		}
+
+		[return: MarshalAs(UnmanagedType.U1)]
+		public bool getPOIModeSupportsValue(string Mode)
+		{
+			return NativeMethods.MarkGetPOIModeSupportsValue(Mode);
+		}
+
+		/// <summary>
+		/// POIs of the mode in the mark, for an image of ImgSize pixels.
+		/// </summary>
+		public unsafe PointF[] getPOIsGenerated(string Mode, SizeF ImgSize, int Count)
+		{
+			NativeMarkLayout* ptr = _pwMark;
+			return ptr != (NativeMarkLayout*)0 ? NativeMethods.MarkGetPOIsGenerated(ptr, Mode, ImgSize, Count) : new PointF[0];
+		}
+
+		public unsafe SizeF getRelPOISize()
+		{
+			NativeMarkLayout* ptr = _pwMark;
+			return ptr != (NativeMarkLayout*)0 ? NativeMethods.MarkGetPOISize(ptr) : SizeF.Empty;
+		}
+
 		/// <summary>
 		/// The pointer is cleared even when it was already null, so repeated calls, including from
 		/// Dispose, are harmless.

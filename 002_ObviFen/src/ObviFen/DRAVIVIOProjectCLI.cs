@@ -90,6 +90,34 @@ public class DRAVIVIOProjectCLI : IDisposable
         return ptr != null ? Array.ConvertAll(NativeMethods.ProjectGetDNNClasses(ptr), CVTDNNClassCLI.wrap) : new CVTDNNClassCLI[0];
     }
 
+    // All train sets of the project's image sets.
+    public unsafe DRAVIVIOTrainSetCLI[] getTrainSets()
+    {
+        WCVTProject* ptr = _pwProject;
+        return ptr != null ? DRAVIVIOTrainSetCLI.wrapAll(NativeMethods.ProjectGetTrainSets(ptr)) : new DRAVIVIOTrainSetCLI[0];
+    }
+
+    public unsafe DRAVIVIOWorkflowCLI[] getWorkflows()
+    {
+        WCVTProject* ptr = _pwProject;
+        return ptr != null ? DRAVIVIOWorkflowCLI.wrapAll(NativeMethods.ProjectGetWorkflows(ptr)) : new DRAVIVIOWorkflowCLI[0];
+    }
+
+    // Folder of the class sample images.
+    public unsafe string getSamplesDirectoryPath()
+    {
+        WCVTProject* ptr = _pwProject;
+        return ptr != null ? NativeMethods.ProjectGetSamplesDirectoryPath(ptr) : "";
+    }
+
+    // False for an empty name or one that another class has.
+    [return: MarshalAs(UnmanagedType.U1)]
+    public unsafe bool updateDNNClass(CVTDNNClassCLI Class, string Name, int DNNId, string SamplePath, string Comment, Color Color)
+    {
+        WCVTProject* ptr = _pwProject;
+        return ptr != null && Class != null && NativeMethods.ProjectUpdateDNNClass(ptr, Class.getWrapperClass(), Name, DNNId, SamplePath, Comment, Color);
+    }
+
     public unsafe List<DRAVIVIODeviceConfigCLI> deviceCfgGetAll()
     {
         WCVTProject* ptr = _pwProject;

@@ -1,0 +1,139 @@
+using System;
+using System.Collections.Generic;
+using System.Drawing;
+using System.Linq;
+using System.Threading;
+
+// The engine functions of the image view, the marks and the train sets.
+internal static unsafe partial class NativeMethods
+{
+    // Unique ids of the classes behind the pointers (null stays null).
+    private static List<int> classIds(IntPtr[] Classes)
+    {
+        return Classes?.Select(c => of<DRAVIVIODNNClass>((void*)c).uniqueId).ToList();
+    }
+
+    private static DRAVIVIOMark[] marks(IntPtr[] Marks)
+    {
+        return Marks?.Select(m => of<DRAVIVIOMark>((void*)m)).ToArray();
+    }
+
+    private static IntPtr[] blocks<T>(IEnumerable<T> Objects)
+    {
+        return Objects.Select(o => (IntPtr)Module1.wrap(o)).ToArray();
+    }
+
+    // WCVTHandlerImageView
+    public static string[] ImageViewGetAvailableMarkDrawInfos() { return (string[])DRAVIVIOHandlerImageView.MarkDrawInfos.Clone(); }
+    public static string[] ImageViewGetAvailableMarkStyles() { return (string[])DRAVIVIOHandlerImageView.MarkStyles.Clone(); }
+    public static string[] ImageViewGetAvailableCrossStyles() { return (string[])DRAVIVIOHandlerImageView.CrossStyles.Clone(); }
+    public static Bitmap ImageViewGetARImage(WCVTHandlerImageView* P) { return of<DRAVIVIOHandlerImageView>(P).getARImage(); }
+    public static void ImageViewLockARImage(WCVTHandlerImageView* P, bool Lock)
+    {
+        if (Lock) Monitor.Enter(of<DRAVIVIOHandlerImageView>(P).arLock);
+        else Monitor.Exit(of<DRAVIVIOHandlerImageView>(P).arLock);
+    }
+    public static Size ImageViewGetARImageSize(WCVTHandlerImageView* P) { return of<DRAVIVIOHandlerImageView>(P).getARImageSize(); }
+    public static Size ImageViewGetLoadedImageSize(WCVTHandlerImageView* P) { return of<DRAVIVIOHandlerImageView>(P).getLoadedImageSize(); }
+    public static double ImageViewGetZoomLevel(WCVTHandlerImageView* P) { return of<DRAVIVIOHandlerImageView>(P).zoom; }
+    public static bool ImageViewGetZoomToSize(WCVTHandlerImageView* P) { return of<DRAVIVIOHandlerImageView>(P).zoomToSize; }
+    public static void ImageViewSetZoomLevel(WCVTHandlerImageView* P, double Zoom) { of<DRAVIVIOHandlerImageView>(P).setZoomLevel(Zoom); }
+    public static void ImageViewSetZoomToSize(WCVTHandlerImageView* P, Size View, int Border) { of<DRAVIVIOHandlerImageView>(P).setZoomLevel(View, Border); }
+    public static void ImageViewSetCrossPosition(WCVTHandlerImageView* P, PointF Rel) { of<DRAVIVIOHandlerImageView>(P).setCrossPosition(Rel); }
+    public static PointF ImageViewGetCrossPosition(WCVTHandlerImageView* P) { return of<DRAVIVIOHandlerImageView>(P).crossPosition; }
+    public static PointF ImageViewGetCrossPositionPixelAbsolute(WCVTHandlerImageView* P) { return of<DRAVIVIOHandlerImageView>(P).getCrossPositionPixelAbsolute(); }
+    public static PointF ImageViewGetCrossPositionPixelRelative(WCVTHandlerImageView* P) { return of<DRAVIVIOHandlerImageView>(P).getCrossPositionPixelRelative(); }
+    public static PointF ImageViewGetRelativePixel(WCVTHandlerImageView* P) { return of<DRAVIVIOHandlerImageView>(P).getRelativePixel(); }
+    public static int ImageViewGetContrast(WCVTHandlerImageView* P) { return of<DRAVIVIOHandlerImageView>(P).contrast; }
+    public static void ImageViewSetContrast(WCVTHandlerImageView* P, int Value) { of<DRAVIVIOHandlerImageView>(P).setContrast(Value); }
+    public static int ImageViewGetBrightness(WCVTHandlerImageView* P) { return of<DRAVIVIOHandlerImageView>(P).brightness; }
+    public static void ImageViewSetBrightness(WCVTHandlerImageView* P, int Value) { of<DRAVIVIOHandlerImageView>(P).setBrightness(Value); }
+    public static void ImageViewSetCrossStyle(WCVTHandlerImageView* P, string Style) { of<DRAVIVIOHandlerImageView>(P).setCrossStyle(Style); }
+    public static void ImageViewSetMarkStyle(WCVTHandlerImageView* P, string Style) { of<DRAVIVIOHandlerImageView>(P).setMarkStyle(Style); }
+    public static void ImageViewSetMarkDrawInfo(WCVTHandlerImageView* P, string Info) { of<DRAVIVIOHandlerImageView>(P).setMarkDrawInfo(Info); }
+    public static void ImageViewSetDrawMarkFilled(WCVTHandlerImageView* P, bool Value) { of<DRAVIVIOHandlerImageView>(P).setDrawMarkFilled(Value); }
+    public static void ImageViewSetDrawOnlyDNNs(WCVTHandlerImageView* P, IntPtr[] Classes) { of<DRAVIVIOHandlerImageView>(P).setDrawOnlyDNNs(classIds(Classes)); }
+    public static IntPtr[] ImageViewGetDrawOnlyDNNs(WCVTHandlerImageView* P) { return blocks(of<DRAVIVIOHandlerImageView>(P).getDrawOnlyClasses()); }
+    public static void ImageViewSaveImage(WCVTHandlerImageView* P, string Path) { of<DRAVIVIOHandlerImageView>(P).saveImage(Path); }
+    public static void ImageViewSaveARImage(WCVTHandlerImageView* P, string Path) { of<DRAVIVIOHandlerImageView>(P).saveARImage(Path); }
+    public static string ImageViewSaveROIImage(WCVTHandlerImageView* P, NativeMarkLayout* Mark, string Folder, string FileName) { return of<DRAVIVIOHandlerImageView>(P).saveROIImage(of<DRAVIVIOMark>(Mark), Folder, FileName); }
+}
+
+internal static unsafe partial class NativeMethods
+{
+    // WCVTHandlerMark
+    public static string[] MarkHandlerGetAvailableMarkForms() { return (string[])DRAVIVIOMark.Forms.Clone(); }
+    public static string[] MarkHandlerGetAvailableAssists() { return (string[])DRAVIVIOHandlerMark.Assists.Clone(); }
+    public static int MarkHandlerGetMinConstructionPoints(string Form) { return DRAVIVIOMark.getMinConstructionPoints(Form); }
+    public static int MarkHandlerGetMaxConstructionPoints(string Form) { return DRAVIVIOMark.getMaxConstructionPoints(Form); }
+    public static string MarkHandlerGetMarkMode(WCVTHandlerMark* P) { return of<DRAVIVIOHandlerMark>(P).markMode; }
+    public static void MarkHandlerSetMarkMode(WCVTHandlerMark* P, string Mode) { of<DRAVIVIOHandlerMark>(P).setMarkMode(Mode); }
+    public static string MarkHandlerGetMarkForm(WCVTHandlerMark* P) { return of<DRAVIVIOHandlerMark>(P).markForm; }
+    public static void MarkHandlerSetMarkForm(WCVTHandlerMark* P, string Form) { of<DRAVIVIOHandlerMark>(P).setMarkForm(Form); }
+    public static void MarkHandlerSetAssist(WCVTHandlerMark* P, string Assist) { of<DRAVIVIOHandlerMark>(P).setAssist(Assist); }
+    public static IntPtr[] MarkHandlerGetDNNClassSelected(WCVTHandlerMark* P) { return blocks(of<DRAVIVIOHandlerMark>(P).getDNNClassSelected()); }
+    public static void MarkHandlerSetDNNClassSelected(WCVTHandlerMark* P, IntPtr[] Classes) { of<DRAVIVIOHandlerMark>(P).setDNNClassSelected(classIds(Classes) ?? new List<int>()); }
+    public static void MarkHandlerDesignMark(WCVTHandlerMark* P, PointF[] Points, string Form, IntPtr[] Classes) { of<DRAVIVIOHandlerMark>(P).designMark(Points, Form, classIds(Classes)); }
+    public static IntPtr[] MarkHandlerGetAllMarks(WCVTHandlerMark* P) { return blocks(of<DRAVIVIOHandlerMark>(P).getMarks()); }
+    public static IntPtr[] MarkHandlerGetMarksSelected(WCVTHandlerMark* P) { return blocks(of<DRAVIVIOHandlerMark>(P).getMarks().Where(m => m.selected)); }
+    public static IntPtr MarkHandlerGetMarkMouseOver(WCVTHandlerMark* P, PointF Rel) { return (IntPtr)Module1.wrap(of<DRAVIVIOHandlerMark>(P).getMarkMouseOver(Rel)); }
+    public static void MarkHandlerSetMarkHoveredOnly(WCVTHandlerMark* P, NativeMarkLayout* Mark) { of<DRAVIVIOHandlerMark>(P).setMarkHoveredOnly(Mark == null ? null : of<DRAVIVIOMark>(Mark)); }
+    public static void MarkHandlerSetMarkSelected(WCVTHandlerMark* P, NativeMarkLayout* Mark, bool Value) { of<DRAVIVIOHandlerMark>(P).setMarkSelected(of<DRAVIVIOMark>(Mark), Value); }
+    public static void MarkHandlerSetAllMarksSelected(WCVTHandlerMark* P, bool Value, IntPtr[] Marks) { of<DRAVIVIOHandlerMark>(P).setAllMarksSelected(Value, marks(Marks)); }
+    public static void MarkHandlerSetAllMarksHovered(WCVTHandlerMark* P, bool Value, IntPtr[] Marks) { of<DRAVIVIOHandlerMark>(P).setAllMarksHovered(Value, marks(Marks)); }
+    public static void MarkHandlerSetAllMarksPOIVisible(WCVTHandlerMark* P, bool Value, IntPtr[] Marks) { of<DRAVIVIOHandlerMark>(P).setAllMarksPOIVisible(Value, marks(Marks)); }
+    public static void MarkHandlerUpdateSelectedMarks(WCVTHandlerMark* P, IntPtr[] Classes) { of<DRAVIVIOHandlerMark>(P).updateSelectedMarks(classIds(Classes) ?? new List<int>()); }
+    public static void MarkHandlerSetPOIPoints(WCVTHandlerMark* P, NativeMarkLayout* Mark, PointF[] Points) { of<DRAVIVIOHandlerMark>(P).setPOIPoints(of<DRAVIVIOMark>(Mark), Points); }
+    public static void MarkHandlerSetPOISize(WCVTHandlerMark* P, NativeMarkLayout* Mark, SizeF Size) { of<DRAVIVIOHandlerMark>(P).setPOISize(of<DRAVIVIOMark>(Mark), Size); }
+    public static void MarkHandlerSetPOIWidth(WCVTHandlerMark* P, NativeMarkLayout* Mark, double Width) { of<DRAVIVIOHandlerMark>(P).setPOISize(of<DRAVIVIOMark>(Mark), Width); }
+
+    // NativeMarkLayout
+    public static int[] MarkGetClassIds(NativeMarkLayout* P) { return of<DRAVIVIOMark>(P).classIds.ToArray(); }
+    public static string[] MarkGetPOIModes() { return (string[])DRAVIVIOMark.POIModes.Clone(); }
+    public static bool MarkGetPOIModeSupportsValue(string Mode) { return DRAVIVIOMark.getPOIModeSupportsValue(Mode); }
+    public static PointF[] MarkGetPOIsGenerated(NativeMarkLayout* P, string Mode, SizeF ImageSize, int Count) { return of<DRAVIVIOMark>(P).getPOIsGenerated(Mode, ImageSize, Count); }
+    public static SizeF MarkGetPOISize(NativeMarkLayout* P) { return of<DRAVIVIOMark>(P).poiSize; }
+
+    // WCVTDNNClass
+    public static int DNNClassGetUniqueId(WCVTDNNClass* P) { return of<DRAVIVIODNNClass>(P).uniqueId; }
+    public static string DNNClassGetComment(WCVTDNNClass* P) { return of<DRAVIVIODNNClass>(P).comment; }
+    public static Color DNNClassGetColor(WCVTDNNClass* P) { return of<DRAVIVIODNNClass>(P).color; }
+    public static string DNNClassGetSamplePath(WCVTDNNClass* P) { return of<DRAVIVIODNNClass>(P).samplePath; }
+    public static Bitmap DNNClassGetSampleImage(WCVTDNNClass* P) { return of<DRAVIVIODNNClass>(P).getSampleImage(); }
+}
+
+internal static unsafe partial class NativeMethods
+{
+    // WCVTHandlerTrainSet
+    public static IntPtr TrainSetGetCur(WCVTHandlerTrainSet* P) { return (IntPtr)Module1.wrap(of<DRAVIVIOHandlerTrainSet>(P).getTrainSetCur()); }
+    // Steps int.MinValue goes back to the first train set.
+    public static void TrainSetMove(WCVTHandlerTrainSet* P, int Steps, IntPtr[] Workflows)
+    {
+        DRAVIVIOHandlerTrainSet h = of<DRAVIVIOHandlerTrainSet>(P);
+        if (Steps == int.MinValue) h.resetTrainSet();
+        else h.moveTrainSet(Steps, Workflows?.Select(w => of<DRAVIVIOWorkflow>((void*)w).uniqueId).ToList());
+    }
+
+    // WCVTTrainSet
+    public static void TrainSetDestroyBlock(WCVTTrainSet* P) { Module1.release(P); }
+    public static string TrainSetGetImagePath(WCVTTrainSet* P) { return of<DRAVIVIOTrainSet>(P).imagePath; }
+
+    // WCVTWorkflow
+    public static WCVTWorkflow* WorkflowCreate(WCVTWorkflow* P) { return (WCVTWorkflow*)Module1.bind(P, new DRAVIVIOWorkflow { uniqueId = -1 }); }
+    public static void WorkflowDestroy(WCVTWorkflow* P) { Module1.release(P); }
+    public static string WorkflowGetName(WCVTWorkflow* P) { return of<DRAVIVIOWorkflow>(P).name; }
+    public static string WorkflowGetComment(WCVTWorkflow* P) { return of<DRAVIVIOWorkflow>(P).comment; }
+    public static bool WorkflowGetIsInit(WCVTWorkflow* P) { return of<DRAVIVIOWorkflow>(P).isInit; }
+    public static bool WorkflowGetIsFinal(WCVTWorkflow* P) { return of<DRAVIVIOWorkflow>(P).isFinal; }
+    public static bool WorkflowFollows(WCVTWorkflow* P, WCVTWorkflow* Next) { return of<DRAVIVIOWorkflow>(P).follow.Contains(of<DRAVIVIOWorkflow>(Next).uniqueId); }
+    public static bool WorkflowEqual(WCVTWorkflow* P, WCVTWorkflow* Other) { return of<DRAVIVIOWorkflow>(P) == of<DRAVIVIOWorkflow>(Other); }
+
+    // WCVTProject
+    public static IntPtr[] ProjectGetTrainSets(WCVTProject* P) { return blocks(of<DRAVIVIOProject>(P).imageSets.SelectMany(s => s.trainSets)); }
+    public static IntPtr[] ProjectGetWorkflows(WCVTProject* P) { return blocks(of<DRAVIVIOProject>(P).workflows); }
+    public static string ProjectGetSamplesDirectoryPath(WCVTProject* P) { return System.IO.Path.Combine(of<DRAVIVIOProject>(P).getDirectory(), "samples"); }
+    public static bool ProjectUpdateDNNClass(WCVTProject* P, WCVTDNNClass* Class, string Name, int DNNId, string SamplePath, string Comment, Color Color)
+    {
+        return of<DRAVIVIOProject>(P).updateDNNClass(of<DRAVIVIODNNClass>(Class), Name, DNNId, SamplePath, Comment, Color);
+    }
+}
