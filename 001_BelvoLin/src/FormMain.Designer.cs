@@ -23,6 +23,10 @@ namespace BelvoLin
             this.TSMI_file_save = new System.Windows.Forms.ToolStripMenuItem();
             this.TSMI_file_sep = new System.Windows.Forms.ToolStripSeparator();
             this.TSMI_file_exit = new System.Windows.Forms.ToolStripMenuItem();
+            this.TSMI_imageSets = new System.Windows.Forms.ToolStripMenuItem();
+            this.TSMI_imageSets_new = new System.Windows.Forms.ToolStripMenuItem();
+            this.TSMI_imageSets_addImages = new System.Windows.Forms.ToolStripMenuItem();
+            this.TSMI_imageSets_active = new System.Windows.Forms.ToolStripMenuItem();
             this.TS_main = new System.Windows.Forms.ToolStrip();
             this.TSB_save = new System.Windows.Forms.ToolStripButton();
             this.TSB_ignore = new System.Windows.Forms.ToolStripButton();
@@ -63,7 +67,7 @@ namespace BelvoLin
             // 
             // MS_main
             // 
-            this.MS_main.Items.AddRange(new System.Windows.Forms.ToolStripItem[] { this.TSMI_file });
+            this.MS_main.Items.AddRange(new System.Windows.Forms.ToolStripItem[] { this.TSMI_file, this.TSMI_imageSets });
             this.MS_main.Name = "MS_main";
             // 
             // TSMI_file
@@ -89,6 +93,25 @@ namespace BelvoLin
             this.TSMI_file_exit.Name = "TSMI_file_exit";
             this.TSMI_file_exit.Text = "E&xit";
             this.TSMI_file_exit.Click += new System.EventHandler(this.TSMI_file_exit_Click);
+            // 
+            // TSMI_imageSets
+            // 
+            this.TSMI_imageSets.DropDownItems.AddRange(new System.Windows.Forms.ToolStripItem[] {
+            this.TSMI_imageSets_new,
+            this.TSMI_imageSets_addImages,
+            this.TSMI_imageSets_active});
+            this.TSMI_imageSets.Name = "TSMI_imageSets";
+            this.TSMI_imageSets.Text = "&Image Sets";
+            this.TSMI_imageSets_new.Name = "TSMI_imageSets_new";
+            this.TSMI_imageSets_new.Text = "&New Image Set...";
+            this.TSMI_imageSets_new.Click += new System.EventHandler(this.TSMI_imageSets_new_Click);
+            this.TSMI_imageSets_addImages.Name = "TSMI_imageSets_addImages";
+            this.TSMI_imageSets_addImages.Text = "&Add Images to";
+            this.TSMI_imageSets_addImages.DropDownItems.Add("-");
+            this.TSMI_imageSets_addImages.DropDownOpening += new System.EventHandler(this.TSMI_imageSets_addImages_DropDownOpening);
+            this.TSMI_imageSets_active.Name = "TSMI_imageSets_active";
+            this.TSMI_imageSets_active.Text = "A&ctive Image Sets...";
+            this.TSMI_imageSets_active.Click += new System.EventHandler(this.TSMI_imageSets_active_Click);
             // 
             // TS_main: the item indices are those of ToolbarItems.
             // 
@@ -226,6 +249,10 @@ namespace BelvoLin
         private System.Windows.Forms.ToolStripMenuItem TSMI_file_save;
         private System.Windows.Forms.ToolStripSeparator TSMI_file_sep;
         private System.Windows.Forms.ToolStripMenuItem TSMI_file_exit;
+        private System.Windows.Forms.ToolStripMenuItem TSMI_imageSets;
+        private System.Windows.Forms.ToolStripMenuItem TSMI_imageSets_new;
+        private System.Windows.Forms.ToolStripMenuItem TSMI_imageSets_addImages;
+        private System.Windows.Forms.ToolStripMenuItem TSMI_imageSets_active;
         private System.Windows.Forms.ToolStrip TS_main;
         private System.Windows.Forms.ToolStripButton TSB_save;
         private System.Windows.Forms.ToolStripButton TSB_ignore;

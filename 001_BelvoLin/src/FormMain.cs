@@ -146,6 +146,7 @@ namespace BelvoLin
             }
             SC_main.Enabled = Enabled;
             TSMI_file_close.Enabled = Enabled;
+            TSMI_imageSets.Enabled = Enabled;
             TSMI_file_save.Enabled = Enabled;
         }
 
@@ -209,6 +210,104 @@ namespace BelvoLin
                     }
                 }
             }
+        }
+
+        private void TSMI_imageSets_new_Click(object sender, EventArgs e)
+        {
+            using (FormProjectEnterImageSetName enterName = new FormProjectEnterImageSetName())
+            {
+                enterName.setMainProcess(_mainProcess);
+                enterName.setAugmentations();
+                if (enterName.ShowDialog(this) == DialogResult.OK)
+                {
+                    DRAVIVIOImageSetCLI imageSet = newImageSet(enterName.input);
+                    if (imageSet != null)
+                    {
+                        imageSet.setAugmentation(enterName.augmentationName);
+                        addImages(imageSet, enterName.imageSetPath, enterName.searchInSubdirs);
+                    }
+                }
+            }
+        }
+
+        /// <summary>
+        /// A new image set of the name. For a taken name the user merges into that set (Yes),
+        /// replaces it (No) or cancels (null).
+        /// </summary>
+        private DRAVIVIOImageSetCLI newImageSet(string Name)
+        {
+            DRAVIVIOProjectCLI project = _mainProcess.getHndProject().getProject();
+            DRAVIVIOImageSetCLI existing = project.getImageSet(Name);
+            if (existing == null)
+            {
+                return project.addImageSet(Name);
+            }
+            using (ProjectFormsAndUC.FormProjectMergeOrDeleteImageSet mergeOrDelete = new ProjectFormsAndUC.FormProjectMergeOrDeleteImageSet())
+            {
+                DialogResult answer = mergeOrDelete.ShowDialog(this);
+                if (answer == DialogResult.Yes)
+                {
+                    return existing;
+                }
+                if (answer == DialogResult.No)
+                {
+                    project.removeImageSet(existing);
+                    return project.addImageSet(Name);
+                }
+            }
+            return null;
+        }
+
+        /// <summary>
+        /// Lets the user tick the images of the folder that join the set, then saves the project
+        /// and shows the new count (the first image when there was none).
+        /// </summary>
+        private void addImages(DRAVIVIOImageSetCLI ImageSet, string Folder, bool SearchInSubdirs)
+        {
+            using (FormProjectAddImagesToImageSet addImages = new FormProjectAddImagesToImageSet())
+            {
+                addImages.setMainProcess(_mainProcess);
+                addImages.setImagesPath(Folder);
+                addImages.setItemSet(ImageSet);
+                addImages.setSearchInSubDirs(SearchInSubdirs);
+                addImages.ShowDialog(this);
+            }
+            _mainProcess.getHndProject().projectUpdate(false);
+            if (_mainProcess.getHndTrainSet().getTrainSetCur() == null)
+            {
+                _mainProcess.getHndTrainSet().resetTrainSet();
+            }
+            _observer.updateImageCount();
+        }
+
+        private void TSMI_imageSets_addImages_DropDownOpening(object sender, EventArgs e)
+        {
+            TSMI_imageSets_addImages.DropDownItems.Clear();
+            foreach (DRAVIVIOImageSetCLI imageSet in _mainProcess.getHndProject().getProject().getImageSets())
+            {
+                DRAVIVIOImageSetCLI target = imageSet;
+                TSMI_imageSets_addImages.DropDownItems.Add(imageSet.getName(), null, (s, a) =>
+                {
+                    using (FolderBrowserDialog folder = new FolderBrowserDialog())
+                    {
+                        if (folder.ShowDialog(this) == DialogResult.OK)
+                        {
+                            addImages(target, folder.SelectedPath, false);
+                        }
+                    }
+                });
+            }
+        }
+
+        private void TSMI_imageSets_active_Click(object sender, EventArgs e)
+        {
+            using (FormActiveImageSets activeImageSets = new FormActiveImageSets())
+            {
+                activeImageSets.setMainProcess(_mainProcess);
+                activeImageSets.initForm();
+                activeImageSets.ShowDialog(this);
+            }
+            refreshActiveImageSets();
         }
 
         private void TSMI_file_close_Click(object sender, EventArgs e)

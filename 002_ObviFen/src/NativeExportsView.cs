@@ -137,3 +137,34 @@ internal static unsafe partial class NativeMethods
         return of<DRAVIVIOProject>(P).updateDNNClass(of<DRAVIVIODNNClass>(Class), Name, DNNId, SamplePath, Comment, Color);
     }
 }
+
+internal static unsafe partial class NativeMethods
+{
+    // WCVTImageSet
+    public static string[] ImageSetReadImagesFromDirectory(string Dir, bool Recursive) { return DRAVIVIOImageSet.readImagesFromDirectory(Dir, Recursive); }
+    public static void ImageSetAddTrainSets(WCVTImageSet* P, string[] Files) { of<DRAVIVIOImageSet>(P).addTrainSets(Files); }
+    public static string ImageSetGetAugmentation(WCVTImageSet* P) { return of<DRAVIVIOImageSet>(P).augmentation; }
+    public static void ImageSetSetAugmentation(WCVTImageSet* P, string Augmentation) { of<DRAVIVIOImageSet>(P).augmentation = Augmentation; }
+
+    // WCVTProject
+    public static IntPtr ProjectAddImageSet(WCVTProject* P, string Name) { return (IntPtr)Module1.wrap(of<DRAVIVIOProject>(P).addImageSet(Name)); }
+    public static IntPtr ProjectGetImageSet(WCVTProject* P, string Name) { return (IntPtr)Module1.wrap(of<DRAVIVIOProject>(P).getImageSet(Name)); }
+    public static IntPtr[] ProjectGetImageSets(WCVTProject* P) { return blocks(of<DRAVIVIOProject>(P).imageSets); }
+    public static void ProjectRemoveImageSet(WCVTProject* P, WCVTImageSet* Set) { of<DRAVIVIOProject>(P).imageSets.Remove(of<DRAVIVIOImageSet>(Set)); }
+    // Old API: the checked files are added to the named image set (made if it is missing).
+    public static void ProjectAddImagesToImageSet(WCVTProject* P, string[] Files, bool[] Use, string ImageSetName)
+    {
+        DRAVIVIOProject project = of<DRAVIVIOProject>(P);
+        DRAVIVIOImageSet set = project.getImageSet(ImageSetName) ?? project.addImageSet(ImageSetName);
+        set?.addTrainSets(Files.Where((f, i) => i < Use.Length && Use[i]));
+    }
+
+    // WCVTHandlerProject
+    public static void ProjectHandlerImageSetSetActive(WCVTHandlerProject* P, IntPtr[] Sets) { of<DRAVIVIOHandlerProject>(P).imageSetSetActive(Sets.Select(s => of<DRAVIVIOImageSet>((void*)s)).ToArray()); }
+}
+
+internal static unsafe partial class NativeMethods
+{
+    // WCVTHandlerAugment
+    public static string[] AugmentGetAvailableAugmentations(string AugmentsPath) { return DRAVIVIOHandlerAugment.getAvailableAugmentations(AugmentsPath); }
+}

@@ -1,3 +1,6 @@
+using System;
+using System.IO;
+using System.Linq;
 using ObviFen;
 
 //
@@ -19,6 +22,13 @@ internal class DRAVIVIOHandlerAugment
     internal DRAVIVIOHandlerAugment(DRAVIVIOMainProcess Main)
     {
         _main = Main;
+    }
+
+    // "None" and the augmentations of the folder: one file <name>.cfg each.
+    internal static string[] getAvailableAugmentations(string AugmentsPath)
+    {
+        string[] files = Directory.Exists(AugmentsPath) ? Directory.GetFiles(AugmentsPath, "*.cfg") : new string[0];
+        return new[] { "None" }.Concat(files.Select(Path.GetFileNameWithoutExtension).OrderBy(n => n, StringComparer.Ordinal)).ToArray();
     }
 
     // The generation itself joins with the generation platforms (FormStartGeneration); until

@@ -1,4 +1,5 @@
 using System.IO;
+using System.Linq;
 using ObviFen;
 
 //
@@ -91,6 +92,16 @@ internal class DRAVIVIOHandlerProject
                 project.setSetting(Keys[i], Values[i]);
             }
             projectUpdate(false);
+        }
+    }
+
+    // Exactly these image sets of the open project are active.
+    internal void imageSetSetActive(DRAVIVIOImageSet[] Active)
+    {
+        if (project != null)
+        {
+            project.imageSets.ForEach(s => s.active = Active.Contains(s));
+            cbImageSetActiveChanged?.Invoke();
         }
     }
 

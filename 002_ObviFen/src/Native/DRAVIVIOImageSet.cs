@@ -1,4 +1,7 @@
+using System;
 using System.Collections.Generic;
+using System.IO;
+using System.Linq;
 
 //
 //                              DRAVIVIOImageSet
@@ -8,10 +11,40 @@ using System.Collections.Generic;
 ////////////////////////////////////////////////////////////////////////////////
 internal class DRAVIVIOImageSet
 {
+    internal static readonly string[] ImageExtensions = { ".png", ".jpg", ".jpeg", ".bmp", ".gif", ".tif", ".tiff" };
+
     internal string name;
     internal bool active = true;
     internal string augmentation = "";
     internal List<DRAVIVIOTrainSet> trainSets = new List<DRAVIVIOTrainSet>();
+
+    // The image files of a folder (and its subfolders when Recursive), by path; none for a
+    // folder that does not exist.
+    internal static string[] readImagesFromDirectory(string Dir, bool Recursive)
+    {
+        if (string.IsNullOrEmpty(Dir) || !Directory.Exists(Dir))
+        {
+            return new string[0];
+        }
+        return Directory.GetFiles(Dir, "*", Recursive ? SearchOption.AllDirectories : SearchOption.TopDirectoryOnly)
+            .Where(f => ImageExtensions.Contains(Path.GetExtension(f).ToLowerInvariant()))
+            .OrderBy(f => f, StringComparer.Ordinal).ToArray();
+    }
+
+    // Adds a train set for each file the set does not hold yet. The images stay where they are.
+    internal int addTrainSets(IEnumerable<string> Files)
+    {
+        int added = 0;
+        foreach (string file in Files.Select(Path.GetFullPath))
+        {
+            if (!trainSets.Any(t => t.imagePath == file))
+            {
+                trainSets.Add(new DRAVIVIOTrainSet { imagePath = file });
+                added++;
+            }
+        }
+        return added;
+    }
 }
 
 //
@@ -29,4 +62,3 @@ internal class DRAVIVIOTrainSet
     internal string comment = "";
     internal List<DRAVIVIOMark> marks = new List<DRAVIVIOMark>();
 }
-

@@ -221,6 +221,23 @@ internal class DRAVIVIOProject
         settings[Key] = Size.Width.ToString(CultureInfo.InvariantCulture) + ";" + Size.Height.ToString(CultureInfo.InvariantCulture);
     }
 
+    // A new, empty and active image set; null for an empty or taken name.
+    internal DRAVIVIOImageSet addImageSet(string Name)
+    {
+        if (string.IsNullOrWhiteSpace(Name) || getImageSet(Name) != null)
+        {
+            return null;
+        }
+        DRAVIVIOImageSet set = new DRAVIVIOImageSet { name = Name };
+        imageSets.Add(set);
+        return set;
+    }
+
+    internal DRAVIVIOImageSet getImageSet(string Name)
+    {
+        return imageSets.FirstOrDefault(s => s.name == Name);
+    }
+
     //
     //                             addDNNClass
     // ************************************************************************

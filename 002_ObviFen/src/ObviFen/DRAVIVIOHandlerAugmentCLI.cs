@@ -29,6 +29,14 @@ namespace ObviFen
       NativeMethods.AugmentSetCallbacks(Handler, _cbGenerationStarted, _cbGenerationUpdate, _cbGenerationFinished);
     }
 
+    /// <summary>
+    /// The augmentations of the augments folder, after "None" (no augmentation).
+    /// </summary>
+    public static string[] getAvailableAugmentations(string AugmentsPath)
+    {
+      return NativeMethods.AugmentGetAvailableAugmentations(AugmentsPath);
+    }
+
     public unsafe void destroy()
     {
       WCVTHandlerAugment* handler = _pwAugmentHandler;

@@ -92,6 +92,16 @@ public class DRAVIVIOHandlerProjectCLI : ProjectObserverRegistry, IDisposable
         }
     }
 
+    // Exactly these image sets of the open project are active; fires ImageSetActiveChanged.
+    public unsafe void imageSetSetActive(DRAVIVIOImageSetCLI[] Active)
+    {
+        WCVTHandlerProject* ptr = _pwProjectHandler;
+        if (ptr != null)
+        {
+            NativeMethods.ProjectHandlerImageSetSetActive(ptr, Array.ConvertAll(Active, s => (IntPtr)s.getWrapperImageSet()));
+        }
+    }
+
     // Saves the open project.
     public unsafe void projectUpdate([MarshalAs(UnmanagedType.U1)] bool Full)
     {

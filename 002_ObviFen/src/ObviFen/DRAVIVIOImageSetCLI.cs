@@ -20,6 +20,55 @@ namespace ObviFen
 			_pwImageSet = ImageSet;
 		}
 
+		~DRAVIVIOImageSetCLI()
+		{
+			releaseImageSet();
+		}
+
+		internal static unsafe DRAVIVIOImageSetCLI wrap(IntPtr ImageSet)
+		{
+			return ImageSet == IntPtr.Zero ? null : new DRAVIVIOImageSetCLI((WCVTImageSet*)ImageSet);
+		}
+
+		/// <summary>
+		/// The image files of a folder, with its subfolders when Recursive.
+		/// </summary>
+		public static string[] readImagesFromDirectory(string Dir, [MarshalAs(UnmanagedType.U1)] bool Recursive)
+		{
+			return NativeMethods.ImageSetReadImagesFromDirectory(Dir, Recursive);
+		}
+
+		/// <summary>
+		/// Adds a train set for each image file the set does not hold yet. The images are used where
+		/// they are, so Flat (files taken from one folder only) changes nothing here.
+		/// </summary>
+		public unsafe void addTrainSets(string[] Files, [MarshalAs(UnmanagedType.U1)] bool Flat)
+		{
+			WCVTImageSet* ptr = _pwImageSet;
+			if (ptr != (WCVTImageSet*)0)
+			{
+				NativeMethods.ImageSetAddTrainSets(ptr, Files);
+			}
+		}
+
+		/// <summary>
+		/// Name of the augmentation used when training data is generated from the set.
+		/// </summary>
+		public unsafe string getAugmentation()
+		{
+			WCVTImageSet* ptr = _pwImageSet;
+			return ptr != (WCVTImageSet*)0 ? NativeMethods.ImageSetGetAugmentation(ptr) : null;
+		}
+
+		public unsafe void setAugmentation(string Augmentation)
+		{
+			WCVTImageSet* ptr = _pwImageSet;
+			if (ptr != (WCVTImageSet*)0)
+			{
+				NativeMethods.ImageSetSetAugmentation(ptr, Augmentation);
+			}
+		}
+
 		public unsafe string getName()
 		{
 			WCVTImageSet* ptr = _pwImageSet;

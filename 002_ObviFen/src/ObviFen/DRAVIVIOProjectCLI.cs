@@ -90,6 +90,52 @@ public class DRAVIVIOProjectCLI : IDisposable
         return ptr != null ? Array.ConvertAll(NativeMethods.ProjectGetDNNClasses(ptr), CVTDNNClassCLI.wrap) : new CVTDNNClassCLI[0];
     }
 
+    // A new, active image set; null for an empty or taken name.
+    public unsafe DRAVIVIOImageSetCLI addImageSet(string Name)
+    {
+        WCVTProject* ptr = _pwProject;
+        return ptr != null ? DRAVIVIOImageSetCLI.wrap(NativeMethods.ProjectAddImageSet(ptr, Name)) : null;
+    }
+
+    // The image set of the name, or null.
+    public unsafe DRAVIVIOImageSetCLI getImageSet(string Name)
+    {
+        WCVTProject* ptr = _pwProject;
+        return ptr != null ? DRAVIVIOImageSetCLI.wrap(NativeMethods.ProjectGetImageSet(ptr, Name)) : null;
+    }
+
+    public unsafe DRAVIVIOImageSetCLI[] getImageSets()
+    {
+        WCVTProject* ptr = _pwProject;
+        return ptr != null ? Array.ConvertAll(NativeMethods.ProjectGetImageSets(ptr), DRAVIVIOImageSetCLI.wrap) : new DRAVIVIOImageSetCLI[0];
+    }
+
+    // Removes the image set with its train sets and marks.
+    public unsafe void removeImageSet(DRAVIVIOImageSetCLI ImageSet)
+    {
+        WCVTProject* ptr = _pwProject;
+        if (ptr != null && ImageSet != null)
+        {
+            NativeMethods.ProjectRemoveImageSet(ptr, ImageSet.getWrapperImageSet());
+        }
+    }
+
+    // Old API of DRAVIVIOImageSetCLI.readImagesFromDirectory.
+    public string[] readImagesFromDirectory(string Dir, [MarshalAs(UnmanagedType.U1)] bool Recursive)
+    {
+        return DRAVIVIOImageSetCLI.readImagesFromDirectory(Dir, Recursive);
+    }
+
+    // Old API: adds the files whose Use flag is set to the named image set, which is made if missing.
+    public unsafe void addImagesToImageSet(string[] Files, bool[] Use, string ImageSetName, [MarshalAs(UnmanagedType.U1)] bool Flat)
+    {
+        WCVTProject* ptr = _pwProject;
+        if (ptr != null)
+        {
+            NativeMethods.ProjectAddImagesToImageSet(ptr, Files, Use, ImageSetName);
+        }
+    }
+
     // All train sets of the project's image sets.
     public unsafe DRAVIVIOTrainSetCLI[] getTrainSets()
     {
