@@ -1,5 +1,8 @@
 using System;
+using System.Drawing;
+using System.Drawing.Imaging;
 using System.IO;
+using ObviFen;
 using Xunit;
 
 [assembly: CollectionBehavior(DisableTestParallelization = true)]
@@ -24,6 +27,39 @@ namespace BelvoLin.Tests
         public string ConfigPath => Path.Combine(Root, "settings", "app.cfg");
 
         public string ProjectDir(string Name) => Path.Combine(Root, "projects", Name);
+
+        /// <summary>
+        /// Writes Count PNG images of Width x Height, each of one grey level (10, 20, ...), into a
+        /// folder of the test folder and returns the folder.
+        /// </summary>
+        public string MakeImages(string Folder, int Count, int Width = 64, int Height = 48)
+        {
+            string dir = Path.Combine(Root, Folder);
+            Directory.CreateDirectory(dir);
+            for (int i = 1; i <= Count; i++)
+            {
+                using (Bitmap image = new Bitmap(Width, Height))
+                using (Graphics g = Graphics.FromImage(image))
+                {
+                    g.Clear(Color.FromArgb(i * 10, i * 10, i * 10));
+                    image.Save(Path.Combine(dir, "img" + i + ".png"), ImageFormat.Png);
+                }
+            }
+            return dir;
+        }
+
+        /// <summary>
+        /// A main process with the project Name open, holding one image set of Count images.
+        /// </summary>
+        public DRAVIVIOMainProcessCLI OpenProjectWithImages(string Name, int Count)
+        {
+            DRAVIVIOMainProcessCLI mainProcess = new DRAVIVIOMainProcessCLI(ConfigPath);
+            Assert.True(mainProcess.getHndProject().projectCreate(Name));
+            DRAVIVIOImageSetCLI set = mainProcess.getHndProject().getProject().addImageSet("set1");
+            set.addTrainSets(DRAVIVIOImageSetCLI.readImagesFromDirectory(MakeImages("images", Count), false), true);
+            mainProcess.getHndTrainSet().resetTrainSet();
+            return mainProcess;
+        }
 
         public void Dispose()
         {
