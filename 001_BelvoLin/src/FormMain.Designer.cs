@@ -27,6 +27,9 @@ namespace BelvoLin
             this.TSMI_imageSets_new = new System.Windows.Forms.ToolStripMenuItem();
             this.TSMI_imageSets_addImages = new System.Windows.Forms.ToolStripMenuItem();
             this.TSMI_imageSets_active = new System.Windows.Forms.ToolStripMenuItem();
+            this.TSMI_classes = new System.Windows.Forms.ToolStripMenuItem();
+            this.TSMI_classes_add = new System.Windows.Forms.ToolStripMenuItem();
+            this.TSMI_classes_edit = new System.Windows.Forms.ToolStripMenuItem();
             this.TS_main = new System.Windows.Forms.ToolStrip();
             this.TSB_save = new System.Windows.Forms.ToolStripButton();
             this.TSB_ignore = new System.Windows.Forms.ToolStripButton();
@@ -67,7 +70,7 @@ namespace BelvoLin
             // 
             // MS_main
             // 
-            this.MS_main.Items.AddRange(new System.Windows.Forms.ToolStripItem[] { this.TSMI_file, this.TSMI_imageSets });
+            this.MS_main.Items.AddRange(new System.Windows.Forms.ToolStripItem[] { this.TSMI_file, this.TSMI_imageSets, this.TSMI_classes });
             this.MS_main.Name = "MS_main";
             // 
             // TSMI_file
@@ -112,6 +115,21 @@ namespace BelvoLin
             this.TSMI_imageSets_active.Name = "TSMI_imageSets_active";
             this.TSMI_imageSets_active.Text = "A&ctive Image Sets...";
             this.TSMI_imageSets_active.Click += new System.EventHandler(this.TSMI_imageSets_active_Click);
+            // 
+            // TSMI_classes
+            // 
+            this.TSMI_classes.DropDownItems.AddRange(new System.Windows.Forms.ToolStripItem[] {
+            this.TSMI_classes_add,
+            this.TSMI_classes_edit});
+            this.TSMI_classes.Name = "TSMI_classes";
+            this.TSMI_classes.Text = "&Classes";
+            this.TSMI_classes_add.Name = "TSMI_classes_add";
+            this.TSMI_classes_add.Text = "&Add Class...";
+            this.TSMI_classes_add.Click += new System.EventHandler(this.TSMI_classes_add_Click);
+            this.TSMI_classes_edit.Name = "TSMI_classes_edit";
+            this.TSMI_classes_edit.Text = "&Edit Class";
+            this.TSMI_classes_edit.DropDownItems.Add("-");
+            this.TSMI_classes_edit.DropDownOpening += new System.EventHandler(this.TSMI_classes_edit_DropDownOpening);
             // 
             // TS_main: the item indices are those of ToolbarItems.
             // 
@@ -253,6 +271,9 @@ namespace BelvoLin
         private System.Windows.Forms.ToolStripMenuItem TSMI_imageSets_new;
         private System.Windows.Forms.ToolStripMenuItem TSMI_imageSets_addImages;
         private System.Windows.Forms.ToolStripMenuItem TSMI_imageSets_active;
+        private System.Windows.Forms.ToolStripMenuItem TSMI_classes;
+        private System.Windows.Forms.ToolStripMenuItem TSMI_classes_add;
+        private System.Windows.Forms.ToolStripMenuItem TSMI_classes_edit;
         private System.Windows.Forms.ToolStrip TS_main;
         private System.Windows.Forms.ToolStripButton TSB_save;
         private System.Windows.Forms.ToolStripButton TSB_ignore;

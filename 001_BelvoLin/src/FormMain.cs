@@ -147,6 +147,7 @@ namespace BelvoLin
             SC_main.Enabled = Enabled;
             TSMI_file_close.Enabled = Enabled;
             TSMI_imageSets.Enabled = Enabled;
+            TSMI_classes.Enabled = Enabled;
             TSMI_file_save.Enabled = Enabled;
         }
 
@@ -308,6 +309,49 @@ namespace BelvoLin
                 activeImageSets.ShowDialog(this);
             }
             refreshActiveImageSets();
+        }
+
+        private void TSMI_classes_add_Click(object sender, EventArgs e)
+        {
+            using (FormProjectAddDNNClass addClass = new FormProjectAddDNNClass())
+            {
+                addClass.setMainProcess(_mainProcess);
+                addClass.initForm();
+                addClass.ShowDialog(this);
+            }
+            refreshClasses();
+        }
+
+        private void TSMI_classes_edit_DropDownOpening(object sender, EventArgs e)
+        {
+            TSMI_classes_edit.DropDownItems.Clear();
+            foreach (CVTDNNClassCLI dnnClass in _mainProcess.getHndProject().getProject().getDNNClasses())
+            {
+                string name = dnnClass.getName();
+                TSMI_classes_edit.DropDownItems.Add(name, null, (s, a) =>
+                {
+                    using (FormProjectEditDNNClass editClass = new FormProjectEditDNNClass())
+                    {
+                        editClass.setMainProcess(_mainProcess);
+                        editClass.setSelectedClass(name);
+                        if (editClass.ShowDialog(this) == DialogResult.OK)
+                        {
+                            refreshClasses();
+                        }
+                    }
+                });
+            }
+        }
+
+        /// <summary>
+        /// Saves the project after its classes changed and shows them in the side panel, the
+        /// canvas menus and the image.
+        /// </summary>
+        private void refreshClasses()
+        {
+            _mainProcess.getHndProject().projectUpdate(false);
+            UC_markSettings.initUserControl(_mainProcess.getHndProject().getProject().getDNNClasses());
+            _mainProcess.getHndMark().setMarkMode(_mainProcess.getHndMark().getMarkMode());
         }
 
         private void TSMI_file_close_Click(object sender, EventArgs e)

@@ -168,3 +168,9 @@ internal static unsafe partial class NativeMethods
     // WCVTHandlerAugment
     public static string[] AugmentGetAvailableAugmentations(string AugmentsPath) { return DRAVIVIOHandlerAugment.getAvailableAugmentations(AugmentsPath); }
 }
+
+internal static unsafe partial class NativeMethods
+{
+    public static int ProjectGetMaxDNNClassId(WCVTProject* P) { return of<DRAVIVIOProject>(P).classes.Select(c => c.dnnId).DefaultIfEmpty(-1).Max(); }
+    public static void ProjectRemoveDNNClass(WCVTProject* P, WCVTDNNClass* Class) { of<DRAVIVIOProject>(P).removeDNNClass(of<DRAVIVIODNNClass>(Class)); }
+}

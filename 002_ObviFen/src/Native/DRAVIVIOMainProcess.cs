@@ -1,3 +1,5 @@
+using System.Linq;
+
 //
 //                           DRAVIVIOMainProcess
 // ****************************************************************************
@@ -45,6 +47,8 @@ internal class DRAVIVIOMainProcess
     internal void projectChanged()
     {
         hndValidation.unloadAll();
+        DRAVIVIOProject project = getProject();
+        hndMark.classSelected = project == null ? new System.Collections.Generic.List<int>() : project.classes.Take(1).Select(c => c.uniqueId).ToList();
         hndTrainSet.resetTrainSet();
     }
 

@@ -259,6 +259,16 @@ internal class DRAVIVIOProject
         return cls;
     }
 
+    // Removes a class and its id from the marks that have it.
+    internal void removeDNNClass(DRAVIVIODNNClass Class)
+    {
+        classes.Remove(Class);
+        foreach (DRAVIVIOMark mark in imageSets.SelectMany(s => s.trainSets).SelectMany(t => t.marks))
+        {
+            mark.classIds.Remove(Class.uniqueId);
+        }
+    }
+
     // Changes a class; false for an empty name or one that another class has.
     internal bool updateDNNClass(DRAVIVIODNNClass Class, string Name, int DNNId, string SamplePath, string Comment, Color Color)
     {

@@ -156,6 +156,23 @@ public class DRAVIVIOProjectCLI : IDisposable
         return ptr != null ? NativeMethods.ProjectGetSamplesDirectoryPath(ptr) : "";
     }
 
+    // The highest DNN id of the project's classes (-1 without classes).
+    public unsafe int getMaxDNNClassId()
+    {
+        WCVTProject* ptr = _pwProject;
+        return ptr != null ? NativeMethods.ProjectGetMaxDNNClassId(ptr) : -1;
+    }
+
+    // Removes the class; marks keep their other classes.
+    public unsafe void removeDNNClass(CVTDNNClassCLI Class)
+    {
+        WCVTProject* ptr = _pwProject;
+        if (ptr != null && Class != null)
+        {
+            NativeMethods.ProjectRemoveDNNClass(ptr, Class.getWrapperClass());
+        }
+    }
+
     // False for an empty name or one that another class has.
     [return: MarshalAs(UnmanagedType.U1)]
     public unsafe bool updateDNNClass(CVTDNNClassCLI Class, string Name, int DNNId, string SamplePath, string Comment, Color Color)
