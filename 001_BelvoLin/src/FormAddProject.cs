@@ -35,7 +35,7 @@ namespace BelvoLin
             {
                 // The preferences dialog is modal, so it is done with the project before destroy()
                 // runs.
-                FormProjectPreferences formProjectPreferences = new FormProjectPreferences(newProject);
+                FormCreateProject formProjectPreferences = new FormCreateProject(newProject);
                 formProjectPreferences.ShowDialog();
 
                 // Read the name before destroy(), because the object is not used after that call.

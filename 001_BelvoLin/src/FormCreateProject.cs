@@ -33,6 +33,18 @@ namespace BelvoLin
         }
 
         /// <summary>
+        /// Sets up a project that no main window has open: it is opened in a main process of this
+        /// window's own, which ends when the window closes.
+        /// </summary>
+        public FormCreateProject(DRAVIVIOProjectCLI Project) : this()
+        {
+            DRAVIVIOMainProcessCLI process = new DRAVIVIOMainProcessCLI(DRAVIVIOAppConfigCLI.getDefaultPath());
+            process.getHndProject().projectOpen(Project.getProjectName());
+            setMainProcess(process);
+            FormClosed += (sender, e) => process.destroy();
+        }
+
+        /// <summary>
         /// A null process is ignored, so any earlier one is kept.
         /// </summary>
         public void setMainProcess(DRAVIVIOMainProcessCLI process)

@@ -18,7 +18,11 @@ namespace BelvoLin
             this.components = new System.ComponentModel.Container();
             this.MS_main = new System.Windows.Forms.MenuStrip();
             this.TSMI_file = new System.Windows.Forms.ToolStripMenuItem();
+            this.TSMI_file_new = new System.Windows.Forms.ToolStripMenuItem();
             this.TSMI_file_open = new System.Windows.Forms.ToolStripMenuItem();
+            this.TSMI_project = new System.Windows.Forms.ToolStripMenuItem();
+            this.TSMI_project_setup = new System.Windows.Forms.ToolStripMenuItem();
+            this.TSMI_project_platform = new System.Windows.Forms.ToolStripMenuItem();
             this.TSMI_file_close = new System.Windows.Forms.ToolStripMenuItem();
             this.TSMI_file_save = new System.Windows.Forms.ToolStripMenuItem();
             this.TSMI_file_sep = new System.Windows.Forms.ToolStripSeparator();
@@ -70,12 +74,13 @@ namespace BelvoLin
             // 
             // MS_main
             // 
-            this.MS_main.Items.AddRange(new System.Windows.Forms.ToolStripItem[] { this.TSMI_file, this.TSMI_imageSets, this.TSMI_classes });
+            this.MS_main.Items.AddRange(new System.Windows.Forms.ToolStripItem[] { this.TSMI_file, this.TSMI_project, this.TSMI_imageSets, this.TSMI_classes });
             this.MS_main.Name = "MS_main";
             // 
             // TSMI_file
             // 
             this.TSMI_file.DropDownItems.AddRange(new System.Windows.Forms.ToolStripItem[] {
+            this.TSMI_file_new,
             this.TSMI_file_open,
             this.TSMI_file_close,
             this.TSMI_file_save,
@@ -83,6 +88,9 @@ namespace BelvoLin
             this.TSMI_file_exit});
             this.TSMI_file.Name = "TSMI_file";
             this.TSMI_file.Text = "&File";
+            this.TSMI_file_new.Name = "TSMI_file_new";
+            this.TSMI_file_new.Text = "&New Project...";
+            this.TSMI_file_new.Click += new System.EventHandler(this.TSMI_file_new_Click);
             this.TSMI_file_open.Name = "TSMI_file_open";
             this.TSMI_file_open.Text = "&Open Project...";
             this.TSMI_file_open.Click += new System.EventHandler(this.TSMI_file_open_Click);
@@ -96,6 +104,20 @@ namespace BelvoLin
             this.TSMI_file_exit.Name = "TSMI_file_exit";
             this.TSMI_file_exit.Text = "E&xit";
             this.TSMI_file_exit.Click += new System.EventHandler(this.TSMI_file_exit_Click);
+            // 
+            // TSMI_project
+            // 
+            this.TSMI_project.DropDownItems.AddRange(new System.Windows.Forms.ToolStripItem[] {
+            this.TSMI_project_setup,
+            this.TSMI_project_platform});
+            this.TSMI_project.Name = "TSMI_project";
+            this.TSMI_project.Text = "&Project";
+            this.TSMI_project_setup.Name = "TSMI_project_setup";
+            this.TSMI_project_setup.Text = "Project &Setup...";
+            this.TSMI_project_setup.Click += new System.EventHandler(this.TSMI_project_setup_Click);
+            this.TSMI_project_platform.Name = "TSMI_project_platform";
+            this.TSMI_project_platform.Text = "Generation &Platform...";
+            this.TSMI_project_platform.Click += new System.EventHandler(this.TSMI_project_platform_Click);
             // 
             // TSMI_imageSets
             // 
@@ -262,7 +284,11 @@ namespace BelvoLin
 
         private System.Windows.Forms.MenuStrip MS_main;
         private System.Windows.Forms.ToolStripMenuItem TSMI_file;
+        private System.Windows.Forms.ToolStripMenuItem TSMI_file_new;
         private System.Windows.Forms.ToolStripMenuItem TSMI_file_open;
+        private System.Windows.Forms.ToolStripMenuItem TSMI_project;
+        private System.Windows.Forms.ToolStripMenuItem TSMI_project_setup;
+        private System.Windows.Forms.ToolStripMenuItem TSMI_project_platform;
         private System.Windows.Forms.ToolStripMenuItem TSMI_file_close;
         private System.Windows.Forms.ToolStripMenuItem TSMI_file_save;
         private System.Windows.Forms.ToolStripSeparator TSMI_file_sep;

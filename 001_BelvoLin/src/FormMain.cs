@@ -147,6 +147,7 @@ namespace BelvoLin
             SC_main.Enabled = Enabled;
             TSMI_file_close.Enabled = Enabled;
             TSMI_imageSets.Enabled = Enabled;
+            TSMI_project.Enabled = Enabled;
             TSMI_classes.Enabled = Enabled;
             TSMI_file_save.Enabled = Enabled;
         }
@@ -192,6 +193,45 @@ namespace BelvoLin
             {
                 _mainProcess.getHndTrainSet().setTrainSetBackward((uint)(-Steps), null, getSelectedWorkflows());
             }
+        }
+
+        private void TSMI_file_new_Click(object sender, EventArgs e)
+        {
+            string name;
+            using (FormAddProject addProject = new FormAddProject())
+            {
+                addProject.ShowDialog(this);
+                name = addProject.getNewProjectName();
+            }
+            if (name != null && !_mainProcess.getHndProject().projectOpen(name))
+            {
+                MessageBox.Show("The project \"" + name + "\" could not be opened.", "Project not opened", MessageBoxButtons.OK, MessageBoxIcon.Error);
+            }
+        }
+
+        private void TSMI_project_setup_Click(object sender, EventArgs e)
+        {
+            using (FormCreateProject setup = new FormCreateProject())
+            {
+                setup.setMainProcess(_mainProcess);
+                setup.ShowDialog(this);
+            }
+            refreshClasses();
+            _observer.updateWorkflows();
+            _observer.updateImageCount();
+        }
+
+        private void TSMI_project_platform_Click(object sender, EventArgs e)
+        {
+            DRAVIVIOGenerationCLI generation = _mainProcess.getHndProject().getProject().getGeneration();
+            using (FormProjectEditDataGenerationPlatform platform = new FormProjectEditDataGenerationPlatform())
+            {
+                platform.setPlattform(generation == null ? "" : generation.getName());
+                platform.setMainProcess(_mainProcess);
+                platform.initForm();
+                platform.ShowDialog(this);
+            }
+            _mainProcess.getHndProject().projectUpdate(false);
         }
 
         private void TSMI_file_open_Click(object sender, EventArgs e)

@@ -262,7 +262,7 @@ namespace BelvoLin
             if (_activeProject.getGeneration().getName() == "Darknet") {
               
                 DRAVIVIOGenerationDarknetCLI generation = (DRAVIVIOGenerationDarknetCLI)_activeProject.getGeneration();
-                FormDownloads formDownloads = new FormDownloads();
+                FormProjectFileDownloader formDownloads = new FormProjectFileDownloader();
                 formDownloads.setActiveProject( _activeProject);
                 formDownloads.setDescription("Here you can select the Weight Files for your Darknet Configuration");
                 formDownloads.setGenerationName("Darknet");

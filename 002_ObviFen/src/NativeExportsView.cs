@@ -174,3 +174,65 @@ internal static unsafe partial class NativeMethods
     public static int ProjectGetMaxDNNClassId(WCVTProject* P) { return of<DRAVIVIOProject>(P).classes.Select(c => c.dnnId).DefaultIfEmpty(-1).Max(); }
     public static void ProjectRemoveDNNClass(WCVTProject* P, WCVTDNNClass* Class) { of<DRAVIVIOProject>(P).removeDNNClass(of<DRAVIVIODNNClass>(Class)); }
 }
+
+// The engine functions of the generation platforms and the workflows.
+internal static unsafe partial class NativeMethods
+{
+    // WCVTGeneration
+    public static void GenerationDestroy(WCVTGeneration* P) { Module1.release(P); }
+    public static string GenerationGetName(WCVTGeneration* P) { return of<DRAVIVIOGeneration>(P).name; }
+    public static string GenerationGetSetting(WCVTGeneration* P, string Key) { return of<DRAVIVIOGeneration>(P).getSetting(Key); }
+    public static void GenerationSetSetting(WCVTGeneration* P, string Key, string Value) { of<DRAVIVIOGeneration>(P).setSetting(Key, Value); }
+    public static string GenerationGetConfigDescriptor() { return DRAVIVIOGeneration.ConfigDescriptor; }
+    public static string GenerationGetNetDescriptor() { return DRAVIVIOGeneration.NetDescriptor; }
+    public static string[] GenerationGetAvailableWeights(WCVTGeneration* P) { return of<DRAVIVIOGeneration>(P).getAvailableWeights(); }
+    public static string[] GenerationGetAvailableTemplateNames(WCVTGeneration* P, string Descriptor) { return of<DRAVIVIOGeneration>(P).getAvailableTemplateNames(Descriptor); }
+    public static Dictionary<string, string> GenerationGetTemplateDataDefault(WCVTGeneration* P, string Descriptor, string TemplateName) { return of<DRAVIVIOGeneration>(P).getTemplateDataDefault(Descriptor, TemplateName); }
+    public static string GenerationGetDefaultValueForKey(WCVTGeneration* P, string Descriptor, string TemplateName, string Key) { return of<DRAVIVIOGeneration>(P).getDefaultValueForKey(Descriptor, TemplateName, Key); }
+    public static Dictionary<string, string> GenerationGetTemplateKaV(WCVTGeneration* P, string Descriptor) { return new Dictionary<string, string>(of<DRAVIVIOGeneration>(P).getTemplate(Descriptor).keyValues); }
+    public static string GenerationGetTemplateName(WCVTGeneration* P, string Descriptor) { return of<DRAVIVIOGeneration>(P).getTemplate(Descriptor).name; }
+    public static string GenerationGetTemplateSavePath(WCVTGeneration* P, string Descriptor) { return of<DRAVIVIOGeneration>(P).getTemplate(Descriptor).savePath; }
+    public static string GenerationGetTemplateDefaultSavePath(WCVTGeneration* P, string Descriptor)
+    {
+        DRAVIVIOGeneration g = of<DRAVIVIOGeneration>(P);
+        return g.getTemplateDefaultSavePath(Descriptor, g.getTemplate(Descriptor).name);
+    }
+    public static void GenerationSetTemplateData(WCVTGeneration* P, string Descriptor, string TemplateName, Dictionary<string, string> KeyValues, string SavePath) { of<DRAVIVIOGeneration>(P).setTemplateData(Descriptor, TemplateName, KeyValues, SavePath); }
+    public static string[] GenerationGetAvailableVars(WCVTGeneration* P)
+    {
+        DRAVIVIOGeneration g = of<DRAVIVIOGeneration>(P);
+        g.calculateVarValues();
+        return g.vars.Keys.ToArray();
+    }
+    public static string GenerationGetValueForVar(WCVTGeneration* P, string Var) { return of<DRAVIVIOGeneration>(P).vars.TryGetValue(Var, out string v) ? v : ""; }
+
+    // WCVTProject
+    public static string[] ProjectGetAvailableGenerations(WCVTProject* P) { return of<DRAVIVIOProject>(P).getAvailableGenerations(); }
+    public static void ProjectSetGeneration(WCVTProject* P, string Name) { of<DRAVIVIOProject>(P).settings["Generation"] = Name ?? ""; }
+    public static WCVTGeneration* ProjectGetGeneration(WCVTProject* P, out string Name)
+    {
+        DRAVIVIOProject project = of<DRAVIVIOProject>(P);
+        Name = project.getString("Generation");
+        return string.IsNullOrEmpty(Name) ? null : (WCVTGeneration*)Module1.wrap(project.getGeneration(Name));
+    }
+    public static IntPtr ProjectAddWorkflow(WCVTProject* P, string Name, string Comment, int UniqueId) { return (IntPtr)Module1.wrap(of<DRAVIVIOProject>(P).addWorkflow(Name, Comment, UniqueId)); }
+    public static void ProjectUpdateWorkflow(WCVTProject* P, WCVTWorkflow* Workflow, string Name, string Comment, bool IsInit, bool IsFinal, IntPtr[] Follow)
+    {
+        DRAVIVIOWorkflow w = of<DRAVIVIOWorkflow>(Workflow);
+        w.name = Name ?? "";
+        w.comment = Comment ?? "";
+        w.isInit = IsInit;
+        w.isFinal = IsFinal;
+        w.follow = (Follow ?? new IntPtr[0]).Select(f => of<DRAVIVIOWorkflow>((void*)f).uniqueId).Where(id => id != w.uniqueId).Distinct().ToList();
+    }
+    public static void ProjectRemoveWorkflow(WCVTProject* P, WCVTWorkflow* Workflow) { of<DRAVIVIOProject>(P).removeWorkflow(of<DRAVIVIOWorkflow>(Workflow)); }
+    public static void ProjectClearImagesCache(WCVTProject* P) { of<DRAVIVIOProject>(P).imageCache.Clear(); }
+}
+
+internal static unsafe partial class NativeMethods
+{
+    // WCVTHandlerDownload
+    public static string[] DownloadGetFileList(WCVTHandlerDownload* P, string Address) { return of<DRAVIVIOHandlerDownload>(P).getFileList(Address); }
+    public static bool DownloadFiles(WCVTHandlerDownload* P, string Address, string[] Files, string LocalDir) { return of<DRAVIVIOHandlerDownload>(P).download(Address, Files, LocalDir); }
+    public static int DownloadGetProgress(WCVTHandlerDownload* P) { return of<DRAVIVIOHandlerDownload>(P).progress; }
+}

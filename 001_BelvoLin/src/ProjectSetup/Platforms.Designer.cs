@@ -17,6 +17,7 @@ namespace BelvoLin.ProjectSetup
 
         private void InitializeComponent()
         {
+            this.BTN_applyChanges = new System.Windows.Forms.Button();
             this.CB_projectPref_dataGenerationPlatforms = new System.Windows.Forms.ComboBox();
             this.LBL_projectPref_generationTool = new System.Windows.Forms.Label();
             this.PNL_header = new System.Windows.Forms.Panel();
@@ -43,6 +44,15 @@ namespace BelvoLin.ProjectSetup
             this.LBL_projectPref_generationTool.TabIndex = 0;
             this.LBL_projectPref_generationTool.Text = "Data Generation Platform";
             // 
+            // BTN_applyChanges
+            // 
+            this.BTN_applyChanges.Location = new System.Drawing.Point(339, 27);
+            this.BTN_applyChanges.Name = "BTN_applyChanges";
+            this.BTN_applyChanges.Size = new System.Drawing.Size(75, 23);
+            this.BTN_applyChanges.Text = "Apply";
+            this.BTN_applyChanges.UseVisualStyleBackColor = true;
+            this.BTN_applyChanges.Click += new System.EventHandler(this.BTN_applyChanges_Click);
+            // 
             // PNL_header
             // 
             this.PNL_header.Controls.Add(this.GB_generation_dataGeneration);
@@ -57,6 +67,7 @@ namespace BelvoLin.ProjectSetup
             this.GB_generation_dataGeneration.Anchor = ((System.Windows.Forms.AnchorStyles)(((System.Windows.Forms.AnchorStyles.Top | System.Windows.Forms.AnchorStyles.Left) 
             | System.Windows.Forms.AnchorStyles.Right)));
             this.GB_generation_dataGeneration.Controls.Add(this.CB_projectPref_dataGenerationPlatforms);
+            this.GB_generation_dataGeneration.Controls.Add(this.BTN_applyChanges);
             this.GB_generation_dataGeneration.Controls.Add(this.LBL_projectPref_generationTool);
             this.GB_generation_dataGeneration.Location = new System.Drawing.Point(3, 3);
             this.GB_generation_dataGeneration.Name = "GB_generation_dataGeneration";
@@ -84,6 +95,7 @@ namespace BelvoLin.ProjectSetup
         #endregion
 
         private System.Windows.Forms.ComboBox CB_projectPref_dataGenerationPlatforms;
+        private System.Windows.Forms.Button BTN_applyChanges;
         private System.Windows.Forms.Label LBL_projectPref_generationTool;
         private System.Windows.Forms.Panel PNL_header;
         private System.Windows.Forms.GroupBox GB_generation_dataGeneration;

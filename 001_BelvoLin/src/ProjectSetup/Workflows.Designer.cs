@@ -17,6 +17,8 @@ namespace BelvoLin.ProjectSetup
         {
             this.GB_workflows = new System.Windows.Forms.GroupBox();
             this.BTN_workflows_remove = new System.Windows.Forms.Button();
+            this.BTN_workflows_add = new System.Windows.Forms.Button();
+            this.BTN_workflows_edit = new System.Windows.Forms.Button();
             this.LB_workflows_overview = new System.Windows.Forms.ListBox();
             this.GB_workflows_details = new System.Windows.Forms.GroupBox();
             this.BTN_workflows_moveToAvailable = new System.Windows.Forms.Button();
@@ -45,6 +47,8 @@ namespace BelvoLin.ProjectSetup
             | System.Windows.Forms.AnchorStyles.Right)));
             this.GB_workflows.Controls.Add(this.BTN_addWorkflow);
             this.GB_workflows.Controls.Add(this.BTN_workflows_remove);
+            this.GB_workflows.Controls.Add(this.BTN_workflows_add);
+            this.GB_workflows.Controls.Add(this.BTN_workflows_edit);
             this.GB_workflows.Controls.Add(this.LB_workflows_overview);
             this.GB_workflows.Location = new System.Drawing.Point(15, 13);
             this.GB_workflows.Name = "GB_workflows";
@@ -64,6 +68,26 @@ namespace BelvoLin.ProjectSetup
             this.BTN_workflows_remove.UseVisualStyleBackColor = true;
             this.BTN_workflows_remove.Click += new System.EventHandler(this.BTN_workflows_remove_Click);
             // 
+            // BTN_workflows_add
+            // 
+            this.BTN_workflows_add.Anchor = System.Windows.Forms.AnchorStyles.Right;
+            this.BTN_workflows_add.Location = new System.Drawing.Point(290, 19);
+            this.BTN_workflows_add.Name = "BTN_workflows_add";
+            this.BTN_workflows_add.Size = new System.Drawing.Size(75, 23);
+            this.BTN_workflows_add.Text = "New...";
+            this.BTN_workflows_add.UseVisualStyleBackColor = true;
+            this.BTN_workflows_add.Click += new System.EventHandler(this.BTN_workflows_add_Click);
+            // 
+            // BTN_workflows_edit
+            // 
+            this.BTN_workflows_edit.Anchor = System.Windows.Forms.AnchorStyles.Right;
+            this.BTN_workflows_edit.Location = new System.Drawing.Point(290, 48);
+            this.BTN_workflows_edit.Name = "BTN_workflows_edit";
+            this.BTN_workflows_edit.Size = new System.Drawing.Size(75, 23);
+            this.BTN_workflows_edit.Text = "Edit...";
+            this.BTN_workflows_edit.UseVisualStyleBackColor = true;
+            this.BTN_workflows_edit.Click += new System.EventHandler(this.BTN_workflows_edit_Click);
+            // 
             // LB_workflows_overview
             // 
             this.LB_workflows_overview.Anchor = ((System.Windows.Forms.AnchorStyles)((((System.Windows.Forms.AnchorStyles.Top | System.Windows.Forms.AnchorStyles.Bottom) 
@@ -72,7 +96,7 @@ namespace BelvoLin.ProjectSetup
             this.LB_workflows_overview.FormattingEnabled = true;
             this.LB_workflows_overview.Location = new System.Drawing.Point(6, 19);
             this.LB_workflows_overview.Name = "LB_workflows_overview";
-            this.LB_workflows_overview.Size = new System.Drawing.Size(332, 82);
+            this.LB_workflows_overview.Size = new System.Drawing.Size(278, 82);
             this.LB_workflows_overview.TabIndex = 0;
             this.LB_workflows_overview.SelectedIndexChanged += new System.EventHandler(this.LB_workflows_overview_SelectedIndexChanged);
             // 
@@ -261,6 +285,8 @@ namespace BelvoLin.ProjectSetup
 
         private System.Windows.Forms.GroupBox GB_workflows;
         private System.Windows.Forms.Button BTN_workflows_remove;
+        private System.Windows.Forms.Button BTN_workflows_add;
+        private System.Windows.Forms.Button BTN_workflows_edit;
         private System.Windows.Forms.ListBox LB_workflows_overview;
         private System.Windows.Forms.GroupBox GB_workflows_details;
         private System.Windows.Forms.Button BTN_workflows_moveToAvailable;

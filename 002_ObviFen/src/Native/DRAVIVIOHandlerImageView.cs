@@ -25,8 +25,6 @@ internal class DRAVIVIOHandlerImageView
     // The loaded image of the current train set, or null.
     internal Bitmap loadedImage;
     private Bitmap _arImage;
-    // Images kept while the project caches images (path -> image), oldest first.
-    private List<KeyValuePair<string, Bitmap>> _cache = new List<KeyValuePair<string, Bitmap>>();
 
     internal double zoom = 1.0;
     internal bool zoomToSize = true;
@@ -75,10 +73,11 @@ internal class DRAVIVIOHandlerImageView
         if (cur != null && project != null)
         {
             bool cache = project.getBool("CacheImages");
-            int found = _cache.FindIndex(c => c.Key == cur.imagePath);
+            List<KeyValuePair<string, Bitmap>> cacheList = project.imageCache;
+            int found = cacheList.FindIndex(c => c.Key == cur.imagePath);
             if (cache && found >= 0)
             {
-                image = _cache[found].Value;
+                image = cacheList[found].Value;
             }
             else
             {
@@ -93,17 +92,17 @@ internal class DRAVIVIOHandlerImageView
                         image.Dispose();
                         image = small;
                     }
-                    _cache.Add(new KeyValuePair<string, Bitmap>(cur.imagePath, image));
-                    while (_cache.Count > Math.Max(1, project.getInt("CacheImagesCount")))
+                    cacheList.Add(new KeyValuePair<string, Bitmap>(cur.imagePath, image));
+                    while (cacheList.Count > Math.Max(1, project.getInt("CacheImagesCount")))
                     {
-                        _cache.RemoveAt(0);
+                        cacheList.RemoveAt(0);
                     }
                 }
             }
         }
         lock (arLock)
         {
-            if (loadedImage != null && !_cache.Any(c => c.Value == loadedImage))
+            if (loadedImage != null && !(project?.imageCache.Any(c => c.Value == loadedImage) ?? false))
             {
                 loadedImage.Dispose();
             }
@@ -113,11 +112,6 @@ internal class DRAVIVIOHandlerImageView
         {
             _main.hndTrainSet.cbImageLoaded?.Invoke();
         }
-    }
-
-    internal void clearImagesCache()
-    {
-        _cache.Clear();
     }
 
     // Reads an image file into memory (the file stays unlocked); null if it cannot be read.

@@ -13,6 +13,7 @@ internal class DRAVIVIOImageSet
 {
     internal static readonly string[] ImageExtensions = { ".png", ".jpg", ".jpeg", ".bmp", ".gif", ".tif", ".tiff" };
 
+    internal DRAVIVIOProject project;
     internal string name;
     internal bool active = true;
     internal string augmentation = "";
@@ -31,15 +32,17 @@ internal class DRAVIVIOImageSet
             .OrderBy(f => f, StringComparer.Ordinal).ToArray();
     }
 
-    // Adds a train set for each file the set does not hold yet. The images stay where they are.
+    // Adds a train set for each file the set does not hold yet, in the project's initial workflow.
+    // The images stay where they are.
     internal int addTrainSets(IEnumerable<string> Files)
     {
         int added = 0;
+        int workflow = project?.workflows.FirstOrDefault(w => w.isInit)?.uniqueId ?? -1;
         foreach (string file in Files.Select(Path.GetFullPath))
         {
             if (!trainSets.Any(t => t.imagePath == file))
             {
-                trainSets.Add(new DRAVIVIOTrainSet { imagePath = file });
+                trainSets.Add(new DRAVIVIOTrainSet { imagePath = file, workflow = workflow });
                 added++;
             }
         }

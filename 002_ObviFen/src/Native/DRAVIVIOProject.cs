@@ -28,6 +28,9 @@ internal class DRAVIVIOProject
     internal List<DRAVIVIODNNClass> classes = new List<DRAVIVIODNNClass>();
     internal List<DRAVIVIOWorkflow> workflows = new List<DRAVIVIOWorkflow>();
     internal List<DRAVIVIOImageSet> imageSets = new List<DRAVIVIOImageSet>();
+    // Images kept while the project caches images (path -> image), oldest first.
+    internal List<KeyValuePair<string, Bitmap>> imageCache = new List<KeyValuePair<string, Bitmap>>();
+    internal Dictionary<string, DRAVIVIOGeneration> generations = new Dictionary<string, DRAVIVIOGeneration>();
     internal List<DRAVIVIODeviceConfig> deviceConfigs = new List<DRAVIVIODeviceConfig>();
     internal Dictionary<string, string> settings = new Dictionary<string, string>
     {
@@ -112,7 +115,12 @@ internal class DRAVIVIOProject
         classes = root.Elements("class").Select(DRAVIVIODNNClass.fromXml).ToList();
         workflows = root.Elements("workflow").Select(DRAVIVIOWorkflow.fromXml).ToList();
         imageSets = root.Elements("imageset").Select(imageSetFromXml).ToList();
+        imageSets.ForEach(s => s.project = this);
         deviceConfigs = root.Elements("device").Select(deviceConfigFromXml).ToList();
+        foreach (XElement g in root.Elements("generation"))
+        {
+            getGeneration((string)g.Attribute("name")).fromXml(g);
+        }
         return true;
     }
 
@@ -123,7 +131,8 @@ internal class DRAVIVIOProject
             classes.Select(c => c.toXml()),
             workflows.Select(w => w.toXml()),
             imageSets.Select(imageSetToXml),
-            deviceConfigs.Select(deviceConfigToXml));
+            deviceConfigs.Select(deviceConfigToXml),
+            generations.Values.Select(g => g.toXml()));
         root.Save(Path.Combine(getDirectory(), FileName));
     }
 
@@ -190,17 +199,24 @@ internal class DRAVIVIOProject
     //
     //                             setSetting
     // ************************************************************************
-    // Store one setting by name; a name the project does not have changes nothing.
+    // Store one setting by name, of the project or else of its chosen platform; a name that
+    // neither has changes nothing.
     //
     ////////////////////////////////////////////////////////////////////////////
     internal bool setSetting(string Key, string Value)
     {
-        if (!settings.ContainsKey(Key))
+        if (settings.ContainsKey(Key))
         {
-            return false;
+            settings[Key] = Value;
+            return true;
         }
-        settings[Key] = Value;
-        return true;
+        DRAVIVIOGeneration generation = getString("Generation") == "" ? null : getGeneration(getString("Generation"));
+        if (generation != null && generation.settings.ContainsKey(Key))
+        {
+            generation.setSetting(Key, Value);
+            return true;
+        }
+        return false;
     }
 
     internal string getString(string Key) { return settings[Key]; }
@@ -221,6 +237,42 @@ internal class DRAVIVIOProject
         settings[Key] = Size.Width.ToString(CultureInfo.InvariantCulture) + ";" + Size.Height.ToString(CultureInfo.InvariantCulture);
     }
 
+    // The platforms of the platforms folder (one folder each).
+    internal string[] getAvailableGenerations()
+    {
+        return Directory.Exists(platformsPath) ? Directory.GetDirectories(platformsPath).Select(Path.GetFileName).OrderBy(n => n, StringComparer.Ordinal).ToArray() : new string[0];
+    }
+
+    // The settings of a platform; each platform keeps its own.
+    internal DRAVIVIOGeneration getGeneration(string Name)
+    {
+        if (!generations.TryGetValue(Name, out DRAVIVIOGeneration generation))
+        {
+            generations[Name] = generation = new DRAVIVIOGeneration(Name, this);
+        }
+        return generation;
+    }
+
+    // A new workflow; UniqueId -1 picks the next free unique id.
+    internal DRAVIVIOWorkflow addWorkflow(string Name, string Comment, int UniqueId)
+    {
+        if (UniqueId < 0)
+        {
+            UniqueId = workflows.Select(w => w.uniqueId).DefaultIfEmpty(-1).Max() + 1;
+        }
+        DRAVIVIOWorkflow workflow = new DRAVIVIOWorkflow { uniqueId = UniqueId, name = Name ?? "", comment = Comment ?? "" };
+        workflows.Add(workflow);
+        return workflow;
+    }
+
+    // Removes a workflow from the project, the follow-up lists and the train sets.
+    internal void removeWorkflow(DRAVIVIOWorkflow Workflow)
+    {
+        workflows.Remove(Workflow);
+        workflows.ForEach(w => w.follow.Remove(Workflow.uniqueId));
+        imageSets.SelectMany(s => s.trainSets).Where(t => t.workflow == Workflow.uniqueId).ToList().ForEach(t => t.workflow = -1);
+    }
+
     // A new, empty and active image set; null for an empty or taken name.
     internal DRAVIVIOImageSet addImageSet(string Name)
     {
@@ -228,7 +280,7 @@ internal class DRAVIVIOProject
         {
             return null;
         }
-        DRAVIVIOImageSet set = new DRAVIVIOImageSet { name = Name };
+        DRAVIVIOImageSet set = new DRAVIVIOImageSet { name = Name, project = this };
         imageSets.Add(set);
         return set;
     }

@@ -46,6 +46,35 @@ namespace ObviFen
 		}
 
 		/// <summary>
+		/// The files at the server address; null when they cannot be listed.
+		/// </summary>
+		public unsafe string[] getFileList(string Address)
+		{
+			WCVTHandlerDownload* ptr = _pwDownloadHandler;
+			return ptr != (WCVTHandlerDownload*)0 ? NativeMethods.DownloadGetFileList(ptr, Address) : null;
+		}
+
+		/// <summary>
+		/// Downloads the files from the server address into the local directory; blocks until done
+		/// or stopped and fires the download events meanwhile. False when not all files arrived.
+		/// </summary>
+		[return: MarshalAs(UnmanagedType.U1)]
+		public unsafe bool download(string Address, string[] Files, string LocalDirectory)
+		{
+			WCVTHandlerDownload* ptr = _pwDownloadHandler;
+			return ptr != (WCVTHandlerDownload*)0 && NativeMethods.DownloadFiles(ptr, Address, Files, LocalDirectory);
+		}
+
+		/// <summary>
+		/// How much of the running download is done, 0..100.
+		/// </summary>
+		public unsafe int getProgress()
+		{
+			WCVTHandlerDownload* ptr = _pwDownloadHandler;
+			return ptr != (WCVTHandlerDownload*)0 ? NativeMethods.DownloadGetProgress(ptr) : 0;
+		}
+
+		/// <summary>
 		/// Returns false both when no handler is attached and when the native stop reports failure.
 		/// </summary>
 		[return: MarshalAs(UnmanagedType.U1)]

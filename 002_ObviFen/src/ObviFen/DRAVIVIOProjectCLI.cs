@@ -136,6 +136,74 @@ public class DRAVIVIOProjectCLI : IDisposable
         }
     }
 
+    // The platforms of the platforms folder ("Darknet", "File").
+    public unsafe string[] getAvailableGenerations()
+    {
+        WCVTProject* ptr = _pwProject;
+        return ptr != null ? NativeMethods.ProjectGetAvailableGenerations(ptr) : new string[0];
+    }
+
+    // Chooses the project's platform by name.
+    public unsafe void setGeneration(string Name)
+    {
+        WCVTProject* ptr = _pwProject;
+        if (ptr != null)
+        {
+            NativeMethods.ProjectSetGeneration(ptr, Name);
+        }
+    }
+
+    // The chosen platform: a DRAVIVIOGenerationDarknetCLI or a DRAVIVIOGenerationFileCLI.
+    public unsafe DRAVIVIOGenerationCLI getGeneration()
+    {
+        WCVTProject* ptr = _pwProject;
+        if (ptr == null)
+        {
+            return null;
+        }
+        WCVTGeneration* generation = NativeMethods.ProjectGetGeneration(ptr, out string name);
+        if (generation == null)
+        {
+            return null;
+        }
+        return name == "File" ? (DRAVIVIOGenerationCLI)new DRAVIVIOGenerationFileCLI(generation) : new DRAVIVIOGenerationDarknetCLI(generation);
+    }
+
+    // UniqueId -1 picks the next free unique id.
+    public unsafe DRAVIVIOWorkflowCLI addWorkflow(string Name, string Comment, int UniqueId)
+    {
+        WCVTProject* ptr = _pwProject;
+        return ptr != null ? DRAVIVIOWorkflowCLI.wrap(NativeMethods.ProjectAddWorkflow(ptr, Name, Comment, UniqueId)) : null;
+    }
+
+    // Follow holds all follow-up workflows of the workflow.
+    public unsafe void updateWorkflow(DRAVIVIOWorkflowCLI Workflow, string Name, string Comment, [MarshalAs(UnmanagedType.U1)] bool IsInit, [MarshalAs(UnmanagedType.U1)] bool IsFinal, DRAVIVIOWorkflowCLI[] Follow)
+    {
+        WCVTProject* ptr = _pwProject;
+        if (ptr != null && Workflow != null)
+        {
+            NativeMethods.ProjectUpdateWorkflow(ptr, Workflow.getWrapperWorkflow(), Name, Comment, IsInit, IsFinal, DRAVIVIOWorkflowCLI.pointers(Follow));
+        }
+    }
+
+    public unsafe void removeWorkflow(DRAVIVIOWorkflowCLI Workflow)
+    {
+        WCVTProject* ptr = _pwProject;
+        if (ptr != null && Workflow != null)
+        {
+            NativeMethods.ProjectRemoveWorkflow(ptr, Workflow.getWrapperWorkflow());
+        }
+    }
+
+    public unsafe void clearImagesCache()
+    {
+        WCVTProject* ptr = _pwProject;
+        if (ptr != null)
+        {
+            NativeMethods.ProjectClearImagesCache(ptr);
+        }
+    }
+
     // All train sets of the project's image sets.
     public unsafe DRAVIVIOTrainSetCLI[] getTrainSets()
     {
