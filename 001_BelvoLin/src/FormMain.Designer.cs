@@ -23,6 +23,7 @@ namespace BelvoLin
             this.TSMI_project = new System.Windows.Forms.ToolStripMenuItem();
             this.TSMI_project_setup = new System.Windows.Forms.ToolStripMenuItem();
             this.TSMI_project_platform = new System.Windows.Forms.ToolStripMenuItem();
+            this.TSMI_project_generate = new System.Windows.Forms.ToolStripMenuItem();
             this.TSMI_file_close = new System.Windows.Forms.ToolStripMenuItem();
             this.TSMI_file_save = new System.Windows.Forms.ToolStripMenuItem();
             this.TSMI_file_sep = new System.Windows.Forms.ToolStripSeparator();
@@ -109,7 +110,8 @@ namespace BelvoLin
             // 
             this.TSMI_project.DropDownItems.AddRange(new System.Windows.Forms.ToolStripItem[] {
             this.TSMI_project_setup,
-            this.TSMI_project_platform});
+            this.TSMI_project_platform,
+            this.TSMI_project_generate});
             this.TSMI_project.Name = "TSMI_project";
             this.TSMI_project.Text = "&Project";
             this.TSMI_project_setup.Name = "TSMI_project_setup";
@@ -118,6 +120,9 @@ namespace BelvoLin
             this.TSMI_project_platform.Name = "TSMI_project_platform";
             this.TSMI_project_platform.Text = "Generation &Platform...";
             this.TSMI_project_platform.Click += new System.EventHandler(this.TSMI_project_platform_Click);
+            this.TSMI_project_generate.Name = "TSMI_project_generate";
+            this.TSMI_project_generate.Text = "&Generate Training Data...";
+            this.TSMI_project_generate.Click += new System.EventHandler(this.TSMI_project_generate_Click);
             // 
             // TSMI_imageSets
             // 
@@ -289,6 +294,7 @@ namespace BelvoLin
         private System.Windows.Forms.ToolStripMenuItem TSMI_project;
         private System.Windows.Forms.ToolStripMenuItem TSMI_project_setup;
         private System.Windows.Forms.ToolStripMenuItem TSMI_project_platform;
+        private System.Windows.Forms.ToolStripMenuItem TSMI_project_generate;
         private System.Windows.Forms.ToolStripMenuItem TSMI_file_close;
         private System.Windows.Forms.ToolStripMenuItem TSMI_file_save;
         private System.Windows.Forms.ToolStripSeparator TSMI_file_sep;

@@ -234,6 +234,16 @@ namespace BelvoLin
             _mainProcess.getHndProject().projectUpdate(false);
         }
 
+        private void TSMI_project_generate_Click(object sender, EventArgs e)
+        {
+            using (FormStartGeneration generation = new FormStartGeneration())
+            {
+                generation.setMainProcess(_mainProcess);
+                generation.init();
+                generation.ShowDialog(this);
+            }
+        }
+
         private void TSMI_file_open_Click(object sender, EventArgs e)
         {
             string projectsPath = DRAVIVIOAppConfigCLI.getInstance(DRAVIVIOAppConfigCLI.getDefaultPath()).getProjectsPath();

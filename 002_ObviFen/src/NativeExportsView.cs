@@ -236,3 +236,16 @@ internal static unsafe partial class NativeMethods
     public static bool DownloadFiles(WCVTHandlerDownload* P, string Address, string[] Files, string LocalDir) { return of<DRAVIVIOHandlerDownload>(P).download(Address, Files, LocalDir); }
     public static int DownloadGetProgress(WCVTHandlerDownload* P) { return of<DRAVIVIOHandlerDownload>(P).progress; }
 }
+
+internal static unsafe partial class NativeMethods
+{
+    // WCVTHandlerAugment
+    public static void AugmentSetImageSetUse(WCVTHandlerAugment* P, string Name, bool Use)
+    {
+        DRAVIVIOHandlerAugment h = of<DRAVIVIOHandlerAugment>(P);
+        if (Use) h.imageSetsUsed.Add(Name);
+        else h.imageSetsUsed.Remove(Name);
+    }
+    public static string AugmentGetProgressImageSet(WCVTHandlerAugment* P) { return of<DRAVIVIOHandlerAugment>(P).progressImageSet; }
+    public static int AugmentGetProgress(WCVTHandlerAugment* P) { return of<DRAVIVIOHandlerAugment>(P).progress; }
+}

@@ -100,6 +100,8 @@ internal class DRAVIVIOHandlerDownload
                 string target = Path.Combine(LocalDir, Files[i]);
                 File.Delete(target);
                 File.Move(part, target);
+                progress = (i + 1) * 100 / Files.Length;
+                cbDownloadUpdate?.Invoke();
             }
         }
         catch (Exception e) when (e is WebException || e is IOException || e is UriFormatException || e is UnauthorizedAccessException)

@@ -37,6 +37,33 @@ namespace ObviFen
       return NativeMethods.AugmentGetAvailableAugmentations(AugmentsPath);
     }
 
+    /// <summary>
+    /// Whether the named image set is used when training data is generated.
+    /// </summary>
+    public unsafe void setImageSetUse(string Name, [System.Runtime.InteropServices.MarshalAs(System.Runtime.InteropServices.UnmanagedType.U1)] bool Use)
+    {
+      WCVTHandlerAugment* handler = _pwAugmentHandler;
+      if (handler != null)
+      {
+        NativeMethods.AugmentSetImageSetUse(handler, Name, Use);
+      }
+    }
+
+    /// <summary>
+    /// The image set being generated and how much of it is done (0..100).
+    /// </summary>
+    public unsafe string getProgressImageSet()
+    {
+      WCVTHandlerAugment* handler = _pwAugmentHandler;
+      return handler != null ? NativeMethods.AugmentGetProgressImageSet(handler) : "";
+    }
+
+    public unsafe int getProgress()
+    {
+      WCVTHandlerAugment* handler = _pwAugmentHandler;
+      return handler != null ? NativeMethods.AugmentGetProgress(handler) : 0;
+    }
+
     public unsafe void destroy()
     {
       WCVTHandlerAugment* handler = _pwAugmentHandler;
