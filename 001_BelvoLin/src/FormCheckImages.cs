@@ -249,7 +249,7 @@ namespace BelvoLin
             }
             else
             {
-                createFlowLayoutPanel((pageNbr - 1) * stepSize, pageNbr * stepSize,width,height);
+                createFlowLayoutPanel((pageNbr - 1) * stepSize, pageNbr * stepSize - 1,width,height);
             }
         }
 

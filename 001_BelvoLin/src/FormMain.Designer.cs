@@ -35,6 +35,8 @@ namespace BelvoLin
             this.TSMI_classes = new System.Windows.Forms.ToolStripMenuItem();
             this.TSMI_classes_add = new System.Windows.Forms.ToolStripMenuItem();
             this.TSMI_classes_edit = new System.Windows.Forms.ToolStripMenuItem();
+            this.TSMI_tools = new System.Windows.Forms.ToolStripMenuItem();
+            this.TSMI_tools_checkImages = new System.Windows.Forms.ToolStripMenuItem();
             this.TS_main = new System.Windows.Forms.ToolStrip();
             this.TSB_save = new System.Windows.Forms.ToolStripButton();
             this.TSB_ignore = new System.Windows.Forms.ToolStripButton();
@@ -75,7 +77,7 @@ namespace BelvoLin
             // 
             // MS_main
             // 
-            this.MS_main.Items.AddRange(new System.Windows.Forms.ToolStripItem[] { this.TSMI_file, this.TSMI_project, this.TSMI_imageSets, this.TSMI_classes });
+            this.MS_main.Items.AddRange(new System.Windows.Forms.ToolStripItem[] { this.TSMI_file, this.TSMI_project, this.TSMI_imageSets, this.TSMI_classes, this.TSMI_tools });
             this.MS_main.Name = "MS_main";
             // 
             // TSMI_file
@@ -157,6 +159,16 @@ namespace BelvoLin
             this.TSMI_classes_edit.Text = "&Edit Class";
             this.TSMI_classes_edit.DropDownItems.Add("-");
             this.TSMI_classes_edit.DropDownOpening += new System.EventHandler(this.TSMI_classes_edit_DropDownOpening);
+            // 
+            // TSMI_tools
+            // 
+            this.TSMI_tools.DropDownItems.AddRange(new System.Windows.Forms.ToolStripItem[] {
+            this.TSMI_tools_checkImages});
+            this.TSMI_tools.Name = "TSMI_tools";
+            this.TSMI_tools.Text = "&Tools";
+            this.TSMI_tools_checkImages.Name = "TSMI_tools_checkImages";
+            this.TSMI_tools_checkImages.Text = "&Check Images...";
+            this.TSMI_tools_checkImages.Click += new System.EventHandler(this.TSMI_tools_checkImages_Click);
             // 
             // TS_main: the item indices are those of ToolbarItems.
             // 
@@ -306,6 +318,8 @@ namespace BelvoLin
         private System.Windows.Forms.ToolStripMenuItem TSMI_classes;
         private System.Windows.Forms.ToolStripMenuItem TSMI_classes_add;
         private System.Windows.Forms.ToolStripMenuItem TSMI_classes_edit;
+        private System.Windows.Forms.ToolStripMenuItem TSMI_tools;
+        private System.Windows.Forms.ToolStripMenuItem TSMI_tools_checkImages;
         private System.Windows.Forms.ToolStrip TS_main;
         private System.Windows.Forms.ToolStripButton TSB_save;
         private System.Windows.Forms.ToolStripButton TSB_ignore;

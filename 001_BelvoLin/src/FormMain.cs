@@ -16,6 +16,7 @@ namespace BelvoLin
         private ArgumentManager.ArgumentsProjectExec _arguments;
         private DRAVIVIOMainProcessCLI _mainProcess;
         private FormObserver _observer;
+        private FormCheckImages _checkImages;
         private Dictionary<ToolbarItems, object> _toolbarItems = new Dictionary<ToolbarItems, object>();
 
         /// <summary>
@@ -148,6 +149,7 @@ namespace BelvoLin
             TSMI_file_close.Enabled = Enabled;
             TSMI_imageSets.Enabled = Enabled;
             TSMI_project.Enabled = Enabled;
+            TSMI_tools_checkImages.Enabled = Enabled;
             TSMI_classes.Enabled = Enabled;
             TSMI_file_save.Enabled = Enabled;
         }
@@ -242,6 +244,21 @@ namespace BelvoLin
                 generation.init();
                 generation.ShowDialog(this);
             }
+        }
+
+        /// <summary>
+        /// One check-images window for the main window; closing it only hides it, and clicks on
+        /// its thumbnails move this window to their image.
+        /// </summary>
+        private void TSMI_tools_checkImages_Click(object sender, EventArgs e)
+        {
+            if (_checkImages == null)
+            {
+                _checkImages = new FormCheckImages();
+                _checkImages.setMainProcess(_mainProcess);
+                _checkImages.initForm();
+            }
+            _checkImages.Show(this);
         }
 
         private void TSMI_file_open_Click(object sender, EventArgs e)
@@ -486,6 +503,7 @@ namespace BelvoLin
         private void FormMain_FormClosed(object sender, FormClosedEventArgs e)
         {
             TMR_autoSave.Stop();
+            _checkImages?.Dispose();
             UC_image.unsetMainProcess();
             UC_imageView.clear();
             _mainProcess.destroy();

@@ -249,3 +249,11 @@ internal static unsafe partial class NativeMethods
     public static string AugmentGetProgressImageSet(WCVTHandlerAugment* P) { return of<DRAVIVIOHandlerAugment>(P).progressImageSet; }
     public static int AugmentGetProgress(WCVTHandlerAugment* P) { return of<DRAVIVIOHandlerAugment>(P).progress; }
 }
+
+internal static unsafe partial class NativeMethods
+{
+    // WCVTHandlerValidation
+    public static IntPtr[] ValidationGetDNNClasses(WCVTHandlerValidation* P) { return blocks(of<DRAVIVIOHandlerValidation>(P).getDNNClasses()); }
+    public static int[] ValidationGetDNNImageIndices(WCVTHandlerValidation* P, WCVTDNNClass* Class, int From, int To) { return of<DRAVIVIOHandlerValidation>(P).getDNNImageIndices(of<DRAVIVIODNNClass>(Class), From, To); }
+    public static Bitmap ValidationLoadImage(WCVTHandlerValidation* P, int Index) { return of<DRAVIVIOHandlerValidation>(P).loadImage(Index); }
+}

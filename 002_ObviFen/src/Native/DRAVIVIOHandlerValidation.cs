@@ -1,4 +1,7 @@
+using System;
 using System.Collections.Generic;
+using System.Drawing;
+using System.Linq;
 using ObviFen;
 
 //
@@ -20,6 +23,7 @@ internal class DRAVIVIOHandlerValidation
     private volatile bool _running;
     private volatile bool _stopping;
     internal List<Entry> cache = new List<Entry>();
+    private Dictionary<int, Bitmap> _loaded = new Dictionary<int, Bitmap>();
 
     internal EventValidGenStarted cbValidGenStarted;
     internal EventValidGenUpdate cbValidGenUpdate;
@@ -47,6 +51,7 @@ internal class DRAVIVIOHandlerValidation
             cbValidGenUpdate?.Invoke();
         }
         bool completed = !_stopping;
+        unloadAll();
         cache = entries;
         _running = false;
         _stopping = false;
@@ -69,12 +74,55 @@ internal class DRAVIVIOHandlerValidation
         return _stopping;
     }
 
+    // The classes of the open project.
+    internal List<DRAVIVIODNNClass> getDNNClasses()
+    {
+        DRAVIVIOProject project = _main.getProject();
+        return project == null ? new List<DRAVIVIODNNClass>() : project.classes.ToList();
+    }
+
+    // Cache indices of the images of a class, those from From to To (both included) of them.
+    internal int[] getDNNImageIndices(DRAVIVIODNNClass Class, int From = 0, int To = int.MaxValue)
+    {
+        int[] all = Enumerable.Range(0, cache.Count).Where(i => cache[i].mark.classIds.Contains(Class.uniqueId)).ToArray();
+        From = Math.Max(0, From);
+        To = Math.Min(all.Length - 1, To);
+        return To < From ? new int[0] : all.Skip(From).Take(To - From + 1).ToArray();
+    }
+
+    //
+    //                              loadImage
+    // ************************************************************************
+    // The region of a cached mark in its train set's image (null if it cannot be read); it
+    // stays loaded until it is unloaded.
+    //
+    ////////////////////////////////////////////////////////////////////////////
+    internal Bitmap loadImage(int Index)
+    {
+        if (Index < 0 || Index >= cache.Count)
+        {
+            return null;
+        }
+        if (!_loaded.TryGetValue(Index, out Bitmap roi))
+        {
+            using (Bitmap image = DRAVIVIOHandlerImageView.readImage(cache[Index].trainSet.imagePath))
+            {
+                Rectangle area = image == null ? Rectangle.Empty : DRAVIVIOHandlerImageView.getROI(cache[Index].mark, image.Size);
+                roi = area.IsEmpty ? null : image.Clone(area, image.PixelFormat);
+            }
+            _loaded[Index] = roi;
+        }
+        return roi;
+    }
+
     internal void unloadImage(int Index)
     {
+        _loaded.Remove(Index);
     }
 
     internal void unloadAll()
     {
+        _loaded.Clear();
     }
 
     internal int getTrainSetIndex(int Index)

@@ -180,6 +180,54 @@ public class DRAVIVIOHandlerValidationCLI : ValidationObserverList, System.IDisp
     // Index - A specified index to unload.
     //
     ////////////////////////////////////////////////////////////////////////////
+    /// <summary>
+    /// The classes whose images the cache holds.
+    /// </summary>
+    public unsafe CVTDNNClassCLI[] getDNNClasses()
+    {
+        WCVTHandlerValidation* ptr = _pwValidationHandler;
+        return ptr != null ? CVTDNNClassCLI.wrapAll(NativeMethods.ValidationGetDNNClasses(ptr)) : new CVTDNNClassCLI[0];
+    }
+
+    public int getDNNImageCount(CVTDNNClassCLI Class)
+    {
+        return getDNNImageIndices(Class).Length;
+    }
+
+    /// <summary>
+    /// Cache indices of the images of a class.
+    /// </summary>
+    public unsafe int[] getDNNImageIndices(CVTDNNClassCLI Class)
+    {
+        return getDNNImageIndices(Class, 0, int.MaxValue);
+    }
+
+    /// <summary>
+    /// Cache indices of the images of a class, those From to To (both included) of them.
+    /// </summary>
+    public unsafe int[] getDNNImageIndices(CVTDNNClassCLI Class, int From, int To)
+    {
+        WCVTHandlerValidation* ptr = _pwValidationHandler;
+        return ptr != null && Class != null ? NativeMethods.ValidationGetDNNImageIndices(ptr, Class.getWrapperClass(), From, To) : new int[0];
+    }
+
+    /// <summary>
+    /// The image of a cache index: the region of its mark. It stays cached until unloaded.
+    /// </summary>
+    public unsafe System.Drawing.Image loadImage(int Index)
+    {
+        if (_imageCache == null)
+        {
+            _imageCache = new Dictionary<int, ImageCache>();
+        }
+        if (!_imageCache.ContainsKey(Index))
+        {
+            WCVTHandlerValidation* ptr = _pwValidationHandler;
+            _imageCache[Index] = new ImageCache { _imgBmp = ptr != null ? NativeMethods.ValidationLoadImage(ptr, Index) : null };
+        }
+        return _imageCache[Index]._imgBmp;
+    }
+
     public void unloadImage(int Index)
     {
         // The managed cache entry is dropped before the native unload. An absent cache or an
