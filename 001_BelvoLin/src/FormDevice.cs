@@ -271,7 +271,7 @@ namespace BelvoLin
 				DRAVIVIOProjectCLI project = _mainProcess.getHndProject().getProject();
 				if (project != null)
 				{
-					DRAVIVIODeviceConfigCLI[] array = project.deviceCfgGetAll();
+					DRAVIVIODeviceConfigCLI[] array = project.deviceCfgGetAll().ToArray();
 					LB_device_devices.Items.Clear();
 					DRAVIVIODeviceConfigCLI[] array2 = array;
 					foreach (DRAVIVIODeviceConfigCLI item in array2)
@@ -398,7 +398,7 @@ namespace BelvoLin
 			// The join runs on a separate thread because the camera thread blocks in Invoke until
 			// the UI thread is free; joining on the UI thread would deadlock. The device is
 			// stopped, closed and destroyed only after the preview loop has exited.
-			new Thread(delegate
+			new Thread((ThreadStart)delegate
 			{
 				if (_cameraThread != null)
 				{

@@ -150,6 +150,7 @@ namespace BelvoLin
             TSMI_imageSets.Enabled = Enabled;
             TSMI_project.Enabled = Enabled;
             TSMI_tools_checkImages.Enabled = Enabled;
+            TSMI_tools_devices.Enabled = Enabled;
             TSMI_classes.Enabled = Enabled;
             TSMI_file_save.Enabled = Enabled;
         }
@@ -259,6 +260,30 @@ namespace BelvoLin
                 _checkImages.initForm();
             }
             _checkImages.Show(this);
+        }
+
+        /// <summary>
+        /// Capture devices of the project; with "Save" the project is saved and the captured
+        /// images show.
+        /// </summary>
+        private void TSMI_tools_devices_Click(object sender, EventArgs e)
+        {
+            using (FormDevice devices = new FormDevice())
+            {
+                devices.setMainProcess(_mainProcess);
+                devices.initForm();
+                devices.ShowDialog(this);
+                devices.destroyForm();
+                if (devices.updateProject())
+                {
+                    _mainProcess.getHndProject().projectUpdate(false);
+                }
+            }
+            if (_mainProcess.getHndTrainSet().getTrainSetCur() == null)
+            {
+                _mainProcess.getHndTrainSet().resetTrainSet();
+            }
+            _observer.updateImageCount();
         }
 
         private void TSMI_file_open_Click(object sender, EventArgs e)

@@ -113,8 +113,15 @@ internal static unsafe partial class NativeMethods
         DRAVIVIODeviceCalibration calibration = Module1.of<DRAVIVIODeviceCalibration>(P);
         return Enumerable.Range(0, calibration.images.Count).Select(calibration.findPattern).ToList().All(f => f);
     }
-    public static bool czw(WCVTDeviceCalibration* P, int I) { return Module1.of<DRAVIVIODeviceCalibration>(P).found.TryGetValue(I, out bool f) && f; }
-    public static bool czx(WCVTDeviceCalibration* P, int I) { return Module1.of<DRAVIVIODeviceCalibration>(P).found.ContainsKey(I); }
+    public static bool czw(WCVTDeviceCalibration* P, int I) { return Module1.of<DRAVIVIODeviceCalibration>(P).images.ElementAtOrDefault(I)?.found ?? false; }
+    public static bool czx(WCVTDeviceCalibration* P, int I) { return Module1.of<DRAVIVIODeviceCalibration>(P).images.ElementAtOrDefault(I)?.searched ?? false; }
+    public static int CalibrationAddImages(WCVTDeviceCalibration* P, string[] Paths) { return Module1.of<DRAVIVIODeviceCalibration>(P).addCalibrationImages(Paths); }
+    public static int CalibrationRemoveImages(WCVTDeviceCalibration* P, int[] Indices) { return Module1.of<DRAVIVIODeviceCalibration>(P).removeCalibrationImages(Indices); }
+    public static Bitmap CalibrationGetChessboardImage(WCVTDeviceCalibration* P, bool Preview) { return Module1.of<DRAVIVIODeviceCalibration>(P).getChessboardImage(Preview); }
+    public static Bitmap CalibrationGetImagePreview(WCVTDeviceCalibration* P, int I) { return Module1.of<DRAVIVIODeviceCalibration>(P).getCalibrationImagePreview(I); }
+    public static Bitmap CalibrationGetCoverImage(WCVTDeviceCalibration* P) { return Module1.of<DRAVIVIODeviceCalibration>(P).getCoverImage(); }
+    public static SizeF CalibrationGetChessboardSizeInMM(WCVTDeviceCalibration* P) { return Module1.of<DRAVIVIODeviceCalibration>(P).chessboardSizeInMM; }
+    public static void CalibrationSave(WCVTDeviceCalibration* P, string Path) { Module1.of<DRAVIVIODeviceCalibration>(P).saveCalibration(Path); }
     public static bool czz(WCVTDeviceCalibration* P) { return Module1.of<DRAVIVIODeviceCalibration>(P).calibrate(); }
     public static double daa(WCVTDeviceCalibration* P) { return Module1.of<DRAVIVIODeviceCalibration>(P).error; }
 }

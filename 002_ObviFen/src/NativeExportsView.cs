@@ -257,3 +257,35 @@ internal static unsafe partial class NativeMethods
     public static int[] ValidationGetDNNImageIndices(WCVTHandlerValidation* P, WCVTDNNClass* Class, int From, int To) { return of<DRAVIVIOHandlerValidation>(P).getDNNImageIndices(of<DRAVIVIODNNClass>(Class), From, To); }
     public static Bitmap ValidationLoadImage(WCVTHandlerValidation* P, int Index) { return of<DRAVIVIOHandlerValidation>(P).loadImage(Index); }
 }
+
+internal static unsafe partial class NativeMethods
+{
+    // Rows of name, value and type.
+    private static string[][] parameterRows(IEnumerable<KeyValuePair<string, string>> Parameters, string Type)
+    {
+        return Parameters.Select(p => new[] { p.Key, p.Value, Type }).ToArray();
+    }
+
+    // WCVTHandlerDevice
+    public static string[] DeviceGetAvailableDeviceTypes() { return DRAVIVIOHandlerDevice.getAvailableDeviceTypes(); }
+    public static string[] DeviceGetConnectedDevices(string Type) { return DRAVIVIODevice.getConnectedDevices(Type); }
+    public static string[][] DeviceGetAvailableStartParameters(string Type, string Device) { return parameterRows(DRAVIVIODevice.getStartParameters(Type, Device), "Start"); }
+    public static string[][] DeviceGetAvailableParameters(string Type, string Device) { return parameterRows(DRAVIVIODevice.getRuntimeParameters(Type, Device), "Optional"); }
+    public static string[][] DeviceGetParameters(WCVTHandlerDevice* P)
+    {
+        DRAVIVIODevice device = of<DRAVIVIOHandlerDevice>(P).device;
+        return device == null ? new string[0][] : parameterRows(device.getParameters(), "Runtime");
+    }
+    public static void DeviceSetParameter(WCVTHandlerDevice* P, string Name, string Value) { of<DRAVIVIOHandlerDevice>(P).device?.setParameter(Name, Value); }
+    public static string DeviceGrabAndAddToImageSet(WCVTHandlerDevice* P, WCVTImageSet* Set) { return of<DRAVIVIOHandlerDevice>(P).grabAndAddToImageSet(of<DRAVIVIOImageSet>(Set)); }
+
+    // WCVTDeviceConfig
+    public static string DeviceConfigGetType(WCVTDeviceConfig* P) { return of<DRAVIVIODeviceConfig>(P).type; }
+    public static string DeviceConfigGetDevice(WCVTDeviceConfig* P) { return of<DRAVIVIODeviceConfig>(P).device; }
+    public static Dictionary<string, string> DeviceConfigGetParams(WCVTDeviceConfig* P) { return new Dictionary<string, string>(of<DRAVIVIODeviceConfig>(P).parameters); }
+
+    // WCVTProject
+    public static IntPtr ProjectDeviceCfgAdd(WCVTProject* P, string Name, string Type, string Device, Dictionary<string, string> Params, int UniqueId) { return (IntPtr)Module1.wrap(of<DRAVIVIOProject>(P).deviceCfgAdd(Name, Type, Device, Params, UniqueId)); }
+    public static bool ProjectDeviceCfgUpdate(WCVTProject* P, WCVTDeviceConfig* Cfg, string Name, string Type, string Device, Dictionary<string, string> Params) { return of<DRAVIVIOProject>(P).deviceCfgUpdate(of<DRAVIVIODeviceConfig>(Cfg), Name, Type, Device, Params); }
+    public static bool ProjectDeviceCfgRemove(WCVTProject* P, WCVTDeviceConfig* Cfg) { return of<DRAVIVIOProject>(P).deviceConfigs.Remove(of<DRAVIVIODeviceConfig>(Cfg)); }
+}

@@ -1,10 +1,15 @@
+using System;
 using System.Collections.Generic;
 using System.Drawing;
+using System.Drawing.Imaging;
+using System.IO;
+using System.Linq;
 
 //
 //                           DRAVIVIOHandlerDevice
 // ****************************************************************************
-// Runs one capture device, made from one of the project's device configurations.
+// Runs one capture device, made from one of the project's device configurations, and captures
+// its frames into image sets.
 //
 ////////////////////////////////////////////////////////////////////////////////
 internal class DRAVIVIOHandlerDevice
@@ -19,7 +24,12 @@ internal class DRAVIVIOHandlerDevice
         _main = Main;
     }
 
-    // Makes the device of a configuration; false for a device type this program does not have.
+    internal static string[] getAvailableDeviceTypes()
+    {
+        return new[] { DRAVIVIOStandInCamera.TypeName };
+    }
+
+    // Makes the device of a configuration; false for a device this program does not have.
     internal bool initDevice(DRAVIVIODeviceConfig Cfg)
     {
         destroyDevice();
@@ -56,6 +66,32 @@ internal class DRAVIVIOHandlerDevice
         lastFrame = frame;
         return true;
     }
+
+    //
+    //                         grabAndAddToImageSet
+    // ************************************************************************
+    // Grab a frame, save it in the project's device save directory as <image set>_<n>.png (the
+    // next free n) and add it to the image set. The path, or null without a frame.
+    //
+    ////////////////////////////////////////////////////////////////////////////
+    internal string grabAndAddToImageSet(DRAVIVIOImageSet ImageSet)
+    {
+        DRAVIVIOProject project = _main.getProject();
+        if (project == null || !grabFrame())
+        {
+            return null;
+        }
+        string dir = project.getString("DeviceSaveDirctory");
+        dir = dir == "" ? Path.Combine(project.getDirectory(), "captures") : Path.Combine(AppDomain.CurrentDomain.BaseDirectory, dir);
+        Directory.CreateDirectory(dir);
+        string path;
+        for (int n = 0; File.Exists(path = Path.Combine(dir, ImageSet.name + "_" + n.ToString("0000") + ".png")); n++)
+        {
+        }
+        lastFrame.Save(path, ImageFormat.Png);
+        ImageSet.addTrainSets(new[] { path });
+        return path;
+    }
 }
 
 //
@@ -75,10 +111,31 @@ internal abstract class DRAVIVIODevice
     internal virtual bool stop() { started = false; return true; }
     internal abstract Bitmap grab();
 
-    // The device types join with the device forms; until then no configuration makes a device.
+    // The runtime parameters with their current values.
+    internal abstract List<KeyValuePair<string, string>> getParameters();
+
+    // False for a parameter the device does not have or a value it does not take.
+    internal abstract bool setParameter(string Name, string Value);
+
+    internal static string[] getConnectedDevices(string Type)
+    {
+        return DRAVIVIOStandInCamera.getConnectedDevices(Type);
+    }
+
+    internal static Dictionary<string, string> getStartParameters(string Type, string Device)
+    {
+        return getConnectedDevices(Type).Contains(Device) ? DRAVIVIOStandInCamera.getStartParameters() : new Dictionary<string, string>();
+    }
+
+    internal static Dictionary<string, string> getRuntimeParameters(string Type, string Device)
+    {
+        return getConnectedDevices(Type).Contains(Device) ? DRAVIVIOStandInCamera.getRuntimeParameters() : new Dictionary<string, string>();
+    }
+
+    // The device of a configuration; null for a type or device that is not there.
     internal static DRAVIVIODevice create(DRAVIVIODeviceConfig Cfg)
     {
-        return null;
+        return getConnectedDevices(Cfg.type).Contains(Cfg.device) ? new DRAVIVIOStandInCamera(Cfg.parameters) : null;
     }
 }
 

@@ -273,6 +273,37 @@ internal class DRAVIVIOProject
         imageSets.SelectMany(s => s.trainSets).Where(t => t.workflow == Workflow.uniqueId).ToList().ForEach(t => t.workflow = -1);
     }
 
+    // A new device configuration; null for an empty or taken name. UniqueId -1 picks the next
+    // free unique id.
+    internal DRAVIVIODeviceConfig deviceCfgAdd(string Name, string Type, string Device, Dictionary<string, string> Params, int UniqueId)
+    {
+        if (string.IsNullOrWhiteSpace(Name) || deviceConfigs.Any(c => c.name == Name))
+        {
+            return null;
+        }
+        if (UniqueId < 0)
+        {
+            UniqueId = deviceConfigs.Select(c => c.uniqueId).DefaultIfEmpty(-1).Max() + 1;
+        }
+        DRAVIVIODeviceConfig cfg = new DRAVIVIODeviceConfig { uniqueId = UniqueId, name = Name, type = Type, device = Device, parameters = new Dictionary<string, string>(Params) };
+        deviceConfigs.Add(cfg);
+        return cfg;
+    }
+
+    // False for an empty name or one that another configuration has.
+    internal bool deviceCfgUpdate(DRAVIVIODeviceConfig Cfg, string Name, string Type, string Device, Dictionary<string, string> Params)
+    {
+        if (string.IsNullOrWhiteSpace(Name) || deviceConfigs.Any(c => c != Cfg && c.name == Name))
+        {
+            return false;
+        }
+        Cfg.name = Name;
+        Cfg.type = Type;
+        Cfg.device = Device;
+        Cfg.parameters = new Dictionary<string, string>(Params);
+        return true;
+    }
+
     // A new, empty and active image set; null for an empty or taken name.
     internal DRAVIVIOImageSet addImageSet(string Name)
     {

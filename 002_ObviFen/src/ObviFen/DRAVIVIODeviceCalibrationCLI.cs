@@ -249,6 +249,65 @@ namespace ObviFen
             GC.KeepAlive(this);
             return retval;
         }
+        /// <summary>
+        /// Adds calibration images from files; returns the number added.
+        /// </summary>
+        public unsafe int addCalibrationImages(string[] Paths)
+        {
+            WCVTDeviceCalibration* polySelf = _pwRef;
+            return polySelf != null ? NativeMethods.CalibrationAddImages(polySelf, Paths) : 0;
+        }
+        /// <summary>
+        /// Removes the calibration images of the indices; returns the number removed.
+        /// </summary>
+        public unsafe int removeCalibrationImages(int[] Indices)
+        {
+            WCVTDeviceCalibration* polySelf = _pwRef;
+            return polySelf != null ? NativeMethods.CalibrationRemoveImages(polySelf, Indices) : 0;
+        }
+        /// <summary>
+        /// Gets the chessboard on its paper: a preview, or at the DPI to print.
+        /// </summary>
+        public unsafe System.Drawing.Bitmap getChessboardImage(bool Preview)
+        {
+            WCVTDeviceCalibration* polySelf = _pwRef;
+            _imgPatternBmp = polySelf != null ? NativeMethods.CalibrationGetChessboardImage(polySelf, Preview) : null;
+            return _imgPatternBmp;
+        }
+        /// <summary>
+        /// Gets a thumbnail of a calibration image with the result of its pattern search.
+        /// </summary>
+        public unsafe System.Drawing.Bitmap getCalibrationImagePreview(int Index)
+        {
+            WCVTDeviceCalibration* polySelf = _pwRef;
+            _imgPreviewBmp = polySelf != null ? NativeMethods.CalibrationGetImagePreview(polySelf, Index) : null;
+            return _imgPreviewBmp;
+        }
+        /// <summary>
+        /// Gets the part of the view the found patterns cover.
+        /// </summary>
+        public unsafe System.Drawing.Image getCoverImage()
+        {
+            WCVTDeviceCalibration* polySelf = _pwRef;
+            _imgCoverBmp = polySelf != null ? NativeMethods.CalibrationGetCoverImage(polySelf) : null;
+            return _imgCoverBmp;
+        }
+        public unsafe System.Drawing.SizeF getChessboardSizeInMM()
+        {
+            WCVTDeviceCalibration* polySelf = _pwRef;
+            return polySelf != null ? NativeMethods.CalibrationGetChessboardSizeInMM(polySelf) : System.Drawing.SizeF.Empty;
+        }
+        /// <summary>
+        /// Writes the calibration (pattern, images, scale, error) as XML.
+        /// </summary>
+        public unsafe void saveCalibration(string Path)
+        {
+            WCVTDeviceCalibration* polySelf = _pwRef;
+            if (polySelf != null)
+            {
+                NativeMethods.CalibrationSave(polySelf, Path);
+            }
+        }
         protected virtual void Dispose(Boolean disposing)
         {
         }

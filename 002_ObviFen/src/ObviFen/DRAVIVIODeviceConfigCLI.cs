@@ -30,7 +30,7 @@ public class DRAVIVIODeviceConfigCLI
 
     internal static unsafe DRAVIVIODeviceConfigCLI wrap(IntPtr Config)
     {
-        return new DRAVIVIODeviceConfigCLI((WCVTDeviceConfig*)Config);
+        return Config == IntPtr.Zero ? null : new DRAVIVIODeviceConfigCLI((WCVTDeviceConfig*)Config);
     }
 
     public unsafe WCVTDeviceConfig* getWrapperConfig()
@@ -39,6 +39,11 @@ public class DRAVIVIODeviceConfigCLI
     }
 
     public unsafe string getName() { return NativeMethods.DeviceConfigGetName(_pwConfig); }
+    public unsafe string getType() { return NativeMethods.DeviceConfigGetType(_pwConfig); }
+    public unsafe string getDevice() { return NativeMethods.DeviceConfigGetDevice(_pwConfig); }
+
+    // A copy of the stored parameters (name -> value).
+    public unsafe System.Collections.Generic.Dictionary<string, string> getParams() { return NativeMethods.DeviceConfigGetParams(_pwConfig); }
 
     public override string ToString()
     {

@@ -68,6 +68,71 @@ namespace ObviFen
 			return copyLastFrame();
 		}
 
+		public static string[] getAvailableDeviceTypes()
+		{
+			return NativeMethods.DeviceGetAvailableDeviceTypes();
+		}
+
+		/// <summary>
+		/// The connected devices of a device type.
+		/// </summary>
+		public static string[] getConnectedDevices(string Type)
+		{
+			return NativeMethods.DeviceGetConnectedDevices(Type);
+		}
+
+		/// <summary>
+		/// The parameters a device starts with, with their defaults.
+		/// </summary>
+		public static DRAVIVIODeviceParameterCLI[] getAvailableStartParameters(string Type, string Device)
+		{
+			return DRAVIVIODeviceParameterCLI.fromRows(NativeMethods.DeviceGetAvailableStartParameters(Type, Device));
+		}
+
+		/// <summary>
+		/// The parameters that may be changed while a device runs.
+		/// </summary>
+		public static DRAVIVIODeviceParameterCLI[] getAvailableParameters(string Type, string Device)
+		{
+			return DRAVIVIODeviceParameterCLI.fromRows(NativeMethods.DeviceGetAvailableParameters(Type, Device));
+		}
+
+		/// <summary>
+		/// The running device's parameters with their current values.
+		/// </summary>
+		public unsafe DRAVIVIODeviceParameterCLI[] getParameters()
+		{
+			WCVTHandlerDevice* ptr = _pWrapper;
+			return ptr != (WCVTHandlerDevice*)0 ? DRAVIVIODeviceParameterCLI.fromRows(NativeMethods.DeviceGetParameters(ptr)) : new DRAVIVIODeviceParameterCLI[0];
+		}
+
+		/// <summary>
+		/// Sets the parameters on the running device; unknown ones are ignored.
+		/// </summary>
+		public unsafe void setParameters(DRAVIVIODeviceParameterCLI[] Parameters)
+		{
+			WCVTHandlerDevice* ptr = _pWrapper;
+			if (ptr != (WCVTHandlerDevice*)0)
+			{
+				foreach (DRAVIVIODeviceParameterCLI parameter in Parameters)
+				{
+					NativeMethods.DeviceSetParameter(ptr, parameter.name, parameter.value);
+				}
+			}
+		}
+
+		/// <summary>
+		/// Grabs a frame, saves it in the project's device save directory and adds it to the image set.
+		/// </summary>
+		public unsafe void grabAndAddToImageSet(DRAVIVIOImageSetCLI ImageSet)
+		{
+			WCVTHandlerDevice* ptr = _pWrapper;
+			if (ptr != (WCVTHandlerDevice*)0 && ImageSet != null)
+			{
+				NativeMethods.DeviceGrabAndAddToImageSet(ptr, ImageSet.getWrapperImageSet());
+			}
+		}
+
 		private void releaseDevice()
 		{
 			destroyDevice();

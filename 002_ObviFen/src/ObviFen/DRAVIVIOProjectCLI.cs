@@ -255,6 +255,27 @@ public class DRAVIVIOProjectCLI : IDisposable
         return ptr != null ? new List<DRAVIVIODeviceConfigCLI>(Array.ConvertAll(NativeMethods.ProjectGetDeviceConfigs(ptr), DRAVIVIODeviceConfigCLI.wrap)) : new List<DRAVIVIODeviceConfigCLI>();
     }
 
+    // Null for an empty or taken name. UniqueId -1 picks the next free unique id.
+    public unsafe DRAVIVIODeviceConfigCLI deviceCfgAdd(string Name, string Type, string Device, Dictionary<string, string> Params, int UniqueId)
+    {
+        WCVTProject* ptr = _pwProject;
+        return ptr != null ? DRAVIVIODeviceConfigCLI.wrap(NativeMethods.ProjectDeviceCfgAdd(ptr, Name, Type, Device, Params, UniqueId)) : null;
+    }
+
+    [return: MarshalAs(UnmanagedType.U1)]
+    public unsafe bool deviceCfgUpdate(DRAVIVIODeviceConfigCLI Cfg, string Name, string Type, string Device, Dictionary<string, string> Params)
+    {
+        WCVTProject* ptr = _pwProject;
+        return ptr != null && Cfg != null && NativeMethods.ProjectDeviceCfgUpdate(ptr, Cfg.getWrapperConfig(), Name, Type, Device, Params);
+    }
+
+    [return: MarshalAs(UnmanagedType.U1)]
+    public unsafe bool deviceCfgRemove(DRAVIVIODeviceConfigCLI Cfg)
+    {
+        WCVTProject* ptr = _pwProject;
+        return ptr != null && Cfg != null && NativeMethods.ProjectDeviceCfgRemove(ptr, Cfg.getWrapperConfig());
+    }
+
     // The settings below are stored under the names of their getters without "get".
     private unsafe string getSetting(string Key)
     {
