@@ -38,6 +38,7 @@ namespace BelvoLin
             this.TSMI_tools = new System.Windows.Forms.ToolStripMenuItem();
             this.TSMI_tools_checkImages = new System.Windows.Forms.ToolStripMenuItem();
             this.TSMI_tools_devices = new System.Windows.Forms.ToolStripMenuItem();
+            this.TSMI_tools_automation = new System.Windows.Forms.ToolStripMenuItem();
             this.TS_main = new System.Windows.Forms.ToolStrip();
             this.TSB_save = new System.Windows.Forms.ToolStripButton();
             this.TSB_ignore = new System.Windows.Forms.ToolStripButton();
@@ -165,7 +166,8 @@ namespace BelvoLin
             // 
             this.TSMI_tools.DropDownItems.AddRange(new System.Windows.Forms.ToolStripItem[] {
             this.TSMI_tools_checkImages,
-            this.TSMI_tools_devices});
+            this.TSMI_tools_devices,
+            this.TSMI_tools_automation});
             this.TSMI_tools.Name = "TSMI_tools";
             this.TSMI_tools.Text = "&Tools";
             this.TSMI_tools_checkImages.Name = "TSMI_tools_checkImages";
@@ -174,6 +176,9 @@ namespace BelvoLin
             this.TSMI_tools_devices.Name = "TSMI_tools_devices";
             this.TSMI_tools_devices.Text = "&Devices...";
             this.TSMI_tools_devices.Click += new System.EventHandler(this.TSMI_tools_devices_Click);
+            this.TSMI_tools_automation.Name = "TSMI_tools_automation";
+            this.TSMI_tools_automation.Text = "&Automation...";
+            this.TSMI_tools_automation.Click += new System.EventHandler(this.TSMI_tools_automation_Click);
             // 
             // TS_main: the item indices are those of ToolbarItems.
             // 
@@ -326,6 +331,7 @@ namespace BelvoLin
         private System.Windows.Forms.ToolStripMenuItem TSMI_tools;
         private System.Windows.Forms.ToolStripMenuItem TSMI_tools_checkImages;
         private System.Windows.Forms.ToolStripMenuItem TSMI_tools_devices;
+        private System.Windows.Forms.ToolStripMenuItem TSMI_tools_automation;
         private System.Windows.Forms.ToolStrip TS_main;
         private System.Windows.Forms.ToolStripButton TSB_save;
         private System.Windows.Forms.ToolStripButton TSB_ignore;

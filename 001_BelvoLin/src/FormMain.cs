@@ -151,6 +151,7 @@ namespace BelvoLin
             TSMI_project.Enabled = Enabled;
             TSMI_tools_checkImages.Enabled = Enabled;
             TSMI_tools_devices.Enabled = Enabled;
+            TSMI_tools_automation.Enabled = Enabled;
             TSMI_classes.Enabled = Enabled;
             TSMI_file_save.Enabled = Enabled;
         }
@@ -284,6 +285,16 @@ namespace BelvoLin
                 _mainProcess.getHndTrainSet().resetTrainSet();
             }
             _observer.updateImageCount();
+        }
+
+        private void TSMI_tools_automation_Click(object sender, EventArgs e)
+        {
+            using (FormAutomation automation = new FormAutomation())
+            {
+                automation.setMainProcess(_mainProcess);
+                automation.init();
+                automation.ShowDialog(this);
+            }
         }
 
         private void TSMI_file_open_Click(object sender, EventArgs e)

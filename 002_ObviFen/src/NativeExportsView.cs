@@ -289,3 +289,21 @@ internal static unsafe partial class NativeMethods
     public static bool ProjectDeviceCfgUpdate(WCVTProject* P, WCVTDeviceConfig* Cfg, string Name, string Type, string Device, Dictionary<string, string> Params) { return of<DRAVIVIOProject>(P).deviceCfgUpdate(of<DRAVIVIODeviceConfig>(Cfg), Name, Type, Device, Params); }
     public static bool ProjectDeviceCfgRemove(WCVTProject* P, WCVTDeviceConfig* Cfg) { return of<DRAVIVIOProject>(P).deviceConfigs.Remove(of<DRAVIVIODeviceConfig>(Cfg)); }
 }
+
+internal static unsafe partial class NativeMethods
+{
+    // WCVTHandlerAutomation
+    public static void AutomationSetImageSet(WCVTHandlerAutomation* P, WCVTImageSet* Set) { of<DRAVIVIOHandlerAutomation>(P).imageSet = of<DRAVIVIOImageSet>(Set); }
+    public static void AutomationSetStartTrainSet(WCVTHandlerAutomation* P, WCVTTrainSet* TrainSet) { of<DRAVIVIOHandlerAutomation>(P).startTrainSet = of<DRAVIVIOTrainSet>(TrainSet); }
+    public static void AutomationSetValueTrainSets(WCVTHandlerAutomation* P, IntPtr[] TrainSets) { of<DRAVIVIOHandlerAutomation>(P).valueTrainSets = TrainSets.Select(t => of<DRAVIVIOTrainSet>((void*)t)).ToList(); }
+    public static IntPtr[] AutomationGetAvailableTrainSets(WCVTHandlerAutomation* P) { return blocks(of<DRAVIVIOHandlerAutomation>(P).getAvailableTrainSets()); }
+    public static IntPtr[] AutomationGetAvailableValueTrainSets(WCVTHandlerAutomation* P) { return blocks(of<DRAVIVIOHandlerAutomation>(P).getAvailableValueTrainSets()); }
+    public static void AutomationGetValueData(WCVTHandlerAutomation* P, ref double Degrees, ref PointF Center)
+    {
+        if (of<DRAVIVIOHandlerAutomation>(P).getValueData(out double degrees, out PointF center))
+        {
+            Degrees = degrees;
+            Center = center;
+        }
+    }
+}

@@ -85,6 +85,67 @@ namespace ObviFen
 			return false;
 		}
 
+		/// <summary>
+		/// The image set the automation works on.
+		/// </summary>
+		public unsafe void setImageSet(DRAVIVIOImageSetCLI ImageSet)
+		{
+			WCVTHandlerAutomation* ptr = _pwRef;
+			if (ptr != (WCVTHandlerAutomation*)0 && ImageSet != null)
+			{
+				NativeMethods.AutomationSetImageSet(ptr, ImageSet.getWrapperImageSet());
+			}
+		}
+
+		/// <summary>
+		/// Start images: the train sets of the image set that have marks.
+		/// </summary>
+		public unsafe DRAVIVIOTrainSetCLI[] getAvailableTrainSets()
+		{
+			WCVTHandlerAutomation* ptr = _pwRef;
+			return ptr != (WCVTHandlerAutomation*)0 ? DRAVIVIOTrainSetCLI.wrapAll(NativeMethods.AutomationGetAvailableTrainSets(ptr)) : new DRAVIVIOTrainSetCLI[0];
+		}
+
+		public unsafe void setStartTrainSet(DRAVIVIOTrainSetCLI TrainSet)
+		{
+			WCVTHandlerAutomation* ptr = _pwRef;
+			if (ptr != (WCVTHandlerAutomation*)0 && TrainSet != null)
+			{
+				NativeMethods.AutomationSetStartTrainSet(ptr, TrainSet.getWrapperTrainSet());
+			}
+		}
+
+		/// <summary>
+		/// Value images: the marked train sets after the start image.
+		/// </summary>
+		public unsafe DRAVIVIOTrainSetCLI[] getAvailableValueTrainSets()
+		{
+			WCVTHandlerAutomation* ptr = _pwRef;
+			return ptr != (WCVTHandlerAutomation*)0 ? DRAVIVIOTrainSetCLI.wrapAll(NativeMethods.AutomationGetAvailableValueTrainSets(ptr)) : new DRAVIVIOTrainSetCLI[0];
+		}
+
+		public unsafe void setValueTrainSets(DRAVIVIOTrainSetCLI[] TrainSets)
+		{
+			WCVTHandlerAutomation* ptr = _pwRef;
+			if (ptr != (WCVTHandlerAutomation*)0)
+			{
+				NativeMethods.AutomationSetValueTrainSets(ptr, Array.ConvertAll(TrainSets, t => (IntPtr)t.getWrapperTrainSet()));
+			}
+		}
+
+		/// <summary>
+		/// The rotation step (degrees, clockwise) and centre (pixels) from the marks of the start
+		/// and value images; both stay as they are when they cannot be computed.
+		/// </summary>
+		public unsafe void getValueData(ref double Degrees, ref PointF Center)
+		{
+			WCVTHandlerAutomation* ptr = _pwRef;
+			if (ptr != (WCVTHandlerAutomation*)0)
+			{
+				NativeMethods.AutomationGetValueData(ptr, ref Degrees, ref Center);
+			}
+		}
+
 		protected virtual void Dispose([MarshalAs(UnmanagedType.U1)] bool disposing)
 		{
 		}
