@@ -39,6 +39,9 @@ namespace BelvoLin
             this.TSMI_tools_checkImages = new System.Windows.Forms.ToolStripMenuItem();
             this.TSMI_tools_devices = new System.Windows.Forms.ToolStripMenuItem();
             this.TSMI_tools_automation = new System.Windows.Forms.ToolStripMenuItem();
+            this.TSMI_help = new System.Windows.Forms.ToolStripMenuItem();
+            this.TSMI_help_activate = new System.Windows.Forms.ToolStripMenuItem();
+            this.TSMI_help_about = new System.Windows.Forms.ToolStripMenuItem();
             this.TS_main = new System.Windows.Forms.ToolStrip();
             this.TSB_save = new System.Windows.Forms.ToolStripButton();
             this.TSB_ignore = new System.Windows.Forms.ToolStripButton();
@@ -79,7 +82,7 @@ namespace BelvoLin
             // 
             // MS_main
             // 
-            this.MS_main.Items.AddRange(new System.Windows.Forms.ToolStripItem[] { this.TSMI_file, this.TSMI_project, this.TSMI_imageSets, this.TSMI_classes, this.TSMI_tools });
+            this.MS_main.Items.AddRange(new System.Windows.Forms.ToolStripItem[] { this.TSMI_file, this.TSMI_project, this.TSMI_imageSets, this.TSMI_classes, this.TSMI_tools, this.TSMI_help });
             this.MS_main.Name = "MS_main";
             // 
             // TSMI_file
@@ -179,6 +182,20 @@ namespace BelvoLin
             this.TSMI_tools_automation.Name = "TSMI_tools_automation";
             this.TSMI_tools_automation.Text = "&Automation...";
             this.TSMI_tools_automation.Click += new System.EventHandler(this.TSMI_tools_automation_Click);
+            // 
+            // TSMI_help
+            // 
+            this.TSMI_help.DropDownItems.AddRange(new System.Windows.Forms.ToolStripItem[] {
+            this.TSMI_help_activate,
+            this.TSMI_help_about});
+            this.TSMI_help.Name = "TSMI_help";
+            this.TSMI_help.Text = "&Help";
+            this.TSMI_help_activate.Name = "TSMI_help_activate";
+            this.TSMI_help_activate.Text = "&Activate Licence...";
+            this.TSMI_help_activate.Click += new System.EventHandler(this.TSMI_help_activate_Click);
+            this.TSMI_help_about.Name = "TSMI_help_about";
+            this.TSMI_help_about.Text = "A&bout...";
+            this.TSMI_help_about.Click += new System.EventHandler(this.TSMI_help_about_Click);
             // 
             // TS_main: the item indices are those of ToolbarItems.
             // 
@@ -332,6 +349,9 @@ namespace BelvoLin
         private System.Windows.Forms.ToolStripMenuItem TSMI_tools_checkImages;
         private System.Windows.Forms.ToolStripMenuItem TSMI_tools_devices;
         private System.Windows.Forms.ToolStripMenuItem TSMI_tools_automation;
+        private System.Windows.Forms.ToolStripMenuItem TSMI_help;
+        private System.Windows.Forms.ToolStripMenuItem TSMI_help_activate;
+        private System.Windows.Forms.ToolStripMenuItem TSMI_help_about;
         private System.Windows.Forms.ToolStrip TS_main;
         private System.Windows.Forms.ToolStripButton TSB_save;
         private System.Windows.Forms.ToolStripButton TSB_ignore;

@@ -297,6 +297,23 @@ namespace BelvoLin
             }
         }
 
+        private void TSMI_help_activate_Click(object sender, EventArgs e)
+        {
+            using (FormActivateLicence activate = new FormActivateLicence())
+            {
+                activate.setMainProcess(_mainProcess);
+                activate.ShowDialog(this);
+            }
+        }
+
+        private void TSMI_help_about_Click(object sender, EventArgs e)
+        {
+            using (FormAbout about = new FormAbout())
+            {
+                about.ShowDialog(this);
+            }
+        }
+
         private void TSMI_file_open_Click(object sender, EventArgs e)
         {
             string projectsPath = DRAVIVIOAppConfigCLI.getInstance(DRAVIVIOAppConfigCLI.getDefaultPath()).getProjectsPath();

@@ -307,3 +307,10 @@ internal static unsafe partial class NativeMethods
         }
     }
 }
+
+internal static unsafe partial class NativeMethods
+{
+    // WCVTHandlerLicense
+    public static void LicenseSetKey(WCVTHandlerLicense* P, string Key) { of<DRAVIVIOHandlerLicense>(P).setLicenseKey(Key); }
+    public static bool LicenseValidateKey(WCVTHandlerLicense* P, string Key, string Serial) { return of<DRAVIVIOHandlerLicense>(P).validateLicenseKey(Key, Serial); }
+}

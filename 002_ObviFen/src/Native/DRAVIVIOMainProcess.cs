@@ -11,6 +11,7 @@ using System.Linq;
 ////////////////////////////////////////////////////////////////////////////////
 internal class DRAVIVIOMainProcess
 {
+    internal string configPath;
     internal DRAVIVIOAppConfig config;
     internal DRAVIVIOHandlerTrainSet hndTrainSet;
     internal DRAVIVIOHandlerMark hndMark;
@@ -25,6 +26,7 @@ internal class DRAVIVIOMainProcess
 
     internal DRAVIVIOMainProcess(string ConfigPath)
     {
+        configPath = ConfigPath;
         config = DRAVIVIOAppConfig.load(ConfigPath);
         hndProject = new DRAVIVIOHandlerProject(this);
         hndTrainSet = new DRAVIVIOHandlerTrainSet(this);

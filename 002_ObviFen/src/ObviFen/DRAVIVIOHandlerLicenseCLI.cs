@@ -32,6 +32,24 @@ public class DRAVIVIOHandlerLicenseCLI : IDisposable
         GC.KeepAlive((object)this);
     }
 
+    // Stores the key the user entered.
+    public unsafe void setLicenseKey(string Key)
+    {
+        WCVTHandlerLicense* ptr = _pwLicenseHandler;
+        if (ptr != null)
+        {
+            NativeMethods.LicenseSetKey(ptr, Key);
+        }
+    }
+
+    // Asks the licence server whether the key is valid for the serial of this computer.
+    [return: MarshalAs(UnmanagedType.U1)]
+    public unsafe bool validateLicenseKey(string Key, string Serial)
+    {
+        WCVTHandlerLicense* ptr = _pwLicenseHandler;
+        return ptr != null && NativeMethods.LicenseValidateKey(ptr, Key, Serial);
+    }
+
     protected virtual void Dispose([MarshalAs(UnmanagedType.U1)] bool disposing)
     {
         if (disposing)

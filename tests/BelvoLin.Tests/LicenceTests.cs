@@ -1,0 +1,50 @@
+using System.IO;
+using System.Linq;
+using System.Windows.Forms;
+using ObviFen;
+using Xunit;
+
+namespace BelvoLin.Tests
+{
+    public class LicenceTests
+    {
+        private static T Find<T>(Form Form, string Name) where T : Control
+        {
+            return (T)Form.Controls.Find(Name, true).Single();
+        }
+
+        [Fact]
+        public void AKeyIsStoredAndRefusedByTheLicenceServer()
+        {
+            using (TestFolder folder = new TestFolder())
+            {
+                DRAVIVIOMainProcessCLI mainProcess = new DRAVIVIOMainProcessCLI(folder.ConfigPath);
+                FormActivateLicence activate = new FormActivateLicence();
+                activate.setMainProcess(mainProcess);
+                activate.Show();
+                foreach (string key in new[] { "ABCD-1234", "" })
+                {
+                    Find<TextBox>(activate, "TB_licenceKey").Text = key;
+                    Find<Button>(activate, "BTN_activeLicence").PerformClick();
+                    Assert.StartsWith("Error while activating your key", Find<Label>(activate, "LBL_activationResult").Text);
+                    Assert.Equal(key, File.ReadAllText(Path.Combine(folder.Root, "settings", "license.key")));
+                }
+                Assert.False(mainProcess.getHndLicense().validateLicenseKey("ABCD-1234", Support.getUniquePCInfo()));
+                Assert.Equal(32, Support.getUniquePCInfo().Length);
+                activate.Dispose();
+                mainProcess.destroy();
+            }
+        }
+
+        [Fact]
+        public void AboutShowsTheVersionAndTheLicenceText()
+        {
+            FormAbout about = new FormAbout();
+            Assert.Equal("Version: 1.0.0.0", Find<Label>(about, "LBL_version").Text);
+            FormLicense licence = new FormLicense();
+            Assert.StartsWith("BelvoLin - licence note", Find<TextBox>(licence, "TB_formLicense_licenseContent").Text);
+            licence.Dispose();
+            about.Dispose();
+        }
+    }
+}
