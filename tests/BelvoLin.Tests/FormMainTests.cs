@@ -8,11 +8,6 @@ namespace BelvoLin.Tests
 {
     public class FormMainTests
     {
-        private static T Find<T>(Form Form, string Name) where T : Control
-        {
-            return (T)Form.Controls.Find(Name, true).Single();
-        }
-
         private static void CreateProject(TestFolder Folder, string Name)
         {
             DRAVIVIOMainProcessCLI mainProcess = new DRAVIVIOMainProcessCLI(Folder.ConfigPath);
@@ -31,8 +26,8 @@ namespace BelvoLin.Tests
                 form.Show();
                 Application.DoEvents();
 
-                StatusStrip status = Find<StatusStrip>(form, "SS_main");
-                ToolStrip toolbar = Find<ToolStrip>(form, "TS_main");
+                StatusStrip status = TestFolder.Find<StatusStrip>(form, "SS_main");
+                ToolStrip toolbar = TestFolder.Find<ToolStrip>(form, "TS_main");
                 Assert.Equal("BelvoLin - demo", form.Text);
                 Assert.Equal("Project: demo", status.Items[0].Text);
                 Assert.Equal("0 / 0", toolbar.Items[(int)ToolbarItems.ImageCount].Text);
@@ -77,7 +72,7 @@ namespace BelvoLin.Tests
                 form.setArguments(new ArgumentManager.ArgumentsProjectExec { projectOpen = "nosuch", trainSet = 3 });
                 Assert.False(form.applyArguments());
                 Assert.Null(form.getMainProcess().getHndProject().getProject());
-                Assert.False(Find<ToolStrip>(form, "TS_main").Items[(int)ToolbarItems.SaveImage].Enabled);
+                Assert.False(TestFolder.Find<ToolStrip>(form, "TS_main").Items[(int)ToolbarItems.SaveImage].Enabled);
                 form.Close();
                 form.Dispose();
             }

@@ -12,7 +12,7 @@ namespace BelvoLin.Tests
         // bike on the first; the third image is flagged removed.
         private static DRAVIVIOMainProcessCLI MarkedProject(TestFolder Folder, string Augmentation)
         {
-            ProjectSetupTests_CopyPlatforms(Folder);
+            Folder.CopyPlatforms();
             DRAVIVIOMainProcessCLI mainProcess = Folder.OpenProjectWithImages("p1", 4);
             DRAVIVIOProjectCLI project = mainProcess.getHndProject().getProject();
             project.addDNNClass("car", -1, 0);
@@ -35,19 +35,6 @@ namespace BelvoLin.Tests
             }
             mainProcess.getHndAugment().setImageSetUse("set1", true);
             return mainProcess;
-        }
-
-        private static void ProjectSetupTests_CopyPlatforms(TestFolder Folder)
-        {
-            string source = Path.Combine(System.AppDomain.CurrentDomain.BaseDirectory, "platforms");
-            foreach (string file in Directory.GetFiles(source, "*", SearchOption.AllDirectories))
-            {
-                string target = Path.Combine(Folder.Root, "platforms", file.Substring(source.Length + 1));
-                Directory.CreateDirectory(Path.GetDirectoryName(target));
-                File.Copy(file, target);
-            }
-            Directory.CreateDirectory(Path.Combine(Folder.Root, "augments"));
-            File.WriteAllText(Path.Combine(Folder.Root, "augments", "Flip.cfg"), "flip=horizontal\n");
         }
 
         [Fact]

@@ -8,11 +8,6 @@ namespace BelvoLin.Tests
 {
     public class LicenceTests
     {
-        private static T Find<T>(Form Form, string Name) where T : Control
-        {
-            return (T)Form.Controls.Find(Name, true).Single();
-        }
-
         [Fact]
         public void AKeyIsStoredAndRefusedByTheLicenceServer()
         {
@@ -24,9 +19,9 @@ namespace BelvoLin.Tests
                 activate.Show();
                 foreach (string key in new[] { "ABCD-1234", "" })
                 {
-                    Find<TextBox>(activate, "TB_licenceKey").Text = key;
-                    Find<Button>(activate, "BTN_activeLicence").PerformClick();
-                    Assert.StartsWith("Error while activating your key", Find<Label>(activate, "LBL_activationResult").Text);
+                    TestFolder.Find<TextBox>(activate, "TB_licenceKey").Text = key;
+                    TestFolder.Find<Button>(activate, "BTN_activeLicence").PerformClick();
+                    Assert.StartsWith("Error while activating your key", TestFolder.Find<Label>(activate, "LBL_activationResult").Text);
                     Assert.Equal(key, File.ReadAllText(Path.Combine(folder.Root, "settings", "license.key")));
                 }
                 Assert.False(mainProcess.getHndLicense().validateLicenseKey("ABCD-1234", Support.getUniquePCInfo()));
@@ -40,9 +35,9 @@ namespace BelvoLin.Tests
         public void AboutShowsTheVersionAndTheLicenceText()
         {
             FormAbout about = new FormAbout();
-            Assert.Equal("Version: 1.0.0.0", Find<Label>(about, "LBL_version").Text);
+            Assert.Equal("Version: 1.0.0.0", TestFolder.Find<Label>(about, "LBL_version").Text);
             FormLicense licence = new FormLicense();
-            Assert.StartsWith("BelvoLin - licence note", Find<TextBox>(licence, "TB_formLicense_licenseContent").Text);
+            Assert.StartsWith("BelvoLin - licence note", TestFolder.Find<TextBox>(licence, "TB_formLicense_licenseContent").Text);
             licence.Dispose();
             about.Dispose();
         }

@@ -17,23 +17,12 @@ namespace BelvoLin.Tests
             return reopened;
         }
 
-        private static void CopyPlatforms(TestFolder Folder)
-        {
-            string source = Path.Combine(System.AppDomain.CurrentDomain.BaseDirectory, "platforms");
-            foreach (string file in Directory.GetFiles(source, "*", SearchOption.AllDirectories))
-            {
-                string target = Path.Combine(Folder.Root, "platforms", file.Substring(source.Length + 1));
-                Directory.CreateDirectory(Path.GetDirectoryName(target));
-                File.Copy(file, target);
-            }
-        }
-
         [Fact]
         public void TheSetupOfAProjectIsStoredAndShownAgain()
         {
             using (TestFolder folder = new TestFolder())
             {
-                CopyPlatforms(folder);
+                folder.CopyPlatforms();
                 DRAVIVIOMainProcessCLI mainProcess = new DRAVIVIOMainProcessCLI(folder.ConfigPath);
                 mainProcess.getHndProject().projectCreate("p1");
                 DRAVIVIOProjectCLI project = mainProcess.getHndProject().getProject();
@@ -88,7 +77,7 @@ namespace BelvoLin.Tests
         {
             using (TestFolder folder = new TestFolder())
             {
-                CopyPlatforms(folder);
+                folder.CopyPlatforms();
                 DRAVIVIOMainProcessCLI mainProcess = new DRAVIVIOMainProcessCLI(folder.ConfigPath);
                 mainProcess.getHndProject().projectCreate("p1");
                 DRAVIVIOProjectCLI project = mainProcess.getHndProject().getProject();

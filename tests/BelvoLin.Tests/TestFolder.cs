@@ -61,6 +61,31 @@ namespace BelvoLin.Tests
             return mainProcess;
         }
 
+        /// <summary>
+        /// Copies the platforms folder the program ships (darknet templates) into the test folder
+        /// and writes the augmentation Flip into its augments folder.
+        /// </summary>
+        public void CopyPlatforms()
+        {
+            string source = Path.Combine(AppDomain.CurrentDomain.BaseDirectory, "platforms");
+            foreach (string file in Directory.GetFiles(source, "*", SearchOption.AllDirectories))
+            {
+                string target = Path.Combine(Root, "platforms", file.Substring(source.Length + 1));
+                Directory.CreateDirectory(Path.GetDirectoryName(target));
+                File.Copy(file, target);
+            }
+            Directory.CreateDirectory(Path.Combine(Root, "augments"));
+            File.WriteAllText(Path.Combine(Root, "augments", "Flip.cfg"), "flip=horizontal\n");
+        }
+
+        /// <summary>
+        /// The control of a form with the name.
+        /// </summary>
+        public static T Find<T>(System.Windows.Forms.Control Form, string Name) where T : System.Windows.Forms.Control
+        {
+            return (T)System.Linq.Enumerable.Single(Form.Controls.Find(Name, true));
+        }
+
         public void Dispose()
         {
             Environment.CurrentDirectory = _previous;
