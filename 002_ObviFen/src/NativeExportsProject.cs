@@ -102,7 +102,6 @@ internal static unsafe partial class NativeMethods
     public static IntPtr ProjectAddDNNClass(WCVTProject* P, string Name, int UniqueId, int DNNId) { return (IntPtr)Module1.wrap(of<DRAVIVIOProject>(P).addDNNClass(Name, UniqueId, DNNId)); }
     public static IntPtr[] ProjectGetDNNClasses(WCVTProject* P) { return of<DRAVIVIOProject>(P).classes.Select(c => (IntPtr)Module1.wrap(c)).ToArray(); }
     public static IntPtr[] ProjectGetDeviceConfigs(WCVTProject* P) { return of<DRAVIVIOProject>(P).deviceConfigs.Select(c => (IntPtr)Module1.wrap(c)).ToArray(); }
-    public static string ProjectGetSetting(WCVTProject* P, string Key) { return of<DRAVIVIOProject>(P).getString(Key); }
     public static void ProjectSetSetting(WCVTProject* P, string Key, string Value) { of<DRAVIVIOProject>(P).setSetting(Key, Value); }
 
     // WCVTDNNClass
@@ -113,4 +112,12 @@ internal static unsafe partial class NativeMethods
 
     // WCVTDeviceConfig
     public static string DeviceConfigGetName(WCVTDeviceConfig* P) { return of<DRAVIVIODeviceConfig>(P).name; }
+}
+
+internal static unsafe partial class NativeMethods
+{
+    public static bool ProjectGetBool(WCVTProject* P, string Key) { return of<DRAVIVIOProject>(P).getBool(Key); }
+    public static int ProjectGetInt(WCVTProject* P, string Key) { return of<DRAVIVIOProject>(P).getInt(Key); }
+    public static System.Drawing.SizeF ProjectGetSize(WCVTProject* P, string Key) { return of<DRAVIVIOProject>(P).getSize(Key); }
+    public static void ProjectSetSize(WCVTProject* P, string Key, System.Drawing.SizeF Size) { of<DRAVIVIOProject>(P).setSize(Key, Size); }
 }

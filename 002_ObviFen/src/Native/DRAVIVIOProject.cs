@@ -222,7 +222,6 @@ internal class DRAVIVIOProject
     internal string getString(string Key) { return settings[Key]; }
     internal bool getBool(string Key) { return bool.TryParse(settings[Key], out bool v) && v; }
     internal int getInt(string Key) { return int.TryParse(settings[Key], NumberStyles.Integer, CultureInfo.InvariantCulture, out int v) ? v : 0; }
-    internal void set(string Key, object Value) { settings[Key] = Convert.ToString(Value, CultureInfo.InvariantCulture); }
 
     internal SizeF getSize(string Key)
     {

@@ -277,12 +277,6 @@ public class DRAVIVIOProjectCLI : IDisposable
     }
 
     // The settings below are stored under the names of their getters without "get".
-    private unsafe string getSetting(string Key)
-    {
-        WCVTProject* ptr = _pwProject;
-        return ptr != null ? NativeMethods.ProjectGetSetting(ptr, Key) : "";
-    }
-
     private unsafe void setSetting(string Key, object Value)
     {
         WCVTProject* ptr = _pwProject;
@@ -292,44 +286,52 @@ public class DRAVIVIOProjectCLI : IDisposable
         }
     }
 
-    private static SizeF toSize(string Value)
+    private unsafe bool getBool(string Key)
     {
-        string[] wh = (Value + ";").Split(';');
-        float.TryParse(wh[0], System.Globalization.NumberStyles.Float, System.Globalization.CultureInfo.InvariantCulture, out float w);
-        float.TryParse(wh[1], System.Globalization.NumberStyles.Float, System.Globalization.CultureInfo.InvariantCulture, out float h);
-        return new SizeF(w, h);
+        WCVTProject* ptr = _pwProject;
+        return ptr != null && NativeMethods.ProjectGetBool(ptr, Key);
     }
 
-    private static string ofSize(SizeF Size)
+    private unsafe int getInt(string Key)
     {
-        return Size.Width.ToString(System.Globalization.CultureInfo.InvariantCulture) + ";" + Size.Height.ToString(System.Globalization.CultureInfo.InvariantCulture);
+        WCVTProject* ptr = _pwProject;
+        return ptr != null ? NativeMethods.ProjectGetInt(ptr, Key) : 0;
     }
 
-    private static int toInt(string Value)
+    private unsafe SizeF getSize(string Key)
     {
-        int.TryParse(Value, out int result);
-        return result;
+        WCVTProject* ptr = _pwProject;
+        return ptr != null ? NativeMethods.ProjectGetSize(ptr, Key) : SizeF.Empty;
     }
 
-    public SizeF getPOIRelSize() { return toSize(getSetting("POIRelSize")); }
-    public void setPOIRelSize(SizeF Size) { setSetting("POIRelSize", ofSize(Size)); }
-    public SizeF getPOIAbsSize() { return toSize(getSetting("POIAbsSize")); }
-    public void setPOIAbsSize(SizeF Size) { setSetting("POIAbsSize", ofSize(Size)); }
-    public int getPOISizeUse() { return toInt(getSetting("POISizeUse")); }
+    private unsafe void setSize(string Key, SizeF Size)
+    {
+        WCVTProject* ptr = _pwProject;
+        if (ptr != null)
+        {
+            NativeMethods.ProjectSetSize(ptr, Key, Size);
+        }
+    }
+
+    public SizeF getPOIRelSize() { return getSize("POIRelSize"); }
+    public void setPOIRelSize(SizeF Size) { setSize("POIRelSize", Size); }
+    public SizeF getPOIAbsSize() { return getSize("POIAbsSize"); }
+    public void setPOIAbsSize(SizeF Size) { setSize("POIAbsSize", Size); }
+    public int getPOISizeUse() { return getInt("POISizeUse"); }
     public void setPOISizeUse(int Use) { setSetting("POISizeUse", Use); }
-    public bool getCacheImages() { return getSetting("CacheImages") == "True"; }
+    public bool getCacheImages() { return getBool("CacheImages"); }
     public void setCacheImages(bool Value) { setSetting("CacheImages", Value); }
-    public int getCacheImagesQuality() { return toInt(getSetting("CacheImagesQuality")); }
+    public int getCacheImagesQuality() { return getInt("CacheImagesQuality"); }
     public void setCacheImagesQuality(int Percent) { setSetting("CacheImagesQuality", Percent); }
-    public int getCacheImagesMaxSize() { return toInt(getSetting("CacheImagesMaxSize")); }
+    public int getCacheImagesMaxSize() { return getInt("CacheImagesMaxSize"); }
     public void setCacheImagesMaxSize(int Px) { setSetting("CacheImagesMaxSize", Px); }
-    public int getCacheImagesCount() { return toInt(getSetting("CacheImagesCount")); }
+    public int getCacheImagesCount() { return getInt("CacheImagesCount"); }
     public void setCacheImagesCount(int Count) { setSetting("CacheImagesCount", Count); }
-    public bool getCacheRender() { return getSetting("CacheRender") == "True"; }
+    public bool getCacheRender() { return getBool("CacheRender"); }
     public void setCacheRender(bool Value) { setSetting("CacheRender", Value); }
-    public bool getSaveAuto() { return getSetting("SaveAuto") == "True"; }
+    public bool getSaveAuto() { return getBool("SaveAuto"); }
     public void setSaveAuto(bool Value) { setSetting("SaveAuto", Value); }
-    public bool getSaveTrainSetChange() { return getSetting("SaveTrainSetChange") == "True"; }
+    public bool getSaveTrainSetChange() { return getBool("SaveTrainSetChange"); }
     public void setSaveTrainSetChange(bool Value) { setSetting("SaveTrainSetChange", Value); }
     public void setDeviceSaveDirctory(string Dir) { setSetting("DeviceSaveDirctory", Dir); }
 
