@@ -102,10 +102,8 @@ internal class DRAVIVIOStandInCamera : DRAVIVIODevice
         {
             using (Bitmap source = new Bitmap(frame))
             using (Graphics g = Graphics.FromImage(frame))
-            using (ImageAttributes attributes = new ImageAttributes())
+            using (ImageAttributes attributes = DRAVIVIOHandlerImageView.getAdjustment(100, _brightness))
             {
-                float b = _brightness / 100f;
-                attributes.SetColorMatrix(new ColorMatrix(new[] { new[] { 1f, 0, 0, 0, 0 }, new[] { 0, 1f, 0, 0, 0 }, new[] { 0, 0, 1f, 0, 0 }, new[] { 0, 0, 0, 1f, 0 }, new[] { b, b, b, 0, 1f } }));
                 g.DrawImage(source, new Rectangle(Point.Empty, _size), 0, 0, _size.Width, _size.Height, GraphicsUnit.Pixel, attributes);
             }
         }

@@ -43,7 +43,6 @@ internal class DRAVIVIOHandlerAugment
     internal HashSet<string> imageSetsUsed = new HashSet<string>();
     internal volatile string progressImageSet = "";
     internal volatile int progress;
-    internal int samplesWritten;
 
     internal EventGenerationStarted cbGenerationStarted;
     internal EventGenerationUpdate cbGenerationUpdate;
@@ -78,7 +77,6 @@ internal class DRAVIVIOHandlerAugment
         }
         _running = true;
         _stop = false;
-        samplesWritten = 0;
         cbGenerationStarted?.Invoke();
         bool done;
         try
@@ -171,11 +169,9 @@ internal class DRAVIVIOHandlerAugment
                 }
                 else if (key == "brightness")
                 {
-                    float b = int.Parse(value, Inv) / 100f;
                     using (Graphics g = Graphics.FromImage(copy.image))
-                    using (ImageAttributes attributes = new ImageAttributes())
+                    using (ImageAttributes attributes = DRAVIVIOHandlerImageView.getAdjustment(100, int.Parse(value, Inv)))
                     {
-                        attributes.SetColorMatrix(new ColorMatrix(new[] { new[] { 1f, 0, 0, 0, 0 }, new[] { 0, 1f, 0, 0, 0 }, new[] { 0, 0, 1f, 0, 0 }, new[] { 0, 0, 0, 1f, 0 }, new[] { b, b, b, 0, 1f } }));
                         g.DrawImage(Original.image, new Rectangle(Point.Empty, copy.image.Size), 0, 0, copy.image.Width, copy.image.Height, GraphicsUnit.Pixel, attributes);
                     }
                 }
@@ -225,7 +221,6 @@ internal class DRAVIVIOHandlerAugment
         {
             writeAnnotation(Generation, Sample, dir);
         }
-        samplesWritten++;
     }
 
     //

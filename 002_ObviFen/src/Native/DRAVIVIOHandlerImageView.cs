@@ -183,9 +183,10 @@ internal class DRAVIVIOHandlerImageView
         return loaded.IsEmpty ? new PointF(0, 0) : new PointF(1f / loaded.Width, 1f / loaded.Height);
     }
 
-    private ImageAttributes getAdjustment()
+    // Contrast (100: unchanged) and brightness (0: unchanged) as drawing attributes.
+    internal static ImageAttributes getAdjustment(int Contrast, int Brightness)
     {
-        float c = contrast / 100f, b = brightness / 100f + 0.5f * (1 - c);
+        float c = Contrast / 100f, b = Brightness / 100f + 0.5f * (1 - c);
         ImageAttributes attributes = new ImageAttributes();
         attributes.SetColorMatrix(new ColorMatrix(new[]
         {
@@ -215,7 +216,7 @@ internal class DRAVIVIOHandlerImageView
                 _arImage = new Bitmap(size.Width, size.Height);
             }
             using (Graphics g = Graphics.FromImage(_arImage))
-            using (ImageAttributes adjustment = getAdjustment())
+            using (ImageAttributes adjustment = getAdjustment(contrast, brightness))
             {
                 g.InterpolationMode = zoom < 1 ? InterpolationMode.HighQualityBilinear : InterpolationMode.NearestNeighbor;
                 g.DrawImage(loadedImage, new Rectangle(Point.Empty, size), 0, 0, loadedImage.Width, loadedImage.Height, GraphicsUnit.Pixel, adjustment);
