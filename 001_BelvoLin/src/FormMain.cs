@@ -280,11 +280,7 @@ namespace BelvoLin
                     _mainProcess.getHndProject().projectUpdate(false);
                 }
             }
-            if (_mainProcess.getHndTrainSet().getTrainSetCur() == null)
-            {
-                _mainProcess.getHndTrainSet().resetTrainSet();
-            }
-            _observer.updateImageCount();
+            showAddedImages();
         }
 
         private void TSMI_tools_automation_Click(object sender, EventArgs e)
@@ -394,6 +390,14 @@ namespace BelvoLin
                 addImages.ShowDialog(this);
             }
             _mainProcess.getHndProject().projectUpdate(false);
+            showAddedImages();
+        }
+
+        /// <summary>
+        /// Shows the count after images were added, and the first image when none was shown.
+        /// </summary>
+        private void showAddedImages()
+        {
             if (_mainProcess.getHndTrainSet().getTrainSetCur() == null)
             {
                 _mainProcess.getHndTrainSet().resetTrainSet();
