@@ -185,17 +185,18 @@ namespace BelvoLin
         }
 
         /// <summary>
-        /// Moves Steps images forward (negative: back) within the chosen workflow.
+        /// Moves Steps images forward (negative: back) within the chosen workflow, or within the
+        /// given workflows (an empty list counts every image).
         /// </summary>
-        private void moveTrainSet(int Steps)
+        private void moveTrainSet(int Steps, DRAVIVIOWorkflowCLI[] Workflows = null)
         {
             if (Steps > 0)
             {
-                _mainProcess.getHndTrainSet().setTrainSetForward((uint)Steps, null, getSelectedWorkflows());
+                _mainProcess.getHndTrainSet().setTrainSetForward((uint)Steps, null, Workflows ?? getSelectedWorkflows());
             }
             else if (Steps < 0)
             {
-                _mainProcess.getHndTrainSet().setTrainSetBackward((uint)(-Steps), null, getSelectedWorkflows());
+                _mainProcess.getHndTrainSet().setTrainSetBackward((uint)(-Steps), null, Workflows ?? getSelectedWorkflows());
             }
         }
 
@@ -337,10 +338,9 @@ namespace BelvoLin
                 enterName.setAugmentations();
                 if (enterName.ShowDialog(this) == DialogResult.OK)
                 {
-                    DRAVIVIOImageSetCLI imageSet = newImageSet(enterName.input);
+                    DRAVIVIOImageSetCLI imageSet = newImageSet(enterName.input, enterName.augmentationName);
                     if (imageSet != null)
                     {
-                        imageSet.setAugmentation(enterName.augmentationName);
                         addImages(imageSet, enterName.imageSetPath, enterName.searchInSubdirs);
                     }
                 }
@@ -348,31 +348,32 @@ namespace BelvoLin
         }
 
         /// <summary>
-        /// A new image set of the name. For a taken name the user merges into that set (Yes),
-        /// replaces it (No) or cancels (null).
+        /// A new image set of the name with the augmentation. For a taken name the user merges
+        /// into that set, which keeps its augmentation (Yes), replaces it (No) or cancels (null).
         /// </summary>
-        private DRAVIVIOImageSetCLI newImageSet(string Name)
+        private DRAVIVIOImageSetCLI newImageSet(string Name, string Augmentation)
         {
             DRAVIVIOProjectCLI project = _mainProcess.getHndProject().getProject();
             DRAVIVIOImageSetCLI existing = project.getImageSet(Name);
-            if (existing == null)
+            if (existing != null)
             {
-                return project.addImageSet(Name);
-            }
-            using (ProjectFormsAndUC.FormProjectMergeOrDeleteImageSet mergeOrDelete = new ProjectFormsAndUC.FormProjectMergeOrDeleteImageSet())
-            {
-                DialogResult answer = mergeOrDelete.ShowDialog(this);
-                if (answer == DialogResult.Yes)
+                using (ProjectFormsAndUC.FormProjectMergeOrDeleteImageSet mergeOrDelete = new ProjectFormsAndUC.FormProjectMergeOrDeleteImageSet())
                 {
-                    return existing;
+                    DialogResult answer = mergeOrDelete.ShowDialog(this);
+                    if (answer == DialogResult.Yes)
+                    {
+                        return existing;
+                    }
+                    if (answer != DialogResult.No)
+                    {
+                        return null;
+                    }
                 }
-                if (answer == DialogResult.No)
-                {
-                    project.removeImageSet(existing);
-                    return project.addImageSet(Name);
-                }
+                project.removeImageSet(existing);
             }
-            return null;
+            DRAVIVIOImageSetCLI imageSet = project.addImageSet(Name);
+            imageSet.setAugmentation(Augmentation);
+            return imageSet;
         }
 
         /// <summary>
@@ -398,7 +399,7 @@ namespace BelvoLin
         /// </summary>
         private void showAddedImages()
         {
-            if (_mainProcess.getHndTrainSet().getTrainSetCur() == null)
+            if (_mainProcess.getHndImageView().getLoadedImageSize().IsEmpty)
             {
                 _mainProcess.getHndTrainSet().resetTrainSet();
             }
@@ -518,7 +519,7 @@ namespace BelvoLin
                 jump.setCurrentIndex(trainSets.getTrainSetCurIdx());
                 if (jump.ShowDialog(this) == DialogResult.OK)
                 {
-                    moveTrainSet((int)jump.newIndex - (int)trainSets.getTrainSetCurIdx());
+                    moveTrainSet((int)jump.newIndex - (int)trainSets.getTrainSetCurIdx(), new DRAVIVIOWorkflowCLI[0]);
                 }
             }
         }

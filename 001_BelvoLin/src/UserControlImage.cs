@@ -21,6 +21,7 @@ namespace BelvoLin
         private int _anchorIdx = -1; // Index of selected handle
         private DRAVIVIOMarkCLI _anchorMark = null; // Selected mark with handle
         private bool _anchorMoving = false; // Here the mouse is pressed
+        private Point _contextMenuPoint; // Where the context menu was opened (picture box)
         private Size oldSize = new Size(0, 0); // Panel size at the last layout of the picture box
         private PointF before = new PointF(0f, 0f); // Relative scroll position before the last layout
 
@@ -198,6 +199,8 @@ namespace BelvoLin
                         // must be taken from the old picture box size, before the resize below.
                         if (panel1.HorizontalScroll.Visible) { before.X = (panel1.AutoScrollPosition.X / (float)(innerSize.Width)); }
                         if (panel1.VerticalScroll.Visible) { before.Y = (panel1.AutoScrollPosition.Y / (float)(innerSize.Height)); }
+                        // The box is sized, then placed, in the unscrolled panel; the scroll is restored below.
+                        panel1.AutoScrollPosition = Point.Empty;
 
                         // set default position -> center
                         Point newLocation = new Point(panel1.Width / 2 - newSize.Width / 2, panel1.Height / 2 - newSize.Height / 2);
@@ -227,8 +230,8 @@ namespace BelvoLin
                             PB_image_image.Anchor = AnchorStyles.None;
                         }
 
-                        PB_image_image.Location = newLocation;
                         PB_image_image.Size = newSize;
+                        PB_image_image.Location = newLocation;
                         oldSize = panel1.Size;
 
                         // The layout changed, so the scroll position is restored once the new
@@ -482,6 +485,7 @@ namespace BelvoLin
             if (e.Button == MouseButtons.Right)
             {
                 // Item states are set on mouse down, before the context menu strip opens.
+                _contextMenuPoint = e.Location;
                 var markMode = _mainProcess.getHndMark().getMarkMode();
                 ContextMenuStrip contextMenu = PB_image_image.ContextMenuStrip;
                 // enable / disable markstuff
@@ -876,11 +880,15 @@ namespace BelvoLin
         {
             if (_mainProcess != null)
             {
-                var classes = _mainProcess.getHndMark().getDNNClassSelected();
+                // The clicked item's position in the drop-down is the class index, as in
+                // editClassHandler.
+                var item = (ToolStripMenuItem)sender;
+                int index = ((ToolStripMenuItem)item.OwnerItem).DropDownItems.IndexOf(item);
+                CVTDNNClassCLI[] classes = { _mainProcess.getHndProject().getProject().getDNNClasses()[index] };
                 var form = _mainProcess.getHndMark().getMarkForm();
                 var clickPoints = new List<PointF>(_clickPoints);
                 var imageSize = _mainProcess.getHndImageView().getARImageSize();
-                PointF posRel = new PointF(Control.MousePosition.X / (float)imageSize.Width, Control.MousePosition.Y / (float)imageSize.Height);
+                PointF posRel = new PointF(_contextMenuPoint.X / (float)imageSize.Width, _contextMenuPoint.Y / (float)imageSize.Height);
 
                 var min = _mainProcess.getHndMark().getMarkMinConstructionPoints(form);
                 var max = _mainProcess.getHndMark().getMarkMaxConstructionPoints(form);
@@ -891,7 +899,7 @@ namespace BelvoLin
                     clickPoints.Add(posRel);
                 }
 
-                // The design is added with the selected classes. It is then reset to an empty
+                // The design is added with the clicked class. It is then reset to an empty
                 // design and the click points are cleared.
                 if (clickPoints.Count <= max) // Create temp Mark and Draw the mark
                 {

@@ -156,5 +156,46 @@ namespace BelvoLin.Tests
                 mainProcess.destroy();
             }
         }
+
+        [Fact]
+        public void ARemovedClassIsNoLongerGivenToMarksNorItsIdToANewClass()
+        {
+            using (TestFolder folder = new TestFolder())
+            {
+                DRAVIVIOMainProcessCLI mainProcess = OpenWithClasses(folder);
+                DRAVIVIOProjectCLI project = mainProcess.getHndProject().getProject();
+                CVTDNNClassCLI bike = project.getDNNClasses()[1];
+                mainProcess.getHndMark().setDNNClassSelected(new[] { bike });
+                project.removeDNNClass(bike);
+                Draw(mainProcess.getHndMark(), "Rectangle", new PointF(0.1f, 0.1f), new PointF(0.5f, 0.5f));
+                Assert.Empty(mainProcess.getHndMark().getAllMarks()[0].getClassIdx());
+                mainProcess.getHndProject().projectUpdate(false);
+                mainProcess.destroy();
+
+                mainProcess = new DRAVIVIOMainProcessCLI(folder.ConfigPath);
+                mainProcess.getHndProject().projectOpen("p1");
+                Assert.Equal(2, mainProcess.getHndProject().getProject().addDNNClass("van", -1, 1).getUniqueId());
+                mainProcess.destroy();
+            }
+        }
+
+        [Fact]
+        public void TheGridPlacesThePOIsInTheColumnsAndRowsThatFit()
+        {
+            using (TestFolder folder = new TestFolder())
+            {
+                DRAVIVIOMainProcessCLI mainProcess = OpenWithClasses(folder);
+                DRAVIVIOHandlerMarkCLI marks = mainProcess.getHndMark();
+                Draw(marks, "Rectangle", new PointF(0.1f, 0.1f), new PointF(0.4f, 0.4f));
+                DRAVIVIOMarkCLI mark = marks.getAllMarks()[0];
+                marks.setPOISize(mark, new SizeF(0.1f, 0.1f));
+                int count = mark.getPOICountForSize(new Size(800, 400));
+                PointF[] pois = mark.getPOIsGenerated("Grid", new SizeF(800, 400), count);
+                Assert.Equal(9, pois.Length);
+                Assert.Equal(3, pois.Select(p => p.X).Distinct().Count());
+                Assert.Equal(3, pois.Select(p => p.Y).Distinct().Count());
+                mainProcess.destroy();
+            }
+        }
     }
 }

@@ -108,7 +108,7 @@ internal class DRAVIVIOHandlerMark
     //                              designMark
     // ************************************************************************
     // Design a mark of the form from relative points; no points discard the design. Without
-    // classes the selected classes are used.
+    // classes the selected classes that the project still has are used.
     //
     ////////////////////////////////////////////////////////////////////////////
     internal void designMark(PointF[] Points, string Form, List<int> Classes)
@@ -123,7 +123,7 @@ internal class DRAVIVIOHandlerMark
             {
                 form = Form,
                 points = Points.ToList(),
-                classIds = Classes ?? new List<int>(classSelected),
+                classIds = Classes ?? getDNNClassSelected().Select(c => c.uniqueId).ToList(),
                 poiSize = getDefaultPOISize(),
             };
         }

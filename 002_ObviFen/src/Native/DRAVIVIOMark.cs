@@ -122,7 +122,9 @@ internal class DRAVIVIOMark
     //
     //                           getPOIsGenerated
     // ************************************************************************
-    // POIs inside the mark: "Center" its centre, "Grid" Count points on a grid over the mark,
+    // POIs inside the mark: "Center" its centre, "Grid" Count points on a grid over the mark
+    // with as many columns as POIs of the mark's POI size fit side by side (as many rows as
+    // needed; without a fitting POI size the columns follow the mark's aspect),
     // "Random" Count points at random places of the mark (the same ones for the same mark).
     //
     ////////////////////////////////////////////////////////////////////////////
@@ -137,7 +139,8 @@ internal class DRAVIVIOMark
         else if (Mode == "Grid" && Count > 0)
         {
             double aspect = ImageSize.Height > 0 && b.Height > 0 ? (b.Width * ImageSize.Width) / (b.Height * ImageSize.Height) : 1;
-            int cols = Math.Max(1, (int)Math.Round(Math.Sqrt(Count * aspect)));
+            int fitCols = poiSize.Width > 0 ? (int)Math.Floor(b.Width / poiSize.Width + 1e-6) : 0;
+            int cols = fitCols > 0 ? Math.Min(fitCols, Count) : Math.Max(1, (int)Math.Round(Math.Sqrt(Count * aspect)));
             int rows = (Count + cols - 1) / cols;
             for (int r = 0; r < rows; r++)
             {

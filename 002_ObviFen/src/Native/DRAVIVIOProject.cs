@@ -26,6 +26,8 @@ internal class DRAVIVIOProject
     internal string augmentsPath;
 
     internal List<DRAVIVIODNNClass> classes = new List<DRAVIVIODNNClass>();
+    // The least unique id that a new class may get; the ids of removed classes are not reused.
+    internal int nextClassUid;
     internal List<DRAVIVIOWorkflow> workflows = new List<DRAVIVIOWorkflow>();
     internal List<DRAVIVIOImageSet> imageSets = new List<DRAVIVIOImageSet>();
     // Images kept while the project caches images (path -> image), oldest first.
@@ -113,6 +115,7 @@ internal class DRAVIVIOProject
             settings[(string)s.Attribute("key")] = (string)s.Attribute("value");
         }
         classes = root.Elements("class").Select(DRAVIVIODNNClass.fromXml).ToList();
+        nextClassUid = (int?)root.Attribute("nextClassUid") ?? 0;
         workflows = root.Elements("workflow").Select(DRAVIVIOWorkflow.fromXml).ToList();
         imageSets = root.Elements("imageset").Select(imageSetFromXml).ToList();
         imageSets.ForEach(s => s.project = this);
@@ -126,7 +129,7 @@ internal class DRAVIVIOProject
 
     internal void save()
     {
-        XElement root = new XElement("project", new XAttribute("name", name),
+        XElement root = new XElement("project", new XAttribute("name", name), new XAttribute("nextClassUid", nextClassUid),
             settings.Select(s => new XElement("setting", new XAttribute("key", s.Key), new XAttribute("value", s.Value))),
             classes.Select(c => c.toXml()),
             workflows.Select(w => w.toXml()),
@@ -323,7 +326,8 @@ internal class DRAVIVIOProject
     //
     //                             addDNNClass
     // ************************************************************************
-    // Add a class; null for an empty or taken name. UniqueId -1 picks the next free id.
+    // Add a class; null for an empty or taken name. UniqueId -1 picks the next id that no
+    // class of the project has had.
     //
     ////////////////////////////////////////////////////////////////////////////
     internal DRAVIVIODNNClass addDNNClass(string Name, int UniqueId, int DNNId)
@@ -334,8 +338,9 @@ internal class DRAVIVIOProject
         }
         if (UniqueId < 0)
         {
-            UniqueId = classes.Count == 0 ? 0 : classes.Max(c => c.uniqueId) + 1;
+            UniqueId = Math.Max(nextClassUid, classes.Count == 0 ? 0 : classes.Max(c => c.uniqueId) + 1);
         }
+        nextClassUid = Math.Max(nextClassUid, UniqueId + 1);
         DRAVIVIODNNClass cls = new DRAVIVIODNNClass { uniqueId = UniqueId, name = Name, dnnId = DNNId, color = DRAVIVIODNNClass.defaultColor(UniqueId) };
         classes.Add(cls);
         return cls;
