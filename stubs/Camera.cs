@@ -6,7 +6,6 @@
 using System;
 using System.Collections.Generic;
 using System.Drawing;
-using System.Drawing.Imaging;
 using System.Globalization;
 using System.IO;
 using System.Linq;
@@ -96,16 +95,15 @@ internal class DRAVIVIOStandInCamera : DRAVIVIODevice
         _frame++;
         if (_mirror)
         {
+            // libgdiplus flips a cloned bitmap only, not a drawn one.
+            Bitmap drawn = frame;
+            frame = (Bitmap)drawn.Clone();
+            drawn.Dispose();
             frame.RotateFlip(RotateFlipType.RotateNoneFlipX);
         }
         if (_brightness != 0)
         {
-            using (Bitmap source = new Bitmap(frame))
-            using (Graphics g = Graphics.FromImage(frame))
-            using (ImageAttributes attributes = DRAVIVIOHandlerImageView.getAdjustment(100, _brightness))
-            {
-                g.DrawImage(source, new Rectangle(Point.Empty, _size), 0, 0, _size.Width, _size.Height, GraphicsUnit.Pixel, attributes);
-            }
+            DRAVIVIOHandlerImageView.adjust(frame, 100, _brightness);
         }
         return frame;
     }

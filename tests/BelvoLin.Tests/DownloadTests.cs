@@ -29,6 +29,15 @@ namespace BelvoLin.Tests
                     byte[] body = name == "" ? Encoding.UTF8.GetBytes(string.Concat(Directory.GetFiles(Folder).Select(f => "<a href=\"" + Path.GetFileName(f) + "\">x</a>")))
                         : File.Exists(Path.Combine(Folder, name)) ? File.ReadAllBytes(Path.Combine(Folder, name)) : null;
                     context.Response.StatusCode = body == null ? 404 : 200;
+                    if (name.StartsWith("cut"))
+                    {
+                        // Announces four times the bytes it sends, then drops the connection.
+                        context.Response.ContentLength64 = body.Length * 4;
+                        context.Response.OutputStream.Write(body, 0, body.Length);
+                        context.Response.OutputStream.Flush();
+                        context.Response.Abort();
+                        continue;
+                    }
                     context.Response.OutputStream.Write(body ?? new byte[0], 0, body?.Length ?? 0);
                     context.Response.Close();
                 }
@@ -45,6 +54,7 @@ namespace BelvoLin.Tests
                 Directory.CreateDirectory(served);
                 File.WriteAllBytes(Path.Combine(served, "tiny.weights"), Enumerable.Range(0, 300000).Select(i => (byte)i).ToArray());
                 File.WriteAllText(Path.Combine(served, "notes.txt"), "n");
+                File.WriteAllBytes(Path.Combine(served, "cut.weights"), new byte[50000]);
                 HttpListener server = Serve(served, out string address);
                 DRAVIVIOMainProcessCLI mainProcess = new DRAVIVIOMainProcessCLI(folder.ConfigPath);
                 Assert.True(mainProcess.getHndProject().projectCreate("p1"));
@@ -53,13 +63,15 @@ namespace BelvoLin.Tests
                 Assert.Equal(address, darknet.getWeightsDownloadAdress());
 
                 DRAVIVIOHandlerDownloadCLI download = mainProcess.getHndDownload();
-                Assert.Equal(new[] { "notes.txt", "tiny.weights" }, download.getFileList(darknet.getWeightsDownloadAdress()).OrderBy(n => n));
+                Assert.Equal(new[] { "cut.weights", "notes.txt", "tiny.weights" }, download.getFileList(darknet.getWeightsDownloadAdress()).OrderBy(n => n));
                 Assert.True(download.download(address, new[] { "tiny.weights" }, darknet.getWeightsDownloadDirectory()));
                 Assert.Equal(100, download.getProgress());
                 Assert.Equal(new[] { "tiny.weights" }, darknet.getAvailableWeights());
                 Assert.Equal(300000, new FileInfo(Path.Combine(darknet.getWeightsDownloadDirectory(), "tiny.weights")).Length);
 
                 Assert.False(download.download(address, new[] { "missing.weights" }, darknet.getWeightsDownloadDirectory()));
+                Assert.False(download.download(address, new[] { "cut.weights" }, darknet.getWeightsDownloadDirectory()));
+                Assert.Equal(new[] { "tiny.weights" }, Directory.GetFiles(darknet.getWeightsDownloadDirectory()).Select(Path.GetFileName));
                 server.Stop();
                 Assert.Null(download.getFileList(address));
                 mainProcess.destroy();

@@ -65,10 +65,22 @@ namespace BelvoLin.Tests
             using (TestFolder folder = new TestFolder())
             {
                 DRAVIVIOMainProcessCLI mainProcess = MarkedProject(folder, "Flip");
+                using (Bitmap image = new Bitmap(64, 48))
+                using (Graphics g = Graphics.FromImage(image))
+                {
+                    g.Clear(Color.White);
+                    g.FillRectangle(Brushes.Black, 0, 0, 32, 48);
+                    image.Save(Path.Combine(folder.Root, "images", "img1.png"));
+                }
                 Assert.True(mainProcess.getHndAugment().process());
                 string images = ((DRAVIVIOGenerationDarknetCLI)mainProcess.getHndProject().getProject().getGeneration()).getSampleDirectory();
                 Assert.Equal(6, Directory.GetFiles(images, "*.jpg").Length);
                 Assert.Equal(new[] { "0 0.625 0.75 0.25 0.5", "1 0.95 0.1 0.1 0.2" }, File.ReadAllLines(Path.Combine(images, "set1_img1_fliphorizontal.txt")));
+                using (Bitmap flipped = new Bitmap(Path.Combine(images, "set1_img1_fliphorizontal.jpg")))
+                {
+                    Assert.InRange(flipped.GetPixel(4, 24).R, 200, 255);
+                    Assert.InRange(flipped.GetPixel(60, 24).R, 0, 50);
+                }
                 mainProcess.destroy();
             }
         }

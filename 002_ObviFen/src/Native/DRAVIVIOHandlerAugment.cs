@@ -153,7 +153,7 @@ internal class DRAVIVIOHandlerAugment
             string key = line.Substring(0, line.IndexOf('=')).Trim();
             foreach (string value in line.Substring(line.IndexOf('=') + 1).Split(',').Select(v => v.Trim()).Where(v => v.Length > 0))
             {
-                Sample copy = new Sample { name = Original.name + "_" + key + value.Replace("-", "m"), specialTest = Original.specialTest, image = new Bitmap(Original.image) };
+                Sample copy = new Sample { name = Original.name + "_" + key + value.Replace("-", "m"), specialTest = Original.specialTest, image = (Bitmap)Original.image.Clone() };
                 Func<PointF, PointF> move = p => p;
                 if (key == "flip")
                 {
@@ -169,11 +169,7 @@ internal class DRAVIVIOHandlerAugment
                 }
                 else if (key == "brightness")
                 {
-                    using (Graphics g = Graphics.FromImage(copy.image))
-                    using (ImageAttributes attributes = DRAVIVIOHandlerImageView.getAdjustment(100, int.Parse(value, Inv)))
-                    {
-                        g.DrawImage(Original.image, new Rectangle(Point.Empty, copy.image.Size), 0, 0, copy.image.Width, copy.image.Height, GraphicsUnit.Pixel, attributes);
-                    }
+                    DRAVIVIOHandlerImageView.adjust(copy.image, 100, int.Parse(value, Inv));
                 }
                 else
                 {

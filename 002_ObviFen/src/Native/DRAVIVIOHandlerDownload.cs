@@ -58,7 +58,8 @@ internal class DRAVIVIOHandlerDownload
     //                               download
     // ************************************************************************
     // Download the files of the server's folder into the local folder; an update fires for each
-    // percent. A stop request ends it and leaves no partial file. False when not all arrived.
+    // percent. A stop request or a failure ends it and leaves no partial file. False when not all
+    // arrived (fewer bytes than the server announced count as not arrived).
     //
     ////////////////////////////////////////////////////////////////////////////
     internal bool download(string Address, string[] Files, string LocalDir)
@@ -68,12 +69,13 @@ internal class DRAVIVIOHandlerDownload
         progress = 0;
         cbDownloadStarted?.Invoke();
         bool done = true;
+        string part = null;
         try
         {
             Directory.CreateDirectory(LocalDir);
             for (int i = 0; i < Files.Length && !_stop; i++)
             {
-                string part = Path.Combine(LocalDir, Files[i] + ".part");
+                part = Path.Combine(LocalDir, Files[i] + ".part");
                 HttpWebRequest request = (HttpWebRequest)WebRequest.Create(new Uri(folderUri(Address), Uri.EscapeDataString(Files[i])));
                 using (WebResponse response = request.GetResponse())
                 using (Stream input = response.GetResponseStream())
@@ -91,15 +93,19 @@ internal class DRAVIVIOHandlerDownload
                             cbDownloadUpdate?.Invoke();
                         }
                     }
+                    if (!_stop && read < total)
+                    {
+                        throw new IOException("Only " + read + " of " + total + " bytes of " + Files[i] + " arrived.");
+                    }
                 }
                 if (_stop)
                 {
-                    File.Delete(part);
                     break;
                 }
                 string target = Path.Combine(LocalDir, Files[i]);
                 File.Delete(target);
                 File.Move(part, target);
+                part = null;
                 progress = (i + 1) * 100 / Files.Length;
                 cbDownloadUpdate?.Invoke();
             }
@@ -107,6 +113,10 @@ internal class DRAVIVIOHandlerDownload
         catch (Exception e) when (e is WebException || e is IOException || e is UriFormatException || e is UnauthorizedAccessException)
         {
             done = false;
+        }
+        if (part != null)
+        {
+            File.Delete(part);
         }
         done &= !_stop;
         _running = false;

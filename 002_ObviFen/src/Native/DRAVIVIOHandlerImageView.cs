@@ -5,6 +5,7 @@ using System.Drawing.Drawing2D;
 using System.Drawing.Imaging;
 using System.IO;
 using System.Linq;
+using System.Runtime.InteropServices;
 using ObviFen;
 
 //
@@ -183,16 +184,21 @@ internal class DRAVIVIOHandlerImageView
         return loaded.IsEmpty ? new PointF(0, 0) : new PointF(1f / loaded.Width, 1f / loaded.Height);
     }
 
-    // Contrast (100: unchanged) and brightness (0: unchanged) as drawing attributes.
-    internal static ImageAttributes getAdjustment(int Contrast, int Brightness)
+    // Changes the image's colours by contrast (100: unchanged) and brightness (0: unchanged),
+    // each channel clamped to 0..255.
+    internal static void adjust(Bitmap Image, int Contrast, int Brightness)
     {
-        float c = Contrast / 100f, b = Brightness / 100f + 0.5f * (1 - c);
-        ImageAttributes attributes = new ImageAttributes();
-        attributes.SetColorMatrix(new ColorMatrix(new[]
+        float c = Contrast / 100f, b = 255 * (Brightness / 100f + 0.5f * (1 - c));
+        byte[] table = Enumerable.Range(0, 256).Select(v => (byte)Math.Max(0, Math.Min(255, Math.Round(v * c + b)))).ToArray();
+        BitmapData data = Image.LockBits(new Rectangle(Point.Empty, Image.Size), ImageLockMode.ReadWrite, PixelFormat.Format32bppArgb);
+        byte[] pixels = new byte[data.Stride * data.Height];
+        Marshal.Copy(data.Scan0, pixels, 0, pixels.Length);
+        for (int i = 0; i < pixels.Length; i++)
         {
-            new[] { c, 0, 0, 0, 0f }, new[] { 0, c, 0, 0, 0f }, new[] { 0, 0, c, 0, 0f }, new[] { 0, 0, 0, 1f, 0 }, new[] { b, b, b, 0, 1f }
-        }));
-        return attributes;
+            pixels[i] = i % 4 == 3 ? pixels[i] : table[pixels[i]];
+        }
+        Marshal.Copy(pixels, 0, data.Scan0, pixels.Length);
+        Image.UnlockBits(data);
     }
 
     //
@@ -216,10 +222,13 @@ internal class DRAVIVIOHandlerImageView
                 _arImage = new Bitmap(size.Width, size.Height);
             }
             using (Graphics g = Graphics.FromImage(_arImage))
-            using (ImageAttributes adjustment = getAdjustment(contrast, brightness))
             {
                 g.InterpolationMode = zoom < 1 ? InterpolationMode.HighQualityBilinear : InterpolationMode.NearestNeighbor;
-                g.DrawImage(loadedImage, new Rectangle(Point.Empty, size), 0, 0, loadedImage.Width, loadedImage.Height, GraphicsUnit.Pixel, adjustment);
+                g.DrawImage(loadedImage, new Rectangle(Point.Empty, size), 0, 0, loadedImage.Width, loadedImage.Height, GraphicsUnit.Pixel);
+                if (contrast != 100 || brightness != 0)
+                {
+                    adjust(_arImage, contrast, brightness);
+                }
                 drawMarks(g, size);
                 drawCross(g, size);
             }
