@@ -129,6 +129,8 @@ namespace BelvoLin
                     maxPages = classImagesCount / stepSize;
                 }
                 TSLBL_imagePages.Text = string.Format("{0} / {1}", currentPage, maxPages);
+                this.TSBTN_prevImages.Enabled = false;
+                this.TSBTN_nextImages.Enabled = maxPages > 1;
                 loadNewPage(1);
             }
         }
@@ -229,13 +231,13 @@ namespace BelvoLin
         /// <summary>
         /// Pages are 1-based, and page 0 is treated as the first page. With 120 images, page 3
         /// requests 100..119 (from = 120 - 100 - 1 = 19). With 100 images, page 2 requests 50..99.
-        /// Earlier pages request (p-1)*50..p*50, for example 0..50.
+        /// Earlier pages request (p-1)*50..p*50-1, for example 0..49.
         /// </summary>
         private void loadNewPage(int pageNbr,int width = 200, int height = 200)
         {
             if (pageNbr == 0) //initial
             {
-                createFlowLayoutPanel(0, this.stepSize, width, height);
+                createFlowLayoutPanel(0, this.stepSize - 1, width, height);
             }
             else if (pageNbr == maxPages && classImagesCount % stepSize != 0)
             {

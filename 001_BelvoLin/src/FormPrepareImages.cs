@@ -179,8 +179,8 @@ namespace BelvoLin
                 if (_mainProcess != null)
                 {
                     // Asks the handler to stop, then checks every 250 ms until it reports stopped.
-                    // There is no time limit, and the UI thread is blocked meanwhile, hence the
-                    // wait cursor.
+                    // There is no time limit, hence the wait cursor; the progress updates that
+                    // the worker thread hands to the UI thread meanwhile are still processed.
                     _mainProcess.getHndValidation().processStop();
                     while (true)
                     {
@@ -188,6 +188,7 @@ namespace BelvoLin
                         {
                             break;
                         }
+                        Application.DoEvents();
                         System.Threading.Thread.Sleep(250);
                     }
                 }

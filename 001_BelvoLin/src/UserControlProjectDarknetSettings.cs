@@ -149,7 +149,7 @@ namespace BelvoLin
             this.TB_darknetExe.Text = generation.getDarknetExecFilePath();
 
             this.CB_createMAP.Checked = generation.getDarknetExecMAP();
-            this.CB_clearWeights.Checked = generation.getWeightsUse();
+            this.CB_clearWeights.Checked = generation.getWeightsClear();
         }
         #endregion
 
@@ -744,6 +744,9 @@ namespace BelvoLin
                         if (MessageBox.Show("Do you want to restore the default template values?", "Restore default values", MessageBoxButtons.YesNo) == DialogResult.Yes)
                         {
                             tmpltKaV = this.generation.getTemplateDataDefault(this.netDesc, templateName);
+                            // The default save path is named after the template, so the new name
+                            // is set first.
+                            gen.setTemplateData(this.netDesc, templateName, tmpltKaV, null);
                             tmpKaV = this.generation.getTemplateDefaultSavePath(this.netDesc);
                         }
                         else
@@ -768,9 +771,7 @@ namespace BelvoLin
         {
             if(this.generation != null)
             {
-                // This writes the same flag that CB_usePretrainedData writes, so the last checkbox
-                // changed decides the stored value.
-                this.generation.setWeightsUse(CB_clearWeights.Checked);
+                this.generation.setWeightsClear(CB_clearWeights.Checked);
             }
         }
 

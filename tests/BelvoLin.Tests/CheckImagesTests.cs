@@ -11,9 +11,10 @@ namespace BelvoLin.Tests
         {
             public DRAVIVIOHandlerValidationCLI Handler;
             public int Updates;
+            public bool StoppingAtFinish;
             public void OnEventValidGenStarted() { }
             public void OnEventValidGenUpdate() { Updates++; Handler.processStop(); }
-            public void OnEventValidGenFinished() { }
+            public void OnEventValidGenFinished() { StoppingAtFinish = Handler.processIsStopping(); }
         }
 
         // Three images: a car on each, a bike on the second; 55 more cars on the third.
@@ -97,6 +98,7 @@ namespace BelvoLin.Tests
                 validation.registerObserver(observer);
                 Assert.False(validation.processGeneration());
                 Assert.Equal(1, observer.Updates);
+                Assert.True(observer.StoppingAtFinish);
                 Assert.False(validation.processIsStopping());
                 Assert.Equal(1, validation.getDNNImageCount(validation.getDNNClasses()[0]));
                 mainProcess.destroy();

@@ -1,5 +1,6 @@
 using System;
 using System.Drawing;
+using System.Globalization;
 using System.Windows.Forms;
 using ObviFen;
 using BelvoLin.Properties;
@@ -157,17 +158,9 @@ namespace BelvoLin.ProjectSetup
                     e.Handled = true;
                 }
 
-                // KeyPress fires before the character is added to the box, so the text parsed
-                // below does not contain the key being pressed.
-                if (_mainProcess.getHndProject().getProject() != null && e.Handled == true)
-                {
-                    SizeF newVal = new SizeF();
-                    // float.Parse uses the current culture and throws FormatException on empty or
-                    // non-numeric text.
-                    newVal.Width = float.Parse(this.TB_poiSettings_relXValue.Text);
-                    newVal.Height = float.Parse(this.TB_poiSettings_relYValue.Text);
-                    _mainProcess.getHndProject().getProject().setPOIRelSize(newVal);
-                }
+                // KeyPress fires before the character is added to the box, so the boxes are
+                // stored once the key is handled.
+                BeginInvoke((Action)(() => storePOISize(true)));
             }
         }
 
@@ -189,13 +182,7 @@ namespace BelvoLin.ProjectSetup
                     e.Handled = true;
                 }
 
-                if (_mainProcess.getHndProject().getProject() != null && e.Handled == true)
-                {
-                    SizeF newVal = new SizeF();
-                    newVal.Width = float.Parse(this.TB_poiSettings_relXValue.Text);
-                    newVal.Height = float.Parse(this.TB_poiSettings_relYValue.Text);
-                    _mainProcess.getHndProject().getProject().setPOIRelSize(newVal);
-                }
+                BeginInvoke((Action)(() => storePOISize(true)));
             }
         }
 
@@ -210,13 +197,7 @@ namespace BelvoLin.ProjectSetup
                     e.Handled = true;
                 }
 
-                if (_mainProcess.getHndProject().getProject() != null && e.Handled == true)
-                {
-                    SizeF newVal = new SizeF();
-                    newVal.Width = float.Parse(this.TB_poiSettings_absXValue.Text);
-                    newVal.Height = float.Parse(this.TB_poiSettings_absYValue.Text);
-                    _mainProcess.getHndProject().getProject().setPOIAbsSize(newVal);
-                }
+                BeginInvoke((Action)(() => storePOISize(false)));
             }
         }
 
@@ -231,12 +212,27 @@ namespace BelvoLin.ProjectSetup
                     e.Handled = true;
                 }
 
-                if (_mainProcess.getHndProject().getProject() != null && e.Handled == true)
+                BeginInvoke((Action)(() => storePOISize(false)));
+            }
+        }
+
+        /// <summary>
+        /// Stores the relative (or absolute) POI size that the two boxes hold, parsed as the
+        /// engine parses numbers; an empty or unparsable box stores nothing.
+        /// </summary>
+        private void storePOISize(bool Relative)
+        {
+            TextBox x = Relative ? TB_poiSettings_relXValue : TB_poiSettings_absXValue, y = Relative ? TB_poiSettings_relYValue : TB_poiSettings_absYValue;
+            DRAVIVIOProjectCLI project = _mainProcess.getHndProject().getProject();
+            if (project != null && float.TryParse(x.Text, NumberStyles.Float, CultureInfo.InvariantCulture, out float w) && float.TryParse(y.Text, NumberStyles.Float, CultureInfo.InvariantCulture, out float h))
+            {
+                if (Relative)
                 {
-                    SizeF newVal = new SizeF();
-                    newVal.Width = float.Parse(this.TB_poiSettings_absXValue.Text);
-                    newVal.Height = float.Parse(this.TB_poiSettings_absYValue.Text);
-                    _mainProcess.getHndProject().getProject().setPOIAbsSize(newVal);
+                    project.setPOIRelSize(new SizeF(w, h));
+                }
+                else
+                {
+                    project.setPOIAbsSize(new SizeF(w, h));
                 }
             }
         }

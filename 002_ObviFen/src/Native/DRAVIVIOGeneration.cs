@@ -55,6 +55,7 @@ internal class DRAVIVIOGeneration
             { "AbsolutePathInFiles", "True" },
             { "Weights", "" },
             { "WeightsUse", "False" },
+            { "WeightsClear", "False" },
             { "WeightsCopy", "False" },
             { "WeightsDownloadDirectory", Path.Combine(Project.platformsPath, "Darknet", "weights") },
             { "WeightsDownloadAdress", "" },

@@ -54,8 +54,9 @@ internal class DRAVIVIOHandlerValidation
         unloadAll();
         cache = entries;
         _running = false;
-        _stopping = false;
+        // The finished event still sees a stop request (processIsStopping).
         cbValidGenFinished?.Invoke();
+        _stopping = false;
         return completed;
     }
 

@@ -67,6 +67,8 @@ namespace ObviFen
 		public void setWeights(string Name) { setSetting("Weights", Name); }
 		public bool getWeightsUse() { return getBool("WeightsUse"); }
 		public void setWeightsUse(bool Value) { setSetting("WeightsUse", Value); }
+		public bool getWeightsClear() { return getBool("WeightsClear"); }
+		public void setWeightsClear(bool Value) { setSetting("WeightsClear", Value); }
 		public bool getWeightsCopy() { return getBool("WeightsCopy"); }
 		public void setWeightsCopy(bool Value) { setSetting("WeightsCopy", Value); }
 		public string getWeightsDownloadDirectory() { return getSetting("WeightsDownloadDirectory"); }
