@@ -292,6 +292,9 @@ namespace BelvoLin
                 automation.init();
                 automation.ShowDialog(this);
             }
+            // Saves the marks the automation added and draws those of the current image.
+            _mainProcess.getHndProject().projectUpdate(false);
+            _mainProcess.getHndMark().setMarkMode(_mainProcess.getHndMark().getMarkMode());
         }
 
         private void TSMI_help_activate_Click(object sender, EventArgs e)

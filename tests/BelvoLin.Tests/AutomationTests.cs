@@ -67,6 +67,51 @@ namespace BelvoLin.Tests
             }
         }
 
+        // The axis-aligned box of a square of side 9.6 centred 12 px right of (32, 24) of a 64x48
+        // image, the square turned by Degrees about (32, 24).
+        private static PointF[] Box(double Degrees)
+        {
+            double t = Degrees * Math.PI / 180, half = 4.8 * (Math.Abs(Math.Cos(t)) + Math.Abs(Math.Sin(t)));
+            double x = 32 + 12 * Math.Cos(t), y = 24 + 12 * Math.Sin(t);
+            return new[] { new PointF((float)((x - half) / 64), (float)((y - half) / 48)), new PointF((float)((x + half) / 64), (float)((y + half) / 48)) };
+        }
+
+        [Fact]
+        public void RectanglesTurnWithTheirCentres()
+        {
+            using (TestFolder folder = new TestFolder())
+            {
+                DRAVIVIOMainProcessCLI mainProcess = folder.OpenProjectWithImages("p1", 6);
+                DRAVIVIOProjectCLI project = mainProcess.getHndProject().getProject();
+                project.addDNNClass("part", -1, 0);
+                for (int i = 0; i < 3; i++)
+                {
+                    mainProcess.getHndMark().designMark(Box(15 * i), "Rectangle", project.getDNNClasses());
+                    mainProcess.getHndMark().addDesignedMark();
+                    mainProcess.getHndTrainSet().setTrainSetForward(1, null, new DRAVIVIOWorkflowCLI[0]);
+                }
+                DRAVIVIOHandlerAutomationCLI automation = mainProcess.getHndAutomation();
+                automation.setImageSet(project.getImageSet("set1"));
+                automation.setStartTrainSet(automation.getAvailableTrainSets()[0]);
+                automation.setValueTrainSets(automation.getAvailableValueTrainSets());
+                double degrees = 0;
+                PointF center = PointF.Empty;
+                automation.getValueData(ref degrees, ref center);
+                Assert.Equal(15.0, degrees, 1);
+                Assert.Equal(32f, center.X, 1);
+                Assert.Equal(24f, center.Y, 1);
+
+                automation.setRotationAngle(degrees);
+                automation.setRotationCenter(center);
+                Assert.True(automation.process());
+                DRAVIVIOMarkCLI turned = mainProcess.getHndMark().getAllMarks().Single();
+                float x = (float)(32 + 12 * Math.Cos(Math.PI / 4)), y = (float)(24 + 12 * Math.Sin(Math.PI / 4));
+                Assert.Equal(0, turned.isInsideEditAnchor(new PointF((x - 4.8f) / 64, (y - 4.8f) / 48), new Size(64, 48)));
+                Assert.Equal(1, turned.isInsideEditAnchor(new PointF((x + 4.8f) / 64, (y + 4.8f) / 48), new Size(64, 48)));
+                mainProcess.destroy();
+            }
+        }
+
         [Fact]
         public void WithoutStartImageNothingIsComputedOrAdded()
         {

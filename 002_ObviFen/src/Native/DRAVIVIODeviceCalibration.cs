@@ -108,8 +108,10 @@ internal class DRAVIVIODeviceCalibration
         return true;
     }
 
+    // Saves the calibration of the boards already found, with the current square size and count.
     internal void saveCalibration(string Path)
     {
+        calibrate();
         CultureInfo inv = CultureInfo.InvariantCulture;
         new XElement("calibration",
             new XElement("chessboard", new XAttribute("innerX", chessboardXCnt), new XAttribute("innerY", chessboardYCnt),

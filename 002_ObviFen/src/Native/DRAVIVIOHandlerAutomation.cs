@@ -12,7 +12,8 @@ using System.Linq;
 // following images of the set that have no marks yet.
 //
 // DESCRIPTION: Angles are in degrees, clockwise on the image; the centre is in pixels of the
-// start image. Turned marks are polygons.
+// start image. Turned polygons stay polygons; a rectangle or an ellipse, whose sides stay
+// axis-aligned, is placed with its size at its turned centre.
 //
 ////////////////////////////////////////////////////////////////////////////////
 internal class DRAVIVIOHandlerAutomation
@@ -65,7 +66,10 @@ internal class DRAVIVIOHandlerAutomation
     // ************************************************************************
     // The rotation step and the centre from the first mark of the start image and of each value
     // image: the turn of the mark's corners about their centroid over the images between them,
-    // and the point that turn keeps fixed. False when nothing can be computed.
+    // and the point that turn keeps fixed. When the corners do not turn (axis-aligned marks), the
+    // centre is that of the circle through the mark's centres on the start and the first two
+    // value images, and the step the turn of the centres about it. False when nothing can be
+    // computed.
     //
     ////////////////////////////////////////////////////////////////////////////
     internal bool getValueData(out double Degrees, out PointF Center)
@@ -81,6 +85,7 @@ internal class DRAVIVIOHandlerAutomation
         PointF pc = centroid(p);
         List<double> steps = new List<double>();
         List<PointF> centers = new List<PointF>();
+        List<KeyValuePair<int, PointF>> moved = new List<KeyValuePair<int, PointF>>();
         foreach (DRAVIVIOTrainSet value in valueTrainSets.Where(v => v.marks.Count > 0))
         {
             int distance = imageSet.trainSets.IndexOf(value) - imageSet.trainSets.IndexOf(startTrainSet);
@@ -90,6 +95,7 @@ internal class DRAVIVIOHandlerAutomation
                 continue;
             }
             PointF qc = centroid(q);
+            moved.Add(new KeyValuePair<int, PointF>(distance, qc));
             double cross = 0, dot = 0;
             for (int i = 0; i < p.Count; i++)
             {
@@ -107,6 +113,19 @@ internal class DRAVIVIOHandlerAutomation
             {
                 double vx = qc.X - rx, vy = qc.Y - ry;
                 centers.Add(new PointF((float)((a * vx - b * vy) / det), (float)((b * vx + a * vy) / det)));
+            }
+        }
+        if (centers.Count == 0 && moved.Count >= 2)
+        {
+            PointF b = moved[0].Value, c = moved[1].Value;
+            double d = 2 * (pc.X * (b.Y - c.Y) + b.X * (c.Y - pc.Y) + c.X * (pc.Y - b.Y));
+            if (Math.Abs(d) > 1e-9)
+            {
+                double a2 = pc.X * pc.X + pc.Y * pc.Y, b2 = b.X * b.X + b.Y * b.Y, c2 = c.X * c.X + c.Y * c.Y;
+                PointF o = new PointF((float)((a2 * (b.Y - c.Y) + b2 * (c.Y - pc.Y) + c2 * (pc.Y - b.Y)) / d), (float)((a2 * (c.X - b.X) + b2 * (pc.X - c.X) + c2 * (b.X - pc.X)) / d));
+                double ax = pc.X - o.X, ay = pc.Y - o.Y;
+                steps = moved.Select(m => Math.Atan2(ax * (m.Value.Y - o.Y) - ay * (m.Value.X - o.X), ax * (m.Value.X - o.X) + ay * (m.Value.Y - o.Y)) * 180 / Math.PI / m.Key).ToList();
+                centers.Add(o);
             }
         }
         if (steps.Count == 0 || centers.Count == 0)
@@ -142,12 +161,19 @@ internal class DRAVIVIOHandlerAutomation
                 continue;
             }
             double theta = angle * k * Math.PI / 180, cos = Math.Cos(theta), sin = Math.Sin(theta);
+            Func<PointF, PointF> turn = p => new PointF(
+                (float)((center.X + cos * (p.X - center.X) - sin * (p.Y - center.Y)) / size.Width),
+                (float)((center.Y + sin * (p.X - center.X) + cos * (p.Y - center.Y)) / size.Height));
             foreach (DRAVIVIOMark mark in startTrainSet.marks)
             {
-                List<PointF> turned = toPixels(mark, size).Select(p => new PointF(
-                    (float)((center.X + cos * (p.X - center.X) - sin * (p.Y - center.Y)) / size.Width),
-                    (float)((center.Y + sin * (p.X - center.X) + cos * (p.Y - center.Y)) / size.Height))).ToList();
-                target.marks.Add(new DRAVIVIOMark { uniqueId = project.getNextMarkId(), form = "Polygon", classIds = new List<int>(mark.classIds), points = turned, poiSize = mark.poiSize });
+                List<PointF> turned = toPixels(mark, size).Select(turn).ToList();
+                if (mark.form != "Polygon")
+                {
+                    RectangleF b = mark.getBounds();
+                    PointF c = turn(new PointF((b.X + b.Width / 2) * size.Width, (b.Y + b.Height / 2) * size.Height));
+                    turned = new List<PointF> { new PointF(c.X - b.Width / 2, c.Y - b.Height / 2), new PointF(c.X + b.Width / 2, c.Y + b.Height / 2) };
+                }
+                target.marks.Add(new DRAVIVIOMark { uniqueId = project.getNextMarkId(), form = mark.form, classIds = new List<int>(mark.classIds), points = turned, poiSize = mark.poiSize });
             }
         }
         return true;
