@@ -166,8 +166,12 @@ internal class DRAVIVIOHandlerAutomation
                 (float)((center.Y + sin * (p.X - center.X) + cos * (p.Y - center.Y)) / size.Height));
             foreach (DRAVIVIOMark mark in startTrainSet.marks)
             {
-                List<PointF> turned = toPixels(mark, size).Select(turn).ToList();
-                if (mark.form != "Polygon")
+                List<PointF> turned;
+                if (mark.form == "Polygon")
+                {
+                    turned = toPixels(mark, size).Select(turn).ToList();
+                }
+                else
                 {
                     RectangleF b = mark.getBounds();
                     PointF c = turn(new PointF((b.X + b.Width / 2) * size.Width, (b.Y + b.Height / 2) * size.Height));
