@@ -55,6 +55,7 @@ namespace BelvoLin {
             // Modal, so the about window waits until the licence window closes.
             FormLicense f = new FormLicense();
             f.ShowDialog();
+            f.Dispose();
         }
 
         private void LBL_formAbout_imprint_LinkClicked(object sender, LinkLabelLinkClickedEventArgs e) {

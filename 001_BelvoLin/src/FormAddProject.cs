@@ -44,6 +44,7 @@ namespace BelvoLin
             }
             else
             {
+                newProject.destroy();
                 MessageBox.Show("Could not add project. Project already exists or name contains wrong characters. Choose an other name.", "Project not added!", MessageBoxButtons.OK, MessageBoxIcon.Error);
             }
         }

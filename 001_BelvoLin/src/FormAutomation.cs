@@ -48,6 +48,7 @@ namespace BelvoLin
             this.Cursor = Cursors.Default;
             this.Hide();
             form.ShowDialog();
+            form.Dispose();
             Close();
         }
 
@@ -88,6 +89,7 @@ namespace BelvoLin
             this.BTN_Automation_Cancle.TabIndex = 1;
             this.BTN_Automation_Cancle.Text = "Cancle";
             this.BTN_Automation_Cancle.UseVisualStyleBackColor = true;
+            this.BTN_Automation_Cancle.DialogResult = System.Windows.Forms.DialogResult.Cancel;
             // 
             // BTN_Automation_Shift
             // 

@@ -277,7 +277,7 @@ namespace BelvoLin
             // LBL_automateImage
             // 
             this.LBL_automateImage.AutoSize = true;
-            this.LBL_automateImage.Location = new System.Drawing.Point(6, 55);
+            this.LBL_automateImage.Location = new System.Drawing.Point(6, 28);
             this.LBL_automateImage.Name = "LBL_automateImage";
             this.LBL_automateImage.Size = new System.Drawing.Size(36, 13);
             this.LBL_automateImage.TabIndex = 9;
@@ -286,7 +286,7 @@ namespace BelvoLin
             // LBL_trainSet
             // 
             this.LBL_trainSet.AutoSize = true;
-            this.LBL_trainSet.Location = new System.Drawing.Point(6, 28);
+            this.LBL_trainSet.Location = new System.Drawing.Point(6, 55);
             this.LBL_trainSet.Name = "LBL_trainSet";
             this.LBL_trainSet.Size = new System.Drawing.Size(47, 13);
             this.LBL_trainSet.TabIndex = 10;

@@ -84,9 +84,9 @@ namespace BelvoLin
                     classes.AddRange(_mainProcess.getHndValidation().getDNNClasses());
                     LB_checkImages_list.DataSource = classes;
 
-                    // Only Next is enabled here. Previous stays disabled until the page moves past
-                    // 1.
-                    this.TSBTN_nextImages.Enabled = true;
+                    // Only Next is enabled here, when the first class has a second page. Previous
+                    // stays disabled until the page moves past 1.
+                    this.TSBTN_nextImages.Enabled = maxPages > 1;
                 }
             }
         }
@@ -202,6 +202,12 @@ namespace BelvoLin
                 // Clearing and adding controls raises layout events. The flag keeps the visibility
                 // pass from running on a half-built panel.
                 _initData = true;
+                // The thumbnails of the last page release their images and handles.
+                foreach (PB_ImageHelper obj in imageObjects)
+                {
+                    obj.loadImage(false);
+                    obj.Dispose();
+                }
                 imageObjects.Clear();
                 FLP_checkImages_layout.Controls.Clear();
                 CVTDNNClassCLI choosenClass = (CVTDNNClassCLI)LB_checkImages_list.SelectedItem;

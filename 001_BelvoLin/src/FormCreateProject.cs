@@ -58,15 +58,15 @@ namespace BelvoLin
         private void FormCreateProject_Load(object sender, EventArgs e)
         {                                         
             // The window opens on the Classes page.
-            this.BTN_dnnClasses.PerformClick();
+            BTN_dnnClasses_Click(BTN_dnnClasses, EventArgs.Empty);
         }
 
         /// <summary>
-        /// Each page button removes the current page from the panel and adds a newly built one.
+        /// Each page button disposes the current page of the panel and adds a newly built one.
         /// </summary>
         private void BTN_dnnClasses_Click(object sender, EventArgs e)
         {
-            this.PNL_contentPanel.Controls.Clear();
+            while (this.PNL_contentPanel.Controls.Count > 0) this.PNL_contentPanel.Controls[0].Dispose();
             Classes cla = new Classes();
             cla.setMainProcess(_mainprocess);
             this.PNL_contentPanel.Controls.Add(cla);
@@ -74,7 +74,7 @@ namespace BelvoLin
 
         private void BTN_workflows_Click(object sender, EventArgs e)
         {
-            this.PNL_contentPanel.Controls.Clear();
+            while (this.PNL_contentPanel.Controls.Count > 0) this.PNL_contentPanel.Controls[0].Dispose();
             Workflows wfl = new Workflows();
             wfl.setMainprocess(_mainprocess);
             this.PNL_contentPanel.Controls.Add(wfl);
@@ -82,7 +82,7 @@ namespace BelvoLin
 
         private void BTN_platform_Click(object sender, EventArgs e)
         {
-            this.PNL_contentPanel.Controls.Clear();
+            while (this.PNL_contentPanel.Controls.Count > 0) this.PNL_contentPanel.Controls[0].Dispose();
             Platforms pfl = new Platforms();
             pfl.setMainProcess(_mainprocess);
             this.PNL_contentPanel.Controls.Add(pfl);
@@ -90,7 +90,7 @@ namespace BelvoLin
 
         private void BTN_advanced_Click(object sender, EventArgs e)
         {
-            this.PNL_contentPanel.Controls.Clear();
+            while (this.PNL_contentPanel.Controls.Count > 0) this.PNL_contentPanel.Controls[0].Dispose();
             ProjectSetup.Advanced adv = new ProjectSetup.Advanced();
             adv.setMainProcess(_mainprocess);
             // Of the pages, only Advanced gets initForm, and only after its main process is set.
@@ -100,7 +100,7 @@ namespace BelvoLin
 
         private void BTN_images_Click(object sender, EventArgs e)
         {
-            this.PNL_contentPanel.Controls.Clear();
+            while (this.PNL_contentPanel.Controls.Count > 0) this.PNL_contentPanel.Controls[0].Dispose();
             ProjectSetup.Image image = new ProjectSetup.Image();
             image.setMainProcess(_mainprocess);
             this.PNL_contentPanel.Controls.Add(image);

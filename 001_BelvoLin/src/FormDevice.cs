@@ -198,12 +198,15 @@ namespace BelvoLin
 				{
 					_mtx.WaitOne();
 					// Invoke is synchronous, so the mutex stays held until the PictureBox holds
-					// its own copy of the frame.
+					// its own copy of the frame. The frame it showed before is freed.
 					PB_import_mainPanel.Invoke(new MethodInvoker(delegate
 					{
+						System.Drawing.Image shown = PB_import_mainPanel.Image;
 						PB_import_mainPanel.Image = (System.Drawing.Image)((Bitmap)image).Clone();
+						shown?.Dispose();
 					}));
 					_mtx.ReleaseMutex();
+					image.Dispose();
 				}
 				Thread.Sleep(30);
 			}
@@ -342,12 +345,15 @@ namespace BelvoLin
 			if (!_mainProcess.getHndDevice().open())
 			{
 				MessageBox.Show("Can not open device!", "Failed open device!", MessageBoxButtons.OK, MessageBoxIcon.Hand);
+				_mainProcess.getHndDevice().destroyDevice();
 				Cursor = Cursors.Default;
 				return false;
 			}
 			if (!_mainProcess.getHndDevice().start())
 			{
 				MessageBox.Show("Can not start device capturing!", "Failed open device!", MessageBoxButtons.OK, MessageBoxIcon.Hand);
+				_mainProcess.getHndDevice().close();
+				_mainProcess.getHndDevice().destroyDevice();
 				Cursor = Cursors.Default;
 				return false;
 			}
@@ -610,7 +616,7 @@ namespace BelvoLin
 				DRAVIVIOHandlerDeviceCLI hndDevice = _mainProcess.getHndDevice();
 				if (project != null)
 				{
-					string text = TSCB_imageSet.SelectedItem.ToString();
+					string text = TSCB_imageSet.Text;
 					DRAVIVIOImageSetCLI draviVioImageSetCLI = project.getImageSet(text);
 					if (draviVioImageSetCLI == null)
 					{

@@ -187,6 +187,13 @@ namespace BelvoLin
                 }
                 Thread.Sleep(500);
             }
+
+            // Destroyed here, after the last pass, so no pass uses a destroyed calibration.
+            if (_devCalib != null)
+            {
+                _devCalib.destroy();
+                _devCalib = null;
+            }
         }
         /// <summary>
         /// Static, so the file numbering is shared by every instance of this form.
@@ -216,8 +223,10 @@ namespace BelvoLin
                         new MethodInvoker(delegate
                         {
                             // The box gets its own clone because this thread goes on to use img
-                            // for saving.
+                            // for saving. The frame it showed before is freed.
+                            Image shown = PB_deviceCalib_device.Image;
                             PB_deviceCalib_device.Image = (Bitmap)img.Clone();
+                            shown?.Dispose();
                         }
                        ));
 
@@ -225,21 +234,24 @@ namespace BelvoLin
                         {
                             // File names come from the static counter: 0.jpg, 1.jpg, ... The
                             // counter restarts at 0 with each process, so earlier files with those
-                            // names are overwritten.
+                            // names are overwritten. A failed save is not tried again.
+                            _cameraCapture = false;
                             string path = cnt++ + ".jpg";
                             img.Save(path);
+                            _taskMtx.WaitOne();
                             _taskAddFiles.Add(path);
-                            _cameraCapture = false;
+                            _taskMtx.ReleaseMutex();
                         }
 
                     }
-                    catch(InvalidOperationException e)
+                    catch(Exception e)
                     {
                         Console.WriteLine(e);
                     }
                     // The release sits outside the try, so the mutex is freed even when the Invoke
-                    // above throws InvalidOperationException.
+                    // or the save above throws.
                     _deviceMtx.ReleaseMutex();
+                    img.Dispose();
                 }
                 Thread.Sleep(30);
             }
@@ -265,11 +277,11 @@ namespace BelvoLin
 
         /// <summary>
         /// Only raises the stop flags and does not wait. The loops notice on their next pass, up to
-        /// 500 ms or 30 ms later.
+        /// 500 ms or 30 ms later, and the worker then destroys the calibration.
         /// </summary>
         public bool destroyForm()
         {
-            if (_devCalib != null)
+            if (_pThreadTasks == null && _devCalib != null)
             {
                 _devCalib.destroy();
                 _devCalib = null;
@@ -354,6 +366,7 @@ namespace BelvoLin
         private void BTN_deviceCalib_print_Click(object sender, EventArgs e)
         {
             // Zero margins make the page origin the place where the pattern is drawn.
+            _printDocument.PrintPage -= new PrintPageEventHandler(_printPattern);
             _printDocument.PrintPage += new PrintPageEventHandler(_printPattern);
             _printDocument.DefaultPageSettings.Margins = new Margins(0, 0, 0, 0);
             // Picks the printer paper whose name matches the combo entry. If no name matches, the

@@ -259,12 +259,12 @@ namespace BelvoLin
 
                     foreach (DataGridViewRow tmpCfgParam in DGV_devicenew_startProp.Rows)
                     {
-                        if (tmpCfgParam.Cells.Count == 2)
+                        if (tmpCfgParam.Cells.Count == 2 && tmpCfgParam.Cells[0].Value != null)
                         {
                             // Keys must be unique across both grids. Dictionary.Add throws
                             // ArgumentException if a name repeats, for example when a name is both
-                            // a start and an optional parameter.
-                            tmpCfgParams.Add(tmpCfgParam.Cells[0].Value.ToString(), tmpCfgParam.Cells[1].Value.ToString());
+                            // a start and an optional parameter. An empty value is saved as "".
+                            tmpCfgParams.Add(tmpCfgParam.Cells[0].Value.ToString(), Convert.ToString(tmpCfgParam.Cells[1].Value));
                         }
                     }
 

@@ -88,9 +88,9 @@ namespace BelvoLin
             ToolStripMenuItem item = (ToolStripMenuItem)sender;
             int firstBracet = item.Text.IndexOf('(') - 1;
             String tag = item.Text.Substring(0, firstBracet);
-            // Replaces the whole cell content with the variable name. Nothing is inserted at the
-            // cursor.
-            DGV_updateDarknetKeywords_grid.CurrentCell.Value = tag;
+            // Replaces the whole value of the current row with the variable name; the key stays.
+            // Nothing is inserted at the cursor.
+            DGV_updateDarknetKeywords_grid.CurrentRow.Cells[1].Value = tag;
         }
 
         //Cancel Button geklickt

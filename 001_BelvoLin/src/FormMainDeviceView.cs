@@ -174,7 +174,7 @@ namespace BelvoLin
 
                         Thread.Sleep(1000);
                     }
-                }).Start();
+                }) { IsBackground = true }.Start();
             }
 
             return true;
@@ -186,6 +186,7 @@ namespace BelvoLin
         /// </summary>
         private void FormMainDeviceView_Shown(object sender, EventArgs e)
         {
+            _cameraThreadShouldStop = false;
             new Thread(() =>
             {
                 if (_mainProcess is not null && _mainProcess.getHndProject().getProject() is not null && _deviceCfg is not null)
@@ -211,7 +212,6 @@ namespace BelvoLin
                     // A background thread does not keep the process alive on exit.
                     _cameraThread = new Thread(_threadCamera);
                     _cameraThread.IsBackground = true;
-                    _cameraThreadShouldStop = false;
                     _cameraThread.Start();
                 }
 
@@ -265,15 +265,20 @@ namespace BelvoLin
 
         /// <summary>
         /// While the camera thread runs, the close is cancelled and the thread is asked to stop.
-        /// The thread closes the form itself once its loop has ended.
+        /// The thread closes the form itself once its loop has ended. Without a camera thread, as
+        /// when opening the device failed or is still under way, the form closes at once and a
+        /// camera thread started later stops at once.
         /// </summary>
         private void FormMainDeviceView_FormClosing(object sender, FormClosingEventArgs e)
         {
             if (!_cameraThreadIsStopped)
             {
                 _cameraThreadShouldStop = true;
-                _cameraThreadCloseForm = true;
-                e.Cancel = true;
+                if (_cameraThread is not null)
+                {
+                    _cameraThreadCloseForm = true;
+                    e.Cancel = true;
+                }
             }
         }
     }

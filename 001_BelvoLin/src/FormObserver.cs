@@ -259,7 +259,14 @@ namespace BelvoLin
         // </Summary>
         public void OnEventTrainSetChanged()
         {
-            _formMain.Focus();
+            if (_formMain.InvokeRequired)
+            {
+                _formMain.Invoke((MethodInvoker)delegate { _formMain.Focus(); });
+            }
+            else
+            {
+                _formMain.Focus();
+            }
             updateImageCount();
 
             if (_mainProcess != null)

@@ -79,6 +79,7 @@ namespace BelvoLin
             {
                 TB_editClass_exampleImagePath.Text = ofd.FileName;
             }
+            ofd.Dispose();
         }
 
         /// <summary>
@@ -144,6 +145,7 @@ namespace BelvoLin
             {
                 LBL_editClass_colorField.BackColor = colorDialog1.Color;
             }
+            colorDialog1.Dispose();
         }
     }
 }

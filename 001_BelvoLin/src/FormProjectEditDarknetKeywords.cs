@@ -111,8 +111,8 @@ namespace BelvoLin
             int stop = tsi.Text.IndexOf('(')-1;
             String code = tsi.Text.Substring(0,stop);
             
-            // Inserts the variable name, not its current value.
-            DGV_updateDarknetKeywords_grid.CurrentCell.Value = code;
+            // Inserts the variable name, not its current value, as the value of the current row.
+            DGV_updateDarknetKeywords_grid.CurrentRow.Cells[1].Value = code;
         }
         void onEventRestoreClicked(object sender, EventArgs e)
         {
@@ -126,7 +126,7 @@ namespace BelvoLin
                     int row = DGV_updateDarknetKeywords_grid.CurrentCell.RowIndex;
                     string key = DGV_updateDarknetKeywords_grid.Rows[row].Cells[0].Value.ToString();
                     string orgValue = project.getGeneration().getDefaultValueForKey(descriptor, templateName, key);
-                    DGV_updateDarknetKeywords_grid.CurrentCell.Value = orgValue;
+                    DGV_updateDarknetKeywords_grid.Rows[row].Cells[1].Value = orgValue;
                 }
             }
         }
@@ -174,11 +174,11 @@ namespace BelvoLin
                 for (int i = 0; i < cms.Items.Count;i++)
                 {
                     // Items without '(' (separators and restore entries) are skipped. The rest are
-                    // set bold or regular by comparing the cell text with the part before '('.
+                    // set bold or regular by comparing the cell text with the name before " (".
                     int pos = cms.Items[i].Text.IndexOf('(');
                     if (pos >= 0)
                     {
-                        string key = cms.Items[i].Text.Substring(0, pos);
+                        string key = cms.Items[i].Text.Substring(0, pos - 1);
                         if (dgv.CurrentCell.Value.ToString().StartsWith(key))
                         {
                             // Each call builds a new font with the style fully replaced, so bold

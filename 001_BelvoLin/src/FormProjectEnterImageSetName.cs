@@ -82,9 +82,8 @@ namespace BelvoLin
                 imageSetPath = this.TB_newImageSet_path.Text;
                 input = this.TB_enterImageSetName_name.Text;
                 searchInSubdirs = this.CB_enterImageSetName_subdirs.Checked;
-                // SelectedItem is read without a check, so the combo box must hold at least one
-                // augmentation by now.
-                augmentationName = this.CB_addImageSet_augmentations.SelectedItem.ToString();
+                // An empty combo box gives "", the set's default of no augmentation.
+                augmentationName = this.CB_addImageSet_augmentations.Text;
                 this.DialogResult = DialogResult.OK;
                 this.Close();
             }

@@ -47,7 +47,10 @@ namespace BelvoLin
             {
                 // Setting DialogResult closes the modal dialog; callers read the created workflow
                 // from newWorkflow.
+                // The initial and final flags are given right after, as an update without follow
+                // workflows.
                 newWorkflow = _mainProcess.getHndProject().getProject().addWorkflow(TB_workflow_name.Text, TB_workflow_comment.Text, -1);
+                _mainProcess.getHndProject().getProject().updateWorkflow(newWorkflow, TB_workflow_name.Text, TB_workflow_comment.Text, ChB_workflow_isInital.Checked, ChB_workflow_finalWorkflow.Checked, new DRAVIVIOWorkflowCLI[0]);
                 DialogResult = DialogResult.OK;
             }
             else

@@ -73,8 +73,12 @@ namespace BelvoLin
                            colBorder, thickness, ButtonBorderStyle.Solid, // right
                            colBorder, thickness, ButtonBorderStyle.Solid);// bottom
 
-            this.idLabel.BackColor = colLabel;
-            this.idLabel.ForeColor = Color.Black;
+            // Without a process there is no id label to colour.
+            if (this.idLabel != null)
+            {
+                this.idLabel.BackColor = colLabel;
+                this.idLabel.ForeColor = Color.Black;
+            }
         }
 
         private void onMouseLeave(object sender, EventArgs e)

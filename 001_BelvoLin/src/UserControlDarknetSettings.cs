@@ -91,14 +91,15 @@ namespace BelvoLin
             formEdit.initForm();
             string path = this.TB_editDarknet_darknetPath.Text;
             // The path is normalized to forward slashes with one trailing slash, so "C:\data" and
-            // template "a.cfg" give "C:/data/a.cfg".
+            // template "a.cfg" give "C:/data/a.cfg". An empty path gives "a.cfg".
             path = path.Replace('\\', '/');
-            if (path[path.Length - 1] != '/') {
+            if (path.Length > 0 && path[path.Length - 1] != '/') {
                 path = path + "/";
             }
             path += this.CB_editDarknet_darknetTemp.SelectedItem.ToString();
             formEdit.setDefaultPath(path);
             formEdit.ShowDialog();
+            formEdit.Dispose();
         }
 
         private void BTN_editDarknet_editNet_Click(object sender, EventArgs e) {
@@ -112,12 +113,13 @@ namespace BelvoLin
             formEdit.initForm();
             string path = this.TB_editDarknet_darknetPath.Text;
             path = path.Replace('\\', '/');
-            if (path[path.Length - 1] != '/') {
+            if (path.Length > 0 && path[path.Length - 1] != '/') {
                 path = path + "/";
             }
             path += this.CB_editDarknet_netTemp.SelectedItem.ToString();
             formEdit.setDefaultPath(path);
             formEdit.ShowDialog();
+            formEdit.Dispose();
            
         }
 

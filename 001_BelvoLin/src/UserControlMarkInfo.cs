@@ -153,7 +153,8 @@ namespace BelvoLin
         #endregion
         public void OnEventTrainSetChanged()
         {
-
+            // Under lockValues, so no zero size is written into a mark still selected.
+            lockValues = true;
             NUD_poiTab_poiHeight.Value = 0;
 
             NUD_poiTab_poiWidth.Value = 0;
@@ -162,6 +163,7 @@ namespace BelvoLin
             CB_poiTaB_poiMode.DataSource = null;
             CB_poiTab_keepDimension.Checked = false;
             GB_poiTab_basic.Enabled = false;
+            lockValues = false;
         }
 
         private void CB_marksTab_markType_TextChanged(object sender, EventArgs e)
@@ -305,10 +307,11 @@ namespace BelvoLin
                     // Minimum..Maximum. For these boxes that is the default 0..100, at 5 decimal
                     // places.
                     SizeF size = mark.getRelPOISize();
-                    // lockValues is not set in this branch, so each of these assignments raises
-                    // ValueChanged and goes through setPOISize.
+                    // The boxes only show the mark's size, so the size handlers are locked out.
+                    lockValues = true;
                     NUD_poiTab_poiWidth.Value = Convert.ToDecimal(size.Width);
                     NUD_poiTab_poiHeight.Value = Convert.ToDecimal(size.Height);
+                    lockValues = false;
 
 
                     // CB_poiTaB_poiMode.Text is the first POI mode here, because the DataSource
@@ -456,10 +459,10 @@ namespace BelvoLin
 
                 if (CB_poiTab_keepDimension.Checked)
                 {
-                    // The height moves up one pixel step per width change; past 100 this throws.
-                    // Only the width is passed, through the double overload of setPOISize.
-                    NUD_poiTab_poiHeight.Value += NUD_poiTab_poiHeight.Increment;
+                    // Only the width is passed, through the double overload of setPOISize, and the
+                    // height box then shows the height that keeps the proportions.
                     _mainProcess.getHndMark().setPOISize(markSelected, Convert.ToDouble(NUD_poiTab_poiWidth.Value));
+                    NUD_poiTab_poiHeight.Value = Convert.ToDecimal(markSelected.getRelPOISize().Height);
                 }
                 else
                 {

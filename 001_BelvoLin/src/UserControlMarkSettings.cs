@@ -104,18 +104,18 @@ namespace BelvoLin
         private void BTN_marksTab_classInfo_Click(object sender, EventArgs e)
         {
             // Does nothing while no classes are loaded.
-            if (this.CB_marksTab_dnnClass.Items.Count > 0)
+            if (this.CB_marksTab_dnnClass.Items.Count > 0 && _mainProcess != null)
             {
-                FormClassDescription formClasss = new FormClassDescription();
-
                 CVTDNNClassCLI[] dnnClasses = _mainProcess.getHndMark().getDNNClassSelected();
 
                 // With no class selected in the mark handler, no dialog opens. With several
                 // selected, only the first is described.
                 if (dnnClasses.Length == 0) return;
 
+                FormClassDescription formClasss = new FormClassDescription();
                 formClasss.setDescription(dnnClasses[0].getComment(), dnnClasses[0].getName(), dnnClasses[0].getSampleImage());
                 formClasss.ShowDialog();
+                formClasss.Dispose();
             }
 
         }

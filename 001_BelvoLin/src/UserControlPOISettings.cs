@@ -43,7 +43,7 @@ namespace BelvoLin
                 CB_poiTaB_poiMode.Enabled = true;
                 NUD_poiTab_poiValue.Enabled = true;
                 NUD_poiTab_poiWidth.Enabled = true;
-                NUD_poiTab_poiHeight.Enabled = true;
+                NUD_poiTab_poiHeight.Enabled = !CB_poiTab_keepDimension.Checked;
                 BTN_poiTab_generate.Enabled = true;
                 BTN_poiTab_optimize.Enabled = true;
                 BTN_poiTab_clearPOIs.Enabled = true;
@@ -58,10 +58,11 @@ namespace BelvoLin
                 NUD_poiTab_poiHeight.Increment = (decimal)rel.Y;
                 NUD_poiTab_poiWidth.Increment = (decimal)rel.X;
                 var poi = mark.getRelPOISize();
-                // These assignments are not under lockValues, so each one runs its ValueChanged
-                // handler and pushes the size back to the mark.
+                // The boxes only show the mark's size, so the size handlers are locked out.
+                lockValues = true;
                 NUD_poiTab_poiWidth.Value = (decimal)poi.Width;
                 NUD_poiTab_poiHeight.Value = (decimal)poi.Height;
+                lockValues = false;
                 // Whether the mark's mode takes a value overrides the enable above.
                 if (mark.getPOIModeSupportsValue(CB_poiTaB_poiMode.Text))
                 {
@@ -121,16 +122,18 @@ namespace BelvoLin
             }
         }
         /// <summary>
-        /// These resets are not under lockValues, so the width and height handlers still run if a
-        /// mark is selected.
+        /// These resets are under lockValues, so no zero size is written into a mark still
+        /// selected.
         /// </summary>
         public void OnEventTrainSetChanged()
         {
+            lockValues = true;
             NUD_poiTab_poiHeight.Value = 0;
             NUD_poiTab_poiWidth.Value = 0;
             NUD_poiTab_poiValue.Value = 0;
             CB_poiTaB_poiMode.DataSource = null;
             CB_poiTab_keepDimension.Checked = false;
+            lockValues = false;
         }
 
         /// <summary>
@@ -261,7 +264,7 @@ namespace BelvoLin
                     CB_poiTaB_poiMode.Enabled = true;
                     NUD_poiTab_poiValue.Enabled = true;
                     NUD_poiTab_poiWidth.Enabled = true;
-                    NUD_poiTab_poiHeight.Enabled = true;
+                    NUD_poiTab_poiHeight.Enabled = !CB_poiTab_keepDimension.Checked;
                     BTN_poiTab_generate.Enabled = true;
                     BTN_poiTab_optimize.Enabled = true;
                     BTN_poiTab_clearPOIs.Enabled = true;

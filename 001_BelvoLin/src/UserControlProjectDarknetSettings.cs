@@ -187,11 +187,12 @@ namespace BelvoLin
                 // "C:/dk/t1".
                 string docpath = TB_editDarknet_darknetPath.Text;
                 docpath = docpath.Replace('\\','/');
-                if (docpath[docpath.Length - 1] != '/')
+                if (docpath.Length > 0 && docpath[docpath.Length - 1] != '/')
                     docpath += "/";
                 docpath += this.CB_editDarknet_darknetTemp.SelectedItem.ToString();
                 formEditTemp.setDefaultPath(docpath);
                 formEditTemp.ShowDialog();
+                formEditTemp.Dispose();
 
             }
         }
@@ -225,11 +226,12 @@ namespace BelvoLin
                 formEditTemp.initForm();
                 string docpath = TB_editDarknet_darknetPath.Text;
                 docpath = docpath.Replace('\\', '/');
-                if (docpath[docpath.Length - 1] != '/')
+                if (docpath.Length > 0 && docpath[docpath.Length - 1] != '/')
                     docpath += "/";
                 docpath += this.CB_editDarknet_netTemp.SelectedItem.ToString();
                 formEditTemp.setDefaultPath(docpath);
                 formEditTemp.ShowDialog();
+                formEditTemp.Dispose();
 
             }
         }
@@ -487,6 +489,7 @@ namespace BelvoLin
                 formFtp.initForm();
 
                 formFtp.ShowDialog();
+                formFtp.Dispose();
 
                 // Update ComboBox
                 this.isInited = false;
@@ -662,7 +665,7 @@ namespace BelvoLin
                     // A separator is added only when missing. For example, "D:\dk" gives
                     // "D:\dk/weights/" and "D:\dk/images/"; the mixed separators are left as they
                     // are.
-                    if (path.Last() != '/' && path.Last() != '\\')
+                    if (path.Length > 0 && path.Last() != '/' && path.Last() != '\\')
                     {
                         path += "/";
                     }

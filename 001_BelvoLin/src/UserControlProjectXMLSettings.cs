@@ -124,6 +124,7 @@ namespace BelvoLin
             {
                 this.TB_editXML_samplePath.Text = dlgFolder.SelectedPath;
             }
+            dlgFolder.Dispose();
         }
         /// <summary>
         /// Toggles the form: relative becomes absolute, absolute becomes relative to the

@@ -49,6 +49,8 @@ namespace BelvoLin.Tests
                 automation.setRotationAngle(degrees);
                 automation.setRotationCenter(center);
                 Assert.True(automation.process());
+                automation.Dispose();
+                Assert.Empty(automation.getAvailableValueTrainSets());
                 mainProcess.getHndProject().projectUpdate(false);
                 mainProcess.destroy();
 

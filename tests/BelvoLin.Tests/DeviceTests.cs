@@ -137,6 +137,8 @@ namespace BelvoLin.Tests
                 Assert.Equal(1, calibration.getCalibrationImageCount());
                 calibration.setChessboardXCnt(7);
                 Assert.False(calibration.findPattern(0));
+                calibration.Dispose();
+                Assert.Equal(0, calibration.getCalibrationImageCount());
                 calibration.destroy();
             }
         }

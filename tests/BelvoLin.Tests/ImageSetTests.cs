@@ -24,6 +24,13 @@ namespace BelvoLin.Tests
                 mainProcess.getHndTrainSet().setRemove(true);
                 mainProcess.getHndTrainSet().setUseSpecialTest(true);
                 mainProcess.getHndProject().imageSetSetActive(new[] { project.getImageSet("set2") });
+                using (FormProjectEnterImageSetName enterName = new FormProjectEnterImageSetName())
+                {
+                    // Without augmentations to choose from, the set gets none.
+                    TestFolder.Find<System.Windows.Forms.TextBox>(enterName, "TB_enterImageSetName_name").Text = "set3";
+                    TestFolder.Call(enterName, "BTN_enterImageSetName_continue_Click", null, System.EventArgs.Empty);
+                    Assert.Equal("", enterName.augmentationName);
+                }
                 mainProcess.getHndProject().projectUpdate(false);
                 mainProcess.destroy();
 

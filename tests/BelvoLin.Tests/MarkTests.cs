@@ -194,6 +194,17 @@ namespace BelvoLin.Tests
                 Assert.Equal(9, pois.Length);
                 Assert.Equal(3, pois.Select(p => p.X).Distinct().Count());
                 Assert.Equal(3, pois.Select(p => p.Y).Distinct().Count());
+
+                // The POI panel locks the height while Keep Dimension is checked, and a new image
+                // leaves the size of the mark still selected alone.
+                UserControlPOISettings settings = new UserControlPOISettings();
+                settings.setMainProcess(mainProcess);
+                TestFolder.Find<System.Windows.Forms.CheckBox>(settings, "CB_poiTab_keepDimension").Checked = true;
+                marks.setMarkMode("Edit");
+                marks.setMarkSelected(mark, true);
+                Assert.False(TestFolder.Find<System.Windows.Forms.NumericUpDown>(settings, "NUD_poiTab_poiHeight").Enabled);
+                settings.OnEventTrainSetChanged();
+                Assert.Equal(new SizeF(0.1f, 0.1f), mark.getRelPOISize());
                 mainProcess.destroy();
             }
         }

@@ -1,6 +1,9 @@
+using System;
 using System.Collections.Generic;
 using System.IO;
 using System.Linq;
+using System.Windows.Forms;
+using BelvoLin.ProjectSetup;
 using ObviFen;
 using Xunit;
 
@@ -97,7 +100,63 @@ namespace BelvoLin.Tests
                 darknet.setAbsolutePathInFiles(false);
                 darknet.calculateVarValues();
                 Assert.Equal("train.txt", darknet.getValueForVar("$TrainFile"));
+
+                // A variable picked on a key cell goes into the value of its row; the key stays.
+                using (FormProjectEditDarknetKeywords edit = new FormProjectEditDarknetKeywords())
+                {
+                    edit.setMainProcess(mainProcess);
+                    edit.setMap(darknet.getTemplateDataDefault(data, "obj.data"));
+                    edit.setTemplateName("obj.data");
+                    edit.setDescriptor(data);
+                    edit.initForm();
+                    edit.Show();
+                    DataGridView grid = TestFolder.Find<DataGridView>(edit, "DGV_updateDarknetKeywords_grid");
+                    grid.CurrentCell = grid.Rows[0].Cells[0];
+                    string key = (string)grid.Rows[0].Cells[0].Value;
+                    ToolStripItem variable = grid.ContextMenuStrip.Items.Cast<ToolStripItem>().First(i => i.Text.StartsWith("$ClassCount "));
+                    TestFolder.Call(edit, "onEventVarClicked", variable, EventArgs.Empty);
+                    Assert.Equal(key, grid.Rows[0].Cells[0].Value);
+                    Assert.Equal("$ClassCount", grid.Rows[0].Cells[1].Value);
+                }
                 Assert.Equal(Path.Combine(folder.ProjectDir("p1"), "darknet", "obj.data"), darknet.getTemplateDefaultSavePath(data));
+                mainProcess.destroy();
+            }
+        }
+
+        [Fact]
+        public void TheSetupWindowOpensOnTheClassesAndShowsTheSavedGeneration()
+        {
+            using (TestFolder folder = new TestFolder())
+            {
+                folder.CopyPlatforms();
+                DRAVIVIOMainProcessCLI mainProcess = new DRAVIVIOMainProcessCLI(folder.ConfigPath);
+                mainProcess.getHndProject().projectCreate("p1");
+                DRAVIVIOProjectCLI project = mainProcess.getHndProject().getProject();
+                project.addDNNClass("car", -1, 150);
+                project.setGeneration("File");
+                mainProcess.getHndProject().projectUpdate(true);
+
+                using (FormCreateProject setup = new FormCreateProject(project))
+                {
+                    setup.Show();
+                    Panel pages = TestFolder.Find<Panel>(setup, "PNL_contentPanel");
+                    TestFolder.Find<ListBox>(pages.Controls.OfType<Classes>().Single(), "LB_projectPref_classes").SelectedIndex = 0;
+                    Assert.Equal(150, TestFolder.Find<NumericUpDown>(setup, "NUD_editClass_classID").Value);
+
+                    TestFolder.Call(setup, "BTN_platform_Click", null, EventArgs.Empty);
+                    Application.DoEvents();
+                    Assert.Equal("File", TestFolder.Find<ComboBox>(setup, "CB_projectPref_dataGenerationPlatforms").Text);
+
+                    TestFolder.Call(setup, "BTN_workflows_Click", null, EventArgs.Empty);
+                    TestFolder.Call(pages.Controls[0], "BTN_applyChanges_Click", null, EventArgs.Empty);
+                }
+
+                // Without an open project, adding a workflow does nothing.
+                Workflows workflows = new Workflows();
+                DRAVIVIOMainProcessCLI empty = new DRAVIVIOMainProcessCLI(folder.ConfigPath);
+                workflows.setMainprocess(empty);
+                TestFolder.Call(workflows, "BTN_addWorkflow_Click", null, EventArgs.Empty);
+                empty.destroy();
                 mainProcess.destroy();
             }
         }
@@ -110,7 +169,14 @@ namespace BelvoLin.Tests
                 DRAVIVIOMainProcessCLI mainProcess = new DRAVIVIOMainProcessCLI(folder.ConfigPath);
                 mainProcess.getHndProject().projectCreate("p1");
                 DRAVIVIOProjectCLI project = mainProcess.getHndProject().getProject();
-                DRAVIVIOWorkflowCLI first = project.addWorkflow("new", "", -1);
+                FormProjectWorkflow add = new FormProjectWorkflow();
+                add.setMainProcess(mainProcess);
+                TestFolder.Find<TextBox>(add, "TB_workflow_name").Text = "new";
+                TestFolder.Find<CheckBox>(add, "ChB_workflow_isInital").Checked = true;
+                TestFolder.Call(add, "BTN_workflows_add_Click", null, EventArgs.Empty);
+                DRAVIVIOWorkflowCLI first = add.newWorkflow;
+                Assert.True(first.getIsInitWorkflow() && !first.getIsFinalWorkflow());
+                add.Dispose();
                 DRAVIVIOWorkflowCLI second = project.addWorkflow("checked", "", -1);
                 project.updateWorkflow(first, "new", "", true, false, new[] { first, second });
                 Assert.Equal(new[] { "checked" }, first.getFollowWorkflows(project.getWorkflows()).Select(w => w.getName()));

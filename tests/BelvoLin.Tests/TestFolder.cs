@@ -86,6 +86,14 @@ namespace BelvoLin.Tests
             return (T)System.Linq.Enumerable.Single(Form.Controls.Find(Name, true));
         }
 
+        /// <summary>
+        /// Runs the private handler of a form or control with the arguments.
+        /// </summary>
+        public static void Call(object Owner, string Name, params object[] Arguments)
+        {
+            Owner.GetType().GetMethod(Name, System.Reflection.BindingFlags.NonPublic | System.Reflection.BindingFlags.Instance).Invoke(Owner, Arguments);
+        }
+
         public void Dispose()
         {
             Environment.CurrentDirectory = _previous;

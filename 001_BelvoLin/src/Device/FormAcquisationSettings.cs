@@ -119,18 +119,21 @@ namespace BelvoLin.Device
 
         private void NUD_delay_ValueChanged(object sender, EventArgs e)
         {
-            try
+            if(!_updatingValues)
             {
-                _updatingValues = true;
+                try
+                {
+                    _updatingValues = true;
 
-                decimal freq = 1000 / NUD_delay.Value;
-                NUD_capturesPerSecond.Value = NUD_maxImages.Value * freq;
+                    decimal freq = 1000 / NUD_delay.Value;
+                    NUD_capturesPerSecond.Value = NUD_maxImages.Value * freq;
 
-                _updatingValues = false;
-            }
-            catch(Exception)
-            {
-                _updatingValues = false;
+                    _updatingValues = false;
+                }
+                catch(Exception)
+                {
+                    _updatingValues = false;
+                }
             }
         }
     }

@@ -197,6 +197,13 @@ namespace BelvoLin.ProjectSetup
                     e.Handled = true;
                 }
 
+                // only allow one decimal point
+                if ((e.KeyChar == '.')
+                    && ((sender as System.Windows.Forms.TextBox).Text.IndexOf('.') > -1))
+                {
+                    e.Handled = true;
+                }
+
                 BeginInvoke((Action)(() => storePOISize(false)));
             }
         }
@@ -208,6 +215,13 @@ namespace BelvoLin.ProjectSetup
                 if (!char.IsControl(e.KeyChar)
                     && !char.IsDigit(e.KeyChar)
                     && (e.KeyChar != '.'))
+                {
+                    e.Handled = true;
+                }
+
+                // only allow one decimal point
+                if ((e.KeyChar == '.')
+                    && ((sender as System.Windows.Forms.TextBox).Text.IndexOf('.') > -1))
                 {
                     e.Handled = true;
                 }

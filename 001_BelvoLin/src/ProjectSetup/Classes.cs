@@ -127,8 +127,9 @@ namespace BelvoLin.ProjectSetup
             TB_editClass_exampleImagePath.Text = selectedClass.getSamplePath();
             TB_editClass_classDescription.Text = selectedClass.getComment();
             LBL_editClass_colorField.BackColor = selectedClass.getColor();
-            // NumericUpDown.Value throws if the ID lies outside the control's range. The designer
-            // leaves that range at the default 0 to 100.
+            // NumericUpDown.Value throws if the ID lies outside the control's range, so the range
+            // reaches one past the highest ID of the project, as in the class edit dialog.
+            NUD_editClass_classID.Maximum = _mainprocess.getHndProject().getProject().getMaxDNNClassId() + 1;
             NUD_editClass_classID.Value = selectedClass.getDNNId();
         }
 
@@ -145,6 +146,7 @@ namespace BelvoLin.ProjectSetup
             {
                 TB_editClass_exampleImagePath.Text = fD.FileName;
             }
+            fD.Dispose();
         }
 
         private void BTN_editClass_changeExamplePath_rel_Click(object sender, EventArgs e)

@@ -22,12 +22,14 @@ namespace BelvoLin.ProjectSetup
                 try
                 {
                     // Binding the data source already fires SelectedIndexChanged, which builds the
-                    // settings panel for the first entry.
+                    // settings panel for the first entry and makes it the generation, so the saved
+                    // one is read before.
+                    DRAVIVIOGenerationCLI generation = _mainProcess.getHndProject().getProject().getGeneration();
                     CB_projectPref_dataGenerationPlatforms.DataSource = _mainProcess.getHndProject().getProject().getAvailableGenerations();
 
-                    if (_mainProcess.getHndProject().getProject().getGeneration() != null)
+                    if (generation != null)
                     {
-                        string tmp = _mainProcess.getHndProject().getProject().getGeneration().getName();
+                        string tmp = generation.getName();
                         int indx;
                         // FindString returns the first entry that starts with the name, ignoring
                         // case, or -1 if none does.

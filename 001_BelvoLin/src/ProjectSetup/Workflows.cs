@@ -31,7 +31,7 @@ namespace BelvoLin.ProjectSetup
 
         private void loadWorkflows()
         {
-            if(_mainProcess!=null)
+            if(_mainProcess!=null && _mainProcess.getHndProject().getProject() != null)
             {
                 allWorkflows = _mainProcess.getHndProject().getProject().getWorkflows();
             }
@@ -323,7 +323,7 @@ namespace BelvoLin.ProjectSetup
 
         private void BTN_applyChanges_Click(object sender, EventArgs e)
         {
-            if(_mainProcess != null)
+            if(_mainProcess != null && selectedWF != null)
             {
                 // Writes the edited name, comment and flags and keeps the stored following list.
                 _mainProcess.getHndProject().getProject().updateWorkflow(selectedWF, TB_workflow_name.Text, TB_workflow_comment.Text, ChB_workflow_isInital.Checked, ChB_workflow_finalWorkflow.Checked, selectedWF.getFollowWorkflows(allWorkflows));
@@ -335,7 +335,7 @@ namespace BelvoLin.ProjectSetup
 
         private void BTN_addWorkflow_Click(object sender, EventArgs e)
         {
-            if(_mainProcess!=null)
+            if(_mainProcess!=null && _mainProcess.getHndProject().getProject() != null)
             {
                 _mainProcess.getHndProject().getProject().addWorkflow("New Workflow", "", -1);
             }

@@ -310,13 +310,17 @@ namespace ObviFen
         }
         protected virtual void Dispose(Boolean disposing)
         {
+            if (disposing)
+            {
+                destroy();
+            }
         }
         /// <summary>
         /// Disposes the object.
         /// </summary>
         public void Dispose()
         {
-            // Disposing releases nothing; only destroy frees the native object.
+            // Disposing frees the native object through destroy.
             Dispose(true);
             GC.SuppressFinalize(this);
         }

@@ -148,6 +148,10 @@ namespace ObviFen
 
 		protected virtual void Dispose([MarshalAs(UnmanagedType.U1)] bool disposing)
 		{
+			if (disposing)
+			{
+				destroy();
+			}
 		}
 
 		public void Dispose()

@@ -277,6 +277,10 @@ public class DRAVIVIOMainProcessCLI : System.IDisposable
     ////////////////////////////////////////////////////////////////////////////
     protected virtual void Dispose([System.Runtime.InteropServices.MarshalAs(System.Runtime.InteropServices.UnmanagedType.U1)] bool A_0)
     {
+        if (A_0)
+        {
+            destroy();
+        }
     }
 
     public void Dispose()

@@ -52,6 +52,10 @@ namespace ObviFen
         
         protected virtual void Dispose([cli::MarshalAs(cli::UnmanagedType.U1)] bool A_0)
         {
+            if (A_0)
+            {
+                this.destroy();
+            }
         }
         
         public void Dispose()
