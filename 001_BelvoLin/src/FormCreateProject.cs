@@ -62,11 +62,19 @@ namespace BelvoLin
         }
 
         /// <summary>
+        /// Disposes the page the panel shows, so its handles do not pile up.
+        /// </summary>
+        private void disposePage()
+        {
+            while (this.PNL_contentPanel.Controls.Count > 0) this.PNL_contentPanel.Controls[0].Dispose();
+        }
+
+        /// <summary>
         /// Each page button disposes the current page of the panel and adds a newly built one.
         /// </summary>
         private void BTN_dnnClasses_Click(object sender, EventArgs e)
         {
-            while (this.PNL_contentPanel.Controls.Count > 0) this.PNL_contentPanel.Controls[0].Dispose();
+            disposePage();
             Classes cla = new Classes();
             cla.setMainProcess(_mainprocess);
             this.PNL_contentPanel.Controls.Add(cla);
@@ -74,7 +82,7 @@ namespace BelvoLin
 
         private void BTN_workflows_Click(object sender, EventArgs e)
         {
-            while (this.PNL_contentPanel.Controls.Count > 0) this.PNL_contentPanel.Controls[0].Dispose();
+            disposePage();
             Workflows wfl = new Workflows();
             wfl.setMainprocess(_mainprocess);
             this.PNL_contentPanel.Controls.Add(wfl);
@@ -82,7 +90,7 @@ namespace BelvoLin
 
         private void BTN_platform_Click(object sender, EventArgs e)
         {
-            while (this.PNL_contentPanel.Controls.Count > 0) this.PNL_contentPanel.Controls[0].Dispose();
+            disposePage();
             Platforms pfl = new Platforms();
             pfl.setMainProcess(_mainprocess);
             this.PNL_contentPanel.Controls.Add(pfl);
@@ -90,7 +98,7 @@ namespace BelvoLin
 
         private void BTN_advanced_Click(object sender, EventArgs e)
         {
-            while (this.PNL_contentPanel.Controls.Count > 0) this.PNL_contentPanel.Controls[0].Dispose();
+            disposePage();
             ProjectSetup.Advanced adv = new ProjectSetup.Advanced();
             adv.setMainProcess(_mainprocess);
             // Of the pages, only Advanced gets initForm, and only after its main process is set.
@@ -100,7 +108,7 @@ namespace BelvoLin
 
         private void BTN_images_Click(object sender, EventArgs e)
         {
-            while (this.PNL_contentPanel.Controls.Count > 0) this.PNL_contentPanel.Controls[0].Dispose();
+            disposePage();
             ProjectSetup.Image image = new ProjectSetup.Image();
             image.setMainProcess(_mainprocess);
             this.PNL_contentPanel.Controls.Add(image);

@@ -119,22 +119,8 @@ namespace BelvoLin.Device
 
         private void NUD_delay_ValueChanged(object sender, EventArgs e)
         {
-            if(!_updatingValues)
-            {
-                try
-                {
-                    _updatingValues = true;
-
-                    decimal freq = 1000 / NUD_delay.Value;
-                    NUD_capturesPerSecond.Value = NUD_maxImages.Value * freq;
-
-                    _updatingValues = false;
-                }
-                catch(Exception)
-                {
-                    _updatingValues = false;
-                }
-            }
+            // The delay enters the same product of image count and frequency.
+            NUD_maxImages_ValueChanged(sender, e);
         }
     }
 }
