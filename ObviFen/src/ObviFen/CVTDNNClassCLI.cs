@@ -28,7 +28,7 @@ public class CVTDNNClassCLI
             if (_pwClass != null)
             {
                 NativeMethods.DNNClassDestroy(_pwClass);
-                NativeMethods.@delete((void*)_pwClass, 8uL);
+                NativeMethods.delete(_pwClass, 8uL);
             }
         }
     }

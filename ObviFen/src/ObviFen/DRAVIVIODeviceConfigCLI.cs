@@ -24,7 +24,7 @@ public class DRAVIVIODeviceConfigCLI
         unsafe
         {
             WCVTDeviceConfig.ReleaseNative(_pwConfig);
-            NativeMethods.@delete((void*)_pwConfig, 8uL);
+            NativeMethods.delete(_pwConfig, 8uL);
         }
     }
 

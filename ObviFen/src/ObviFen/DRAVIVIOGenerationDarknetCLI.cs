@@ -18,7 +18,7 @@ namespace ObviFen
 			unsafe
 			{
 				NativeMethods.GenerationDestroy(_pwGeneration);
-				NativeMethods.@delete((void*)_pwGeneration, 8uL);
+				NativeMethods.delete(_pwGeneration, 8uL);
 			}
 		}
 

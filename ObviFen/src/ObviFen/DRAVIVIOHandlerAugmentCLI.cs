@@ -4,7 +4,7 @@ namespace ObviFen
   /// Wraps a native augmentation handler. While the handler pointer is null, every call does
   /// nothing and returns a fixed default.
   /// </summary>
-  public class DRAVIVIOHandlerAugmentCLI : ObserverRegistry, System.IDisposable
+  public class DRAVIVIOHandlerAugmentCLI : AugmentObserverRegistry, System.IDisposable
     {
     private unsafe WCVTHandlerAugment* _pwAugmentHandler;
     private EventGenerationStarted _cbGenerationStarted;
@@ -70,10 +70,10 @@ namespace ObviFen
       if (handler != null)
       {
         NativeMethods.AugmentDestroy(handler);
-        NativeMethods.@delete((void*)handler, 8uL);
+        NativeMethods.delete(handler, 8uL);
         _pwAugmentHandler = null;
       }
-      System.GC.KeepAlive((object)this);
+      System.GC.KeepAlive(this);
     }
 
     /// <summary>
@@ -83,21 +83,21 @@ namespace ObviFen
     public unsafe bool process()
     {
       WCVTHandlerAugment* handler = _pwAugmentHandler;
-      if (handler != (WCVTHandlerAugment*)0)
+      if (handler != null)
       {
         bool result = NativeMethods.AugmentProcess(handler);
         // Keeps this object reachable until the native call has returned, so it cannot be
         // finalized while the call is running.
-        System.GC.KeepAlive((object)this);
+        System.GC.KeepAlive(this);
         return result;
       }
-      System.GC.KeepAlive((object)this);
+      System.GC.KeepAlive(this);
       return false;
     }
 
     public unsafe void processStop() {
       WCVTHandlerAugment* handler = _pwAugmentHandler;
-      if (handler != (WCVTHandlerAugment*)0)
+      if (handler != null)
         NativeMethods.AugmentProcessStop(handler);
     }
 
@@ -108,13 +108,13 @@ namespace ObviFen
     public unsafe bool processIsStopped()
     {
       WCVTHandlerAugment* handler = _pwAugmentHandler;
-      if (handler != (WCVTHandlerAugment*)0)
+      if (handler != null)
       {
         bool result = NativeMethods.AugmentProcessIsStopped(handler);
-        System.GC.KeepAlive((object)this);
+        System.GC.KeepAlive(this);
         return result;
       }
-      System.GC.KeepAlive((object)this);
+      System.GC.KeepAlive(this);
       return true;
     }
 
@@ -171,7 +171,7 @@ namespace ObviFen
     public void Dispose()
     {
       Dispose(true);
-      System.GC.SuppressFinalize((object)this);
+      System.GC.SuppressFinalize(this);
     }
   }
 }

@@ -11,7 +11,7 @@ namespace ObviFen
 
 		public unsafe DRAVIVIOHandlerAutomationCLI()
 		{
-			_pwRef = (WCVTHandlerAutomation*)0;
+			_pwRef = null;
 		}
 
 		internal unsafe DRAVIVIOHandlerAutomationCLI(WCVTHandlerAutomation* Handler)
@@ -26,14 +26,14 @@ namespace ObviFen
 		public unsafe void destroy()
 		{
 			WCVTHandlerAutomation* ptr = _pwRef;
-			if (ptr != (WCVTHandlerAutomation*)0)
+			if (ptr != null)
 			{
 				WCVTHandlerAutomation* handler = ptr;
 				NativeMethods.AutomationDestroy(handler);
-				NativeMethods.@delete((void*)handler, 8uL);
-				_pwRef = (WCVTHandlerAutomation*)0;
+				NativeMethods.delete(handler, 8uL);
+				_pwRef = null;
 			}
-			GC.KeepAlive((object)this);
+			GC.KeepAlive(this);
 		}
 
 		/// <summary>
@@ -43,11 +43,11 @@ namespace ObviFen
 		public unsafe void setRotationAngle(double Degrees)
 		{
 			WCVTHandlerAutomation* ptr = _pwRef;
-			if (ptr != (WCVTHandlerAutomation*)0)
+			if (ptr != null)
 			{
 				NativeMethods.AutomationSetRotationAngle(ptr, Degrees);
 			}
-			GC.KeepAlive((object)this);
+			GC.KeepAlive(this);
 		}
 
 		/// <summary>
@@ -57,7 +57,7 @@ namespace ObviFen
 		public unsafe void setRotationCenter(PointF AbsCenter)
 		{
 			WCVTHandlerAutomation* ptr = _pwRef;
-			if (ptr != (WCVTHandlerAutomation*)0)
+			if (ptr != null)
 			{
 				WCVTHandlerAutomation* handler = ptr;
 				double x;
@@ -65,7 +65,7 @@ namespace ObviFen
 				x = AbsCenter.X;
 				NativeMethods.AutomationSetRotationCenter(handler, x, y);
 			}
-			GC.KeepAlive((object)this);
+			GC.KeepAlive(this);
 		}
 
 		/// <summary>
@@ -75,13 +75,13 @@ namespace ObviFen
 		public unsafe bool process()
 		{
 			WCVTHandlerAutomation* ptr = _pwRef;
-			if (ptr != (WCVTHandlerAutomation*)0)
+			if (ptr != null)
 			{
 				bool result = NativeMethods.AutomationProcess(ptr);
-				GC.KeepAlive((object)this);
+				GC.KeepAlive(this);
 				return result;
 			}
-			GC.KeepAlive((object)this);
+			GC.KeepAlive(this);
 			return false;
 		}
 
@@ -91,7 +91,7 @@ namespace ObviFen
 		public unsafe void setImageSet(DRAVIVIOImageSetCLI ImageSet)
 		{
 			WCVTHandlerAutomation* ptr = _pwRef;
-			if (ptr != (WCVTHandlerAutomation*)0 && ImageSet != null)
+			if (ptr != null && ImageSet != null)
 			{
 				NativeMethods.AutomationSetImageSet(ptr, ImageSet.getWrapperImageSet());
 			}
@@ -103,13 +103,13 @@ namespace ObviFen
 		public unsafe DRAVIVIOTrainSetCLI[] getAvailableTrainSets()
 		{
 			WCVTHandlerAutomation* ptr = _pwRef;
-			return ptr != (WCVTHandlerAutomation*)0 ? DRAVIVIOTrainSetCLI.wrapAll(NativeMethods.AutomationGetAvailableTrainSets(ptr)) : new DRAVIVIOTrainSetCLI[0];
+			return ptr != null ? DRAVIVIOTrainSetCLI.wrapAll(NativeMethods.AutomationGetAvailableTrainSets(ptr)) : new DRAVIVIOTrainSetCLI[0];
 		}
 
 		public unsafe void setStartTrainSet(DRAVIVIOTrainSetCLI TrainSet)
 		{
 			WCVTHandlerAutomation* ptr = _pwRef;
-			if (ptr != (WCVTHandlerAutomation*)0 && TrainSet != null)
+			if (ptr != null && TrainSet != null)
 			{
 				NativeMethods.AutomationSetStartTrainSet(ptr, TrainSet.getWrapperTrainSet());
 			}
@@ -121,13 +121,13 @@ namespace ObviFen
 		public unsafe DRAVIVIOTrainSetCLI[] getAvailableValueTrainSets()
 		{
 			WCVTHandlerAutomation* ptr = _pwRef;
-			return ptr != (WCVTHandlerAutomation*)0 ? DRAVIVIOTrainSetCLI.wrapAll(NativeMethods.AutomationGetAvailableValueTrainSets(ptr)) : new DRAVIVIOTrainSetCLI[0];
+			return ptr != null ? DRAVIVIOTrainSetCLI.wrapAll(NativeMethods.AutomationGetAvailableValueTrainSets(ptr)) : new DRAVIVIOTrainSetCLI[0];
 		}
 
 		public unsafe void setValueTrainSets(DRAVIVIOTrainSetCLI[] TrainSets)
 		{
 			WCVTHandlerAutomation* ptr = _pwRef;
-			if (ptr != (WCVTHandlerAutomation*)0)
+			if (ptr != null)
 			{
 				NativeMethods.AutomationSetValueTrainSets(ptr, Array.ConvertAll(TrainSets, t => (IntPtr)t.getWrapperTrainSet()));
 			}
@@ -140,7 +140,7 @@ namespace ObviFen
 		public unsafe void getValueData(ref double Degrees, ref PointF Center)
 		{
 			WCVTHandlerAutomation* ptr = _pwRef;
-			if (ptr != (WCVTHandlerAutomation*)0)
+			if (ptr != null)
 			{
 				NativeMethods.AutomationGetValueData(ptr, ref Degrees, ref Center);
 			}
@@ -157,7 +157,7 @@ namespace ObviFen
 		public void Dispose()
 		{
 			Dispose(true);
-			GC.SuppressFinalize((object)this);
+			GC.SuppressFinalize(this);
 		}
 	}
 }

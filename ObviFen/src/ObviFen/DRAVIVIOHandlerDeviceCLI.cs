@@ -19,7 +19,7 @@ namespace ObviFen
 
 		public unsafe DRAVIVIOHandlerDeviceCLI()
 		{
-			_pWrapper = (WCVTHandlerDevice*)0;
+			_pWrapper = null;
 			_mtx = new Mutex();
 			_imgFrameBmp = null;
 		}
@@ -34,13 +34,13 @@ namespace ObviFen
 		{
 			releaseDevice();
 			WCVTHandlerDevice* ptr = _pWrapper;
-			if (ptr != (WCVTHandlerDevice*)0)
+			if (ptr != null)
 			{
 				NativeMethods.DeviceHandlerDestroy(ptr);
-				NativeMethods.@delete((void*)ptr, 8uL);
-				_pWrapper = (WCVTHandlerDevice*)0;
+				NativeMethods.delete(ptr, 8uL);
+				_pWrapper = null;
 			}
-			GC.KeepAlive((object)this);
+			GC.KeepAlive(this);
 		}
 
 		/// <summary>
@@ -50,7 +50,7 @@ namespace ObviFen
 		public unsafe bool initDevice(DRAVIVIODeviceConfigCLI Cfg)
 		{
 			WCVTHandlerDevice* ptr = _pWrapper;
-			return ptr != (WCVTHandlerDevice*)0 && Cfg != null && NativeMethods.DeviceInit(ptr, Cfg.getWrapperConfig());
+			return ptr != null && Cfg != null && NativeMethods.DeviceInit(ptr, Cfg.getWrapperConfig());
 		}
 
 		/// <summary>
@@ -103,7 +103,7 @@ namespace ObviFen
 		public unsafe DRAVIVIODeviceParameterCLI[] getParameters()
 		{
 			WCVTHandlerDevice* ptr = _pWrapper;
-			return ptr != (WCVTHandlerDevice*)0 ? DRAVIVIODeviceParameterCLI.fromRows(NativeMethods.DeviceGetParameters(ptr)) : new DRAVIVIODeviceParameterCLI[0];
+			return ptr != null ? DRAVIVIODeviceParameterCLI.fromRows(NativeMethods.DeviceGetParameters(ptr)) : new DRAVIVIODeviceParameterCLI[0];
 		}
 
 		/// <summary>
@@ -112,7 +112,7 @@ namespace ObviFen
 		public unsafe void setParameters(DRAVIVIODeviceParameterCLI[] Parameters)
 		{
 			WCVTHandlerDevice* ptr = _pWrapper;
-			if (ptr != (WCVTHandlerDevice*)0)
+			if (ptr != null)
 			{
 				foreach (DRAVIVIODeviceParameterCLI parameter in Parameters)
 				{
@@ -127,7 +127,7 @@ namespace ObviFen
 		public unsafe void grabAndAddToImageSet(DRAVIVIOImageSetCLI ImageSet)
 		{
 			WCVTHandlerDevice* ptr = _pWrapper;
-			if (ptr != (WCVTHandlerDevice*)0 && ImageSet != null)
+			if (ptr != null && ImageSet != null)
 			{
 				NativeMethods.DeviceGrabAndAddToImageSet(ptr, ImageSet.getWrapperImageSet());
 			}
@@ -146,14 +146,14 @@ namespace ObviFen
 		public unsafe bool destroyDevice()
 		{
 			WCVTHandlerDevice* ptr = _pWrapper;
-			if (ptr != (WCVTHandlerDevice*)0)
+			if (ptr != null)
 			{
 				_imgFrameBmp = null;
 				bool result = NativeMethods.DeviceDestroy(ptr);
-				GC.KeepAlive((object)this);
+				GC.KeepAlive(this);
 				return result;
 			}
-			GC.KeepAlive((object)this);
+			GC.KeepAlive(this);
 			return false;
 		}
 
@@ -161,13 +161,13 @@ namespace ObviFen
 		public unsafe bool isInited()
 		{
 			WCVTHandlerDevice* ptr = _pWrapper;
-			if (ptr != (WCVTHandlerDevice*)0)
+			if (ptr != null)
 			{
 				bool result = NativeMethods.DeviceIsInited(ptr);
-				GC.KeepAlive((object)this);
+				GC.KeepAlive(this);
 				return result;
 			}
-			GC.KeepAlive((object)this);
+			GC.KeepAlive(this);
 			return false;
 		}
 
@@ -179,13 +179,13 @@ namespace ObviFen
 		public unsafe bool open()
 		{
 			WCVTHandlerDevice* ptr = _pWrapper;
-			if (ptr != (WCVTHandlerDevice*)0)
+			if (ptr != null)
 			{
 				bool result = NativeMethods.DeviceOpen(ptr);
-				GC.KeepAlive((object)this);
+				GC.KeepAlive(this);
 				return result;
 			}
-			GC.KeepAlive((object)this);
+			GC.KeepAlive(this);
 			return false;
 		}
 
@@ -193,13 +193,13 @@ namespace ObviFen
 		public unsafe bool close()
 		{
 			WCVTHandlerDevice* ptr = _pWrapper;
-			if (ptr != (WCVTHandlerDevice*)0)
+			if (ptr != null)
 			{
 				bool result = NativeMethods.DeviceClose(ptr);
-				GC.KeepAlive((object)this);
+				GC.KeepAlive(this);
 				return result;
 			}
-			GC.KeepAlive((object)this);
+			GC.KeepAlive(this);
 			return false;
 		}
 
@@ -207,13 +207,13 @@ namespace ObviFen
 		public unsafe bool start()
 		{
 			WCVTHandlerDevice* ptr = _pWrapper;
-			if (ptr != (WCVTHandlerDevice*)0)
+			if (ptr != null)
 			{
 				bool result = NativeMethods.DeviceStart(ptr);
-				GC.KeepAlive((object)this);
+				GC.KeepAlive(this);
 				return result;
 			}
-			GC.KeepAlive((object)this);
+			GC.KeepAlive(this);
 			return false;
 		}
 
@@ -221,13 +221,13 @@ namespace ObviFen
 		public unsafe bool stop()
 		{
 			WCVTHandlerDevice* ptr = _pWrapper;
-			if (ptr != (WCVTHandlerDevice*)0)
+			if (ptr != null)
 			{
 				bool result = NativeMethods.DeviceStop(ptr);
-				GC.KeepAlive((object)this);
+				GC.KeepAlive(this);
 				return result;
 			}
-			GC.KeepAlive((object)this);
+			GC.KeepAlive(this);
 			return false;
 		}
 
@@ -239,13 +239,13 @@ namespace ObviFen
 		public unsafe bool isStarted()
 		{
 			WCVTHandlerDevice* ptr = _pWrapper;
-			if (ptr != (WCVTHandlerDevice*)0)
+			if (ptr != null)
 			{
 				bool result = NativeMethods.DeviceIsStarted(ptr);
-				GC.KeepAlive((object)this);
+				GC.KeepAlive(this);
 				return result;
 			}
-			GC.KeepAlive((object)this);
+			GC.KeepAlive(this);
 			return false;
 		}
 
@@ -253,13 +253,13 @@ namespace ObviFen
 		public unsafe bool grabFrame()
 		{
 			WCVTHandlerDevice* ptr = _pWrapper;
-			if (ptr != (WCVTHandlerDevice*)0)
+			if (ptr != null)
 			{
 				bool result = NativeMethods.DeviceGrabFrame(ptr);
-				GC.KeepAlive((object)this);
+				GC.KeepAlive(this);
 				return result;
 			}
-			GC.KeepAlive((object)this);
+			GC.KeepAlive(this);
 			return false;
 		}
 
@@ -296,7 +296,7 @@ namespace ObviFen
 		public void Dispose()
 		{
 			Dispose(true);
-			GC.SuppressFinalize((object)this);
+			GC.SuppressFinalize(this);
 		}
 	}
 }

@@ -17,7 +17,7 @@ namespace ObviFen
 
 		public unsafe DRAVIVIOHandlerDownloadCLI()
 		{
-			_pwDownloadHandler = (WCVTHandlerDownload*)0;
+			_pwDownloadHandler = null;
 			_cbDownloadStarted = null;
 			_cbDownloadUpdate = null;
 			_cbDownloadFinished = null;
@@ -36,13 +36,13 @@ namespace ObviFen
 		public unsafe void destroy()
 		{
 			WCVTHandlerDownload* ptr = _pwDownloadHandler;
-			if (ptr != (WCVTHandlerDownload*)0)
+			if (ptr != null)
 			{
 				NativeMethods.DownloadDestroy(ptr);
-				NativeMethods.@delete((void*)ptr, 8uL);
-				_pwDownloadHandler = (WCVTHandlerDownload*)0;
+				NativeMethods.delete(ptr, 8uL);
+				_pwDownloadHandler = null;
 			}
-			GC.KeepAlive((object)this);
+			GC.KeepAlive(this);
 		}
 
 		/// <summary>
@@ -51,7 +51,7 @@ namespace ObviFen
 		public unsafe string[] getFileList(string Address)
 		{
 			WCVTHandlerDownload* ptr = _pwDownloadHandler;
-			return ptr != (WCVTHandlerDownload*)0 ? NativeMethods.DownloadGetFileList(ptr, Address) : null;
+			return ptr != null ? NativeMethods.DownloadGetFileList(ptr, Address) : null;
 		}
 
 		/// <summary>
@@ -62,7 +62,7 @@ namespace ObviFen
 		public unsafe bool download(string Address, string[] Files, string LocalDirectory)
 		{
 			WCVTHandlerDownload* ptr = _pwDownloadHandler;
-			return ptr != (WCVTHandlerDownload*)0 && NativeMethods.DownloadFiles(ptr, Address, Files, LocalDirectory);
+			return ptr != null && NativeMethods.DownloadFiles(ptr, Address, Files, LocalDirectory);
 		}
 
 		/// <summary>
@@ -71,7 +71,7 @@ namespace ObviFen
 		public unsafe int getProgress()
 		{
 			WCVTHandlerDownload* ptr = _pwDownloadHandler;
-			return ptr != (WCVTHandlerDownload*)0 ? NativeMethods.DownloadGetProgress(ptr) : 0;
+			return ptr != null ? NativeMethods.DownloadGetProgress(ptr) : 0;
 		}
 
 		/// <summary>
@@ -81,13 +81,13 @@ namespace ObviFen
 		public unsafe bool stopDownload()
 		{
 			WCVTHandlerDownload* ptr = _pwDownloadHandler;
-			if (ptr != (WCVTHandlerDownload*)0)
+			if (ptr != null)
 			{
 				bool result = NativeMethods.DownloadStop(ptr);
-				GC.KeepAlive((object)this);
+				GC.KeepAlive(this);
 				return result;
 			}
-			GC.KeepAlive((object)this);
+			GC.KeepAlive(this);
 			return false;
 		}
 
@@ -151,7 +151,7 @@ namespace ObviFen
 		public void Dispose()
 		{
 			Dispose(true);
-			GC.SuppressFinalize((object)this);
+			GC.SuppressFinalize(this);
 		}
 	}
 }

@@ -62,10 +62,10 @@ public class DRAVIVIOHandlerImageViewCLI : ImageViewObserverRegistry, IDisposabl
         if (ptr != null)
         {
             NativeMethods.ImageViewDestroy(ptr);
-            NativeMethods.@delete((void*)ptr, 8uL);
+            NativeMethods.delete(ptr, 8uL);
             _pwImageViewHandler = null;
         }
-        GC.KeepAlive((object)this);
+        GC.KeepAlive(this);
     }
 
     public unsafe string[] getAvailableMarkDrawInfos() { return NativeMethods.ImageViewGetAvailableMarkDrawInfos(); }
@@ -269,7 +269,7 @@ public class DRAVIVIOHandlerImageViewCLI : ImageViewObserverRegistry, IDisposabl
     public void Dispose()
     {
         Dispose(true);
-        GC.SuppressFinalize((object)this);
+        GC.SuppressFinalize(this);
     }
 }
 }

@@ -26,10 +26,10 @@ public class DRAVIVIOHandlerLicenseCLI : IDisposable
         if (ptr != null)
         {
             NativeMethods.LicenseDestroy(ptr);
-            NativeMethods.@delete((void*)ptr, 8uL);
+            NativeMethods.delete(ptr, 8uL);
             _pwLicenseHandler = null;
         }
-        GC.KeepAlive((object)this);
+        GC.KeepAlive(this);
     }
 
     // Stores the key the user entered.
@@ -61,7 +61,7 @@ public class DRAVIVIOHandlerLicenseCLI : IDisposable
     public void Dispose()
     {
         Dispose(true);
-        GC.SuppressFinalize((object)this);
+        GC.SuppressFinalize(this);
     }
 }
 }

@@ -40,7 +40,7 @@ public class DRAVIVIOHandlerMarkCLI : MarkObserverList, System.IDisposable
     //! Constructor.
     public unsafe DRAVIVIOHandlerMarkCLI()
     {
-           _pwMarkHandler = (WCVTHandlerMark*)null;
+           _pwMarkHandler = null;
     }
 
 
@@ -80,8 +80,8 @@ public class DRAVIVIOHandlerMarkCLI : MarkObserverList, System.IDisposable
         if ((__pwMarkHandler != null))
         {
             NativeMethods.MarkHandlerDestroy(__pwMarkHandler);
-            NativeMethods.@delete((void*)__pwMarkHandler, 8uL);
-            _pwMarkHandler = (WCVTHandlerMark*)null;
+            NativeMethods.delete(__pwMarkHandler, 8uL);
+            _pwMarkHandler = null;
         }
     }
 
@@ -107,7 +107,7 @@ public class DRAVIVIOHandlerMarkCLI : MarkObserverList, System.IDisposable
             {
                 Module1.dks(__pwMarkHandler, Value);
             }
-            System.GC.KeepAlive((object)this);
+            System.GC.KeepAlive(this);
         }
     }
 
@@ -130,11 +130,11 @@ public class DRAVIVIOHandlerMarkCLI : MarkObserverList, System.IDisposable
             if ((__pwMarkHandler != null))
             {
                 result = Module1.dkt(__pwMarkHandler);
-                System.GC.KeepAlive((object)this);
+                System.GC.KeepAlive(this);
                 return result;
             }
 
-            System.GC.KeepAlive((object)this);
+            System.GC.KeepAlive(this);
         }
         return false;
     }
@@ -157,11 +157,11 @@ public class DRAVIVIOHandlerMarkCLI : MarkObserverList, System.IDisposable
             if ((__pwMarkHandler != null))
             {
                 result = Module1.dkv(__pwMarkHandler);
-                System.GC.KeepAlive((object)this);
+                System.GC.KeepAlive(this);
                 return result;
             }
 
-            System.GC.KeepAlive((object)this);
+            System.GC.KeepAlive(this);
         }
         return false;
     }
@@ -204,11 +204,11 @@ public class DRAVIVIOHandlerMarkCLI : MarkObserverList, System.IDisposable
         if ((__pwMarkHandler != null))
         {
             result = Module1.dkx(__pwMarkHandler);
-            System.GC.KeepAlive((object)this);
+            System.GC.KeepAlive(this);
             return result;
         }
 
-        System.GC.KeepAlive((object)this);
+        System.GC.KeepAlive(this);
         return 0;
     }
 
@@ -228,11 +228,11 @@ public class DRAVIVIOHandlerMarkCLI : MarkObserverList, System.IDisposable
         if ((__pwMarkHandler != null))
         {
             result = Module1.dle(__pwMarkHandler);
-            System.GC.KeepAlive((object)this);
+            System.GC.KeepAlive(this);
             return result;
         }
 
-        System.GC.KeepAlive((object)this);
+        System.GC.KeepAlive(this);
         return 0;
     }
 
@@ -252,11 +252,11 @@ public class DRAVIVIOHandlerMarkCLI : MarkObserverList, System.IDisposable
         if ((__pwMarkHandler != null))
         {
             result = Module1.dli(__pwMarkHandler);
-            System.GC.KeepAlive((object)this);
+            System.GC.KeepAlive(this);
             return result;
         }
 
-        System.GC.KeepAlive((object)this);
+        System.GC.KeepAlive(this);
         return 0;
     }
 
@@ -279,7 +279,7 @@ public class DRAVIVIOHandlerMarkCLI : MarkObserverList, System.IDisposable
             {
                 Module1.dln(__pwMarkHandler);
             }
-            System.GC.KeepAlive((object)this);
+            System.GC.KeepAlive(this);
         }
     }
 
@@ -816,14 +816,14 @@ public class DRAVIVIOHandlerMarkCLI : MarkObserverList, System.IDisposable
     // Dispose class instance.
     // 
     // Parameter(s):
-    // A_0 - If true, it is called from user dispose.
+    // disposing - If true, it is called from user dispose.
     //        Otherwise it is called from finalizer.
     //
     ////////////////////////////////////////////////////////////////////////////
-    protected virtual void Dispose([System.Runtime.InteropServices.MarshalAs(System.Runtime.InteropServices.UnmanagedType.U1)] bool A_0)
+    protected virtual void Dispose([System.Runtime.InteropServices.MarshalAs(System.Runtime.InteropServices.UnmanagedType.U1)] bool disposing)
     {
         // destruct is reached only from an explicit Dispose; the false path does nothing.
-        if (A_0)
+        if (disposing)
         {
             destruct();
         }
@@ -832,7 +832,7 @@ public class DRAVIVIOHandlerMarkCLI : MarkObserverList, System.IDisposable
     public void Dispose()
     {
         Dispose(true);
-        System.GC.SuppressFinalize((object)this);
+        System.GC.SuppressFinalize(this);
     }
 }
 }

@@ -45,10 +45,10 @@ public class DRAVIVIOHandlerProjectCLI : ProjectObserverRegistry, IDisposable
         if (ptr != null)
         {
             NativeMethods.ProjectHandlerDestroy(ptr);
-            NativeMethods.@delete((void*)ptr, 8uL);
+            NativeMethods.delete(ptr, 8uL);
             _pwProjectHandler = null;
         }
-        GC.KeepAlive((object)this);
+        GC.KeepAlive(this);
     }
 
     // Creates the project in the projects folder and opens it.
@@ -145,7 +145,7 @@ public class DRAVIVIOHandlerProjectCLI : ProjectObserverRegistry, IDisposable
     public void Dispose()
     {
         Dispose(true);
-        GC.SuppressFinalize((object)this);
+        GC.SuppressFinalize(this);
     }
 }
 

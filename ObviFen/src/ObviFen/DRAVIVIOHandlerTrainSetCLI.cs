@@ -11,7 +11,7 @@ namespace ObviFen
 // Further, there is a an implementation whose may be reference.
 //
 ////////////////////////////////////////////////////////////////////////////////
-public class DRAVIVIOHandlerTrainSetCLI : ObserverRegistry2, System.IDisposable
+public class DRAVIVIOHandlerTrainSetCLI : TrainSetObserverRegistry, System.IDisposable
 {
     /// <summary>
     /// Null until set. Getters then return 0 or false, and setters are dropped.
@@ -19,7 +19,7 @@ public class DRAVIVIOHandlerTrainSetCLI : ObserverRegistry2, System.IDisposable
     private unsafe WCVTHandlerTrainSet* _pwTrainSetHandler;
 
     /// <summary>
-    /// The observer array and count used by the callbacks come from the ObserverRegistry2 base
+    /// The observer array and count used by the callbacks come from the TrainSetObserverRegistry base
     /// class.
     /// </summary>
     private EventTrainSetChanged _cbTrainSetChanged = null;
@@ -32,7 +32,7 @@ public class DRAVIVIOHandlerTrainSetCLI : ObserverRegistry2, System.IDisposable
     //! Constructor.
     public unsafe DRAVIVIOHandlerTrainSetCLI()
     {
-           _pwTrainSetHandler = (WCVTHandlerTrainSet*)null;
+           _pwTrainSetHandler = null;
     }
 
     // Wraps the main process's train set handler and routes its events to the Callback methods.
@@ -60,10 +60,10 @@ public class DRAVIVIOHandlerTrainSetCLI : ObserverRegistry2, System.IDisposable
         if ((__pwTrainSetHandler != null))
         {
             NativeMethods.TrainSetDestroy(__pwTrainSetHandler);
-            NativeMethods.@delete((void*)__pwTrainSetHandler, 8uL);
-            _pwTrainSetHandler = (WCVTHandlerTrainSet*)null;
+            NativeMethods.delete(__pwTrainSetHandler, 8uL);
+            _pwTrainSetHandler = null;
         }
-        System.GC.KeepAlive((object)this);
+        System.GC.KeepAlive(this);
     }
 
     //
@@ -90,11 +90,11 @@ public class DRAVIVIOHandlerTrainSetCLI : ObserverRegistry2, System.IDisposable
         if ((__pwTrainSetHandler != null))
         {
             result = Module1.dpm(__pwTrainSetHandler);
-            System.GC.KeepAlive((object)this);
+            System.GC.KeepAlive(this);
             return result;
         }
 
-        System.GC.KeepAlive((object)this);
+        System.GC.KeepAlive(this);
         return 0;
     }
 
@@ -115,11 +115,11 @@ public class DRAVIVIOHandlerTrainSetCLI : ObserverRegistry2, System.IDisposable
         if ((__pwTrainSetHandler != null))
         {
             result = Module1.dpn(__pwTrainSetHandler);
-            System.GC.KeepAlive((object)this);
+            System.GC.KeepAlive(this);
             return result;
         }
 
-        System.GC.KeepAlive((object)this);
+        System.GC.KeepAlive(this);
         return 0;
     }
 
@@ -140,7 +140,7 @@ public class DRAVIVIOHandlerTrainSetCLI : ObserverRegistry2, System.IDisposable
             Module1.dpu(__pwTrainSetHandler, Value);
         }
 
-        System.GC.KeepAlive((object)this);
+        System.GC.KeepAlive(this);
     }
 
 
@@ -159,11 +159,11 @@ public class DRAVIVIOHandlerTrainSetCLI : ObserverRegistry2, System.IDisposable
         if ((__pwTrainSetHandler != null))
         {
             result = Module1.dpv(__pwTrainSetHandler);
-            System.GC.KeepAlive((object)this);
+            System.GC.KeepAlive(this);
             return result;
         }
 
-        System.GC.KeepAlive((object)this);
+        System.GC.KeepAlive(this);
         return false;
     }
 
@@ -184,7 +184,7 @@ public class DRAVIVIOHandlerTrainSetCLI : ObserverRegistry2, System.IDisposable
             Module1.dpw(__pwTrainSetHandler, Value);
         }
 
-        System.GC.KeepAlive((object)this);
+        System.GC.KeepAlive(this);
     }
 
 
@@ -203,11 +203,11 @@ public class DRAVIVIOHandlerTrainSetCLI : ObserverRegistry2, System.IDisposable
         if ((__pwTrainSetHandler != null))
         {
             result = Module1.dpx(__pwTrainSetHandler);
-            System.GC.KeepAlive((object)this);
+            System.GC.KeepAlive(this);
             return result;
         }
 
-        System.GC.KeepAlive((object)this);
+        System.GC.KeepAlive(this);
         return false;
     }
 
@@ -383,14 +383,14 @@ public class DRAVIVIOHandlerTrainSetCLI : ObserverRegistry2, System.IDisposable
     // Dispose class instance.
     // 
     // Parameter(s):
-    // A_0 - If true, it is called from user dispose.
+    // disposing - If true, it is called from user dispose.
     //        Otherwise it is called from finalizer.
     //
     ////////////////////////////////////////////////////////////////////////////
-    protected virtual void Dispose([System.Runtime.InteropServices.MarshalAs(System.Runtime.InteropServices.UnmanagedType.U1)] bool A_0)
+    protected virtual void Dispose([System.Runtime.InteropServices.MarshalAs(System.Runtime.InteropServices.UnmanagedType.U1)] bool disposing)
     {
         // destruct runs only from an explicit Dispose.
-        if (A_0)
+        if (disposing)
         {
             destruct();
         }
@@ -399,7 +399,7 @@ public class DRAVIVIOHandlerTrainSetCLI : ObserverRegistry2, System.IDisposable
     public void Dispose()
     {
         Dispose(true);
-        System.GC.SuppressFinalize((object)this);
+        System.GC.SuppressFinalize(this);
     }
 }
 }

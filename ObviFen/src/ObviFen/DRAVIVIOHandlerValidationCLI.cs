@@ -47,7 +47,7 @@ public class DRAVIVIOHandlerValidationCLI : ValidationObserverList, System.IDisp
     //! Constructor.
     public unsafe DRAVIVIOHandlerValidationCLI()
     {
-        _pwValidationHandler = (WCVTHandlerValidation*)null;
+        _pwValidationHandler = null;
     }
 
 
@@ -81,11 +81,11 @@ public class DRAVIVIOHandlerValidationCLI : ValidationObserverList, System.IDisp
                 result = Module1.dje(__pwValidationHandler);
                 // Keeps this wrapper reachable until the native call returns, so it cannot be
                 // collected while its pointer is in use.
-                System.GC.KeepAlive((object)this);
+                System.GC.KeepAlive(this);
                 return result;
             }
 
-            System.GC.KeepAlive((object)this);
+            System.GC.KeepAlive(this);
         }
         // Without a native handler, generation cannot start and false is returned.
         return false;
@@ -110,7 +110,7 @@ public class DRAVIVIOHandlerValidationCLI : ValidationObserverList, System.IDisp
                 Module1.djf(__pwValidationHandler);
             }
 
-            System.GC.KeepAlive((object)this);
+            System.GC.KeepAlive(this);
         }
     }
 
@@ -131,11 +131,11 @@ public class DRAVIVIOHandlerValidationCLI : ValidationObserverList, System.IDisp
             if ((__pwValidationHandler != null))
             {
                 result = Module1.djg(__pwValidationHandler);
-                System.GC.KeepAlive((object)this);
+                System.GC.KeepAlive(this);
                 return result;
             }
 
-            System.GC.KeepAlive((object)this);
+            System.GC.KeepAlive(this);
         }
         // With no native handler nothing can be running, so the process reports itself as stopped.
         return true;
@@ -158,11 +158,11 @@ public class DRAVIVIOHandlerValidationCLI : ValidationObserverList, System.IDisp
             if ((__pwValidationHandler != null))
             {
                 result = Module1.djh(__pwValidationHandler);
-                System.GC.KeepAlive((object)this);
+                System.GC.KeepAlive(this);
                 return result;
             }
 
-            System.GC.KeepAlive((object)this);
+            System.GC.KeepAlive(this);
         }
 
         // With no native handler there is no stop in progress, so false is returned.
@@ -245,7 +245,7 @@ public class DRAVIVIOHandlerValidationCLI : ValidationObserverList, System.IDisp
                 Module1.djm(__pwValidationHandler, Index);
             }
 
-            System.GC.KeepAlive((object)this);
+            System.GC.KeepAlive(this);
         }
     }
 
@@ -274,7 +274,7 @@ public class DRAVIVIOHandlerValidationCLI : ValidationObserverList, System.IDisp
                 Module1.djo(__pwValidationHandler);
             }
 
-            System.GC.KeepAlive((object)this);
+            System.GC.KeepAlive(this);
         }
     }
 
@@ -298,11 +298,11 @@ public class DRAVIVIOHandlerValidationCLI : ValidationObserverList, System.IDisp
             if ((__pwValidationHandler != null))
             {
                 result = Module1.djp(__pwValidationHandler, Index);
-                System.GC.KeepAlive((object)this);
+                System.GC.KeepAlive(this);
                 return result;
             }
 
-            System.GC.KeepAlive((object)this);
+            System.GC.KeepAlive(this);
         }
 
         // -1 is returned when there is no native handler.
@@ -329,11 +329,11 @@ public class DRAVIVIOHandlerValidationCLI : ValidationObserverList, System.IDisp
             if ((__pwValidationHandler != null))
             {
                 result = Module1.djq(__pwValidationHandler, Index);
-                System.GC.KeepAlive((object)this);
+                System.GC.KeepAlive(this);
                 return result;
             }
 
-            System.GC.KeepAlive((object)this);
+            System.GC.KeepAlive(this);
         }
 
         // -1 is returned when there is no native handler, the same fallback as getTrainSetIndex.
@@ -422,26 +422,26 @@ public class DRAVIVIOHandlerValidationCLI : ValidationObserverList, System.IDisp
     // Dispose class instance.
     // 
     // Parameter(s):
-    // A_0 - If true, it is called from user dispose.
+    // disposing - If true, it is called from user dispose.
     //        Otherwise it is called from finalizer.
     //
     ////////////////////////////////////////////////////////////////////////////
-    protected virtual unsafe void Dispose([System.Runtime.InteropServices.MarshalAs(System.Runtime.InteropServices.UnmanagedType.U1)] bool A_0)
+    protected virtual unsafe void Dispose([System.Runtime.InteropServices.MarshalAs(System.Runtime.InteropServices.UnmanagedType.U1)] bool disposing)
     {
         WCVTHandlerValidation* __pwValidationHandler = _pwValidationHandler;
-        if (A_0 && (__pwValidationHandler != null))
+        if (disposing && (__pwValidationHandler != null))
         {
             unloadAll();
             NativeMethods.ValidationDestroy(__pwValidationHandler);
-            NativeMethods.@delete((void*)__pwValidationHandler, 8uL);
-            _pwValidationHandler = (WCVTHandlerValidation*)null;
+            NativeMethods.delete(__pwValidationHandler, 8uL);
+            _pwValidationHandler = null;
         }
     }
 
     public void Dispose()
     {
         Dispose(true);
-        System.GC.SuppressFinalize((object)this);
+        System.GC.SuppressFinalize(this);
     }
 }
 }

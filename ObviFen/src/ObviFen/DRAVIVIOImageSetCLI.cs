@@ -11,7 +11,7 @@ namespace ObviFen
 
 		public unsafe DRAVIVIOImageSetCLI()
 		{
-			_pwImageSet = (WCVTImageSet*)0;
+			_pwImageSet = null;
 			_toStringValue = null;
 		}
 
@@ -45,7 +45,7 @@ namespace ObviFen
 		public unsafe void addTrainSets(string[] Files, [MarshalAs(UnmanagedType.U1)] bool Flat)
 		{
 			WCVTImageSet* ptr = _pwImageSet;
-			if (ptr != (WCVTImageSet*)0)
+			if (ptr != null)
 			{
 				NativeMethods.ImageSetAddTrainSets(ptr, Files);
 			}
@@ -57,13 +57,13 @@ namespace ObviFen
 		public unsafe string getAugmentation()
 		{
 			WCVTImageSet* ptr = _pwImageSet;
-			return ptr != (WCVTImageSet*)0 ? NativeMethods.ImageSetGetAugmentation(ptr) : null;
+			return ptr != null ? NativeMethods.ImageSetGetAugmentation(ptr) : null;
 		}
 
 		public unsafe void setAugmentation(string Augmentation)
 		{
 			WCVTImageSet* ptr = _pwImageSet;
-			if (ptr != (WCVTImageSet*)0)
+			if (ptr != null)
 			{
 				NativeMethods.ImageSetSetAugmentation(ptr, Augmentation);
 			}
@@ -72,7 +72,7 @@ namespace ObviFen
 		public unsafe string getName()
 		{
 			WCVTImageSet* ptr = _pwImageSet;
-			return ptr != (WCVTImageSet*)0 ? NativeMethods.ImageSetGetName(ptr) : null;
+			return ptr != null ? NativeMethods.ImageSetGetName(ptr) : null;
 		}
 
 		/// <summary>
@@ -82,14 +82,14 @@ namespace ObviFen
 		private unsafe void releaseImageSet()
 		{
 			WCVTImageSet* ptr = _pwImageSet;
-			if (ptr != (WCVTImageSet*)0)
+			if (ptr != null)
 			{
 				WCVTImageSet* imageSet = ptr;
 				NativeMethods.ImageSetDestroy(imageSet);
-				NativeMethods.@delete((void*)imageSet, 8uL);
-				_pwImageSet = (WCVTImageSet*)0;
+				NativeMethods.delete(imageSet, 8uL);
+				_pwImageSet = null;
 			}
-			GC.KeepAlive((object)this);
+			GC.KeepAlive(this);
 		}
 
 		/// <summary>
@@ -104,13 +104,13 @@ namespace ObviFen
 		public unsafe uint getTrainSetCount()
 		{
 			WCVTImageSet* ptr = _pwImageSet;
-			if (ptr != (WCVTImageSet*)0)
+			if (ptr != null)
 			{
 				uint count = NativeMethods.ImageSetGetTrainSetCount(ptr);
-				GC.KeepAlive((object)this);
+				GC.KeepAlive(this);
 				return count;
 			}
-			GC.KeepAlive((object)this);
+			GC.KeepAlive(this);
 			return 0u;
 		}
 
@@ -118,13 +118,13 @@ namespace ObviFen
 		public unsafe bool getActive()
 		{
 			WCVTImageSet* ptr = _pwImageSet;
-			if (ptr != (WCVTImageSet*)0)
+			if (ptr != null)
 			{
 				bool result = NativeMethods.ImageSetGetActive(ptr);
-				GC.KeepAlive((object)this);
+				GC.KeepAlive(this);
 				return result;
 			}
-			GC.KeepAlive((object)this);
+			GC.KeepAlive(this);
 			return false;
 		}
 
@@ -155,7 +155,7 @@ namespace ObviFen
 		public void Dispose()
 		{
 			Dispose(true);
-			GC.SuppressFinalize((object)this);
+			GC.SuppressFinalize(this);
 		}
 	}
 }

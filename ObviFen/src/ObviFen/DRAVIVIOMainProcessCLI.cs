@@ -129,10 +129,10 @@ public class DRAVIVIOMainProcessCLI : System.IDisposable
             // a repeated destroy does nothing.
             Module1.dka(__pwMainProcess);
             Module1.delete((void *)__pwMainProcess ,8);
-            _pwMainProcess = (WCVTMainProcess*)null;
+            _pwMainProcess = null;
         }
 
-        System.GC.KeepAlive((object)this);
+        System.GC.KeepAlive(this);
     }
 
 
@@ -271,13 +271,13 @@ public class DRAVIVIOMainProcessCLI : System.IDisposable
     // Dispose class instance.
     // 
     // Parameter(s):
-    // A_0 - If true, it is called from user dispose.
+    // disposing - If true, it is called from user dispose.
     //        Otherwise it is called from finalizer.
     //
     ////////////////////////////////////////////////////////////////////////////
-    protected virtual void Dispose([System.Runtime.InteropServices.MarshalAs(System.Runtime.InteropServices.UnmanagedType.U1)] bool A_0)
+    protected virtual void Dispose([System.Runtime.InteropServices.MarshalAs(System.Runtime.InteropServices.UnmanagedType.U1)] bool disposing)
     {
-        if (A_0)
+        if (disposing)
         {
             destroy();
         }
@@ -286,7 +286,7 @@ public class DRAVIVIOMainProcessCLI : System.IDisposable
     public void Dispose()
     {
         Dispose(true);
-        System.GC.SuppressFinalize((object)this);
+        System.GC.SuppressFinalize(this);
     }
 }
 }

@@ -11,7 +11,7 @@ namespace ObviFen
 
 		public unsafe DRAVIVIOMarkCLI()
 		{
-			_pwMark = (NativeMarkLayout*)0;
+			_pwMark = null;
 		}
 
 		internal unsafe DRAVIVIOMarkCLI(NativeMarkLayout* Mark)
@@ -41,7 +41,7 @@ namespace ObviFen
 		public unsafe int[] getClassIdx()
 		{
 			NativeMarkLayout* ptr = _pwMark;
-			return ptr != (NativeMarkLayout*)0 ? NativeMethods.MarkGetClassIds(ptr) : new int[0];
+			return ptr != null ? NativeMethods.MarkGetClassIds(ptr) : new int[0];
 		}
 
 		/// <summary>
@@ -70,13 +70,13 @@ namespace ObviFen
 		public unsafe PointF[] getPOIsGenerated(string Mode, SizeF ImgSize, int Count)
 		{
 			NativeMarkLayout* ptr = _pwMark;
-			return ptr != (NativeMarkLayout*)0 ? NativeMethods.MarkGetPOIsGenerated(ptr, Mode, ImgSize, Count) : new PointF[0];
+			return ptr != null ? NativeMethods.MarkGetPOIsGenerated(ptr, Mode, ImgSize, Count) : new PointF[0];
 		}
 
 		public unsafe SizeF getRelPOISize()
 		{
 			NativeMarkLayout* ptr = _pwMark;
-			return ptr != (NativeMarkLayout*)0 ? NativeMethods.MarkGetPOISize(ptr) : SizeF.Empty;
+			return ptr != null ? NativeMethods.MarkGetPOISize(ptr) : SizeF.Empty;
 		}
 
 		/// <summary>
@@ -86,13 +86,13 @@ namespace ObviFen
 		private unsafe void releaseMark()
 		{
 			NativeMarkLayout* ptr = _pwMark;
-			if (ptr != (NativeMarkLayout*)0)
+			if (ptr != null)
 			{
 				NativeMethods.MarkDestroy(ptr);
-				NativeMethods.@delete((void*)ptr, 8uL);
+				NativeMethods.delete(ptr, 8uL);
 			}
-			_pwMark = (NativeMarkLayout*)0;
-			GC.KeepAlive((object)this);
+			_pwMark = null;
+			GC.KeepAlive(this);
 		}
 
 		/// <summary>
@@ -110,13 +110,13 @@ namespace ObviFen
 		public unsafe int getUniqueId()
 		{
 			NativeMarkLayout* ptr = _pwMark;
-			if (ptr != (NativeMarkLayout*)0)
+			if (ptr != null)
 			{
 				int id = NativeMethods.MarkGetUniqueId(ptr);
-				GC.KeepAlive((object)this);
+				GC.KeepAlive(this);
 				return id;
 			}
-			GC.KeepAlive((object)this);
+			GC.KeepAlive(this);
 			return 0;
 		}
 
@@ -124,13 +124,13 @@ namespace ObviFen
 		public unsafe bool getIsHovered()
 		{
 			NativeMarkLayout* ptr = _pwMark;
-			if (ptr != (NativeMarkLayout*)0)
+			if (ptr != null)
 			{
 				bool result = NativeMethods.MarkGetIsHovered(ptr);
-				GC.KeepAlive((object)this);
+				GC.KeepAlive(this);
 				return result;
 			}
-			GC.KeepAlive((object)this);
+			GC.KeepAlive(this);
 			return false;
 		}
 
@@ -138,13 +138,13 @@ namespace ObviFen
 		public unsafe bool getIsSelected()
 		{
 			NativeMarkLayout* ptr = _pwMark;
-			if (ptr != (NativeMarkLayout*)0)
+			if (ptr != null)
 			{
 				bool result = NativeMethods.MarkGetIsSelected(ptr);
-				GC.KeepAlive((object)this);
+				GC.KeepAlive(this);
 				return result;
 			}
-			GC.KeepAlive((object)this);
+			GC.KeepAlive(this);
 			return false;
 		}
 
@@ -155,17 +155,17 @@ namespace ObviFen
 		public unsafe int getPOICountForSize(Size ImgSize)
 		{
 			NativeMarkLayout* ptr = _pwMark;
-			if (ptr != (NativeMarkLayout*)0)
+			if (ptr != null)
 			{
 				NativeMarkLayout* pWMark_ = ptr;
 				int iW_;
 				int iH_ = ImgSize.Height;
 				iW_ = ImgSize.Width;
 				int count = NativeMethods.MarkGetPOICountForSize(pWMark_, iW_, iH_);
-				GC.KeepAlive((object)this);
+				GC.KeepAlive(this);
 				return count;
 			}
-			GC.KeepAlive((object)this);
+			GC.KeepAlive(this);
 			return -1;
 		}
 
@@ -176,7 +176,7 @@ namespace ObviFen
 		public unsafe int isInsideEditAnchor(PointF RelativePos, Size ImgSize)
 		{
 			NativeMarkLayout* ptr = _pwMark;
-			if (ptr != (NativeMarkLayout*)0)
+			if (ptr != null)
 			{
 				NativeMarkLayout* _pwMark_ = ptr;
 				double relX;
@@ -187,10 +187,10 @@ namespace ObviFen
 				relY = RelativePos.Y;
 				relX = RelativePos.X;
 				int anchorIdx = NativeMethods.MarkIsInsideEditAnchor(_pwMark_, relX, relY, iW_, iH_);
-				GC.KeepAlive((object)this);
+				GC.KeepAlive(this);
 				return anchorIdx;
 			}
-			GC.KeepAlive((object)this);
+			GC.KeepAlive(this);
 			return -1;
 		}
 
@@ -201,7 +201,7 @@ namespace ObviFen
 		public unsafe void updateEditAnchor(int AnchorIdx, PointF RelativePos, Size ImgSize)
 		{
 			NativeMarkLayout* ptr = _pwMark;
-			if (ptr != (NativeMarkLayout*)0)
+			if (ptr != null)
 			{
 				NativeMarkLayout* _pwMark_ = ptr;
 				double relX;
@@ -213,7 +213,7 @@ namespace ObviFen
 				relX = RelativePos.X;
 				NativeMethods.MarkUpdateEditAnchor(_pwMark_, AnchorIdx, relX, relY, iW_, iH_);
 			}
-			GC.KeepAlive((object)this);
+			GC.KeepAlive(this);
 		}
 
 		protected virtual void Dispose([MarshalAs(UnmanagedType.U1)] bool disposing)
@@ -227,7 +227,7 @@ namespace ObviFen
 		public void Dispose()
 		{
 			Dispose(true);
-			GC.SuppressFinalize((object)this);
+			GC.SuppressFinalize(this);
 		}
 	}
 }

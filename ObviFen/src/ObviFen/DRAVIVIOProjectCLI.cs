@@ -57,10 +57,10 @@ public class DRAVIVIOProjectCLI : IDisposable
         if (ptr != null)
         {
             NativeMethods.ProjectDestroy(ptr);
-            NativeMethods.@delete((void*)ptr, 8uL);
+            NativeMethods.delete(ptr, 8uL);
             _pwProject = null;
         }
-        GC.KeepAlive((object)this);
+        GC.KeepAlive(this);
     }
 
     // Writes the new project to disk; false if it exists or its name is not a valid folder name.
@@ -346,7 +346,7 @@ public class DRAVIVIOProjectCLI : IDisposable
     public void Dispose()
     {
         Dispose(true);
-        GC.SuppressFinalize((object)this);
+        GC.SuppressFinalize(this);
     }
 }
 }

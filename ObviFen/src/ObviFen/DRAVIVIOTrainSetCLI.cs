@@ -24,7 +24,7 @@ public class DRAVIVIOTrainSetCLI
         unsafe
         {
             NativeMethods.TrainSetDestroyBlock(_pwTrainSet);
-            NativeMethods.@delete((void*)_pwTrainSet, 8uL);
+            NativeMethods.delete(_pwTrainSet, 8uL);
         }
     }
 

@@ -39,8 +39,8 @@ public class DRAVIVIOUserCLI : System.IDisposable
             Module1.delete((void *)__pwUser ,8);
         }
 
-        _pwUser = (WCVTUser*)null;
-        System.GC.KeepAlive((object)this);
+        _pwUser = null;
+        System.GC.KeepAlive(this);
     }
 
 
@@ -78,11 +78,11 @@ public class DRAVIVIOUserCLI : System.IDisposable
             if ((__pwUser != null))
             {
                 result = Module1.dqc(__pwUser);
-                System.GC.KeepAlive((object)this);
+                System.GC.KeepAlive(this);
                 return result;
             }
 
-            System.GC.KeepAlive((object)this);
+            System.GC.KeepAlive(this);
         }
         // With no native user this returns false, which cannot be told apart from a false native
         // result.
@@ -106,11 +106,11 @@ public class DRAVIVIOUserCLI : System.IDisposable
             if ((__pwUser != null))
             {
                 result = Module1.dqd(__pwUser);
-                System.GC.KeepAlive((object)this);
+                System.GC.KeepAlive(this);
                 return result;
             }
 
-            System.GC.KeepAlive((object)this);
+            System.GC.KeepAlive(this);
         }
         // Fallback of false when no native user exists, as in load.
         return false;
@@ -133,11 +133,11 @@ public class DRAVIVIOUserCLI : System.IDisposable
             if ((__pwUser != null))
             {
                 result = Module1.dqe(__pwUser);
-                System.GC.KeepAlive((object)this);
+                System.GC.KeepAlive(this);
                 return result;
             }
 
-            System.GC.KeepAlive((object)this);
+            System.GC.KeepAlive(this);
         }
         return false;
     }
@@ -159,11 +159,11 @@ public class DRAVIVIOUserCLI : System.IDisposable
             if ((__pwUser != null))
             {
                 result = Module1.dqf(__pwUser);
-                System.GC.KeepAlive((object)this);
+                System.GC.KeepAlive(this);
                 return result;
             }
 
-            System.GC.KeepAlive((object)this);
+            System.GC.KeepAlive(this);
         }
         return false;
     }
@@ -176,15 +176,15 @@ public class DRAVIVIOUserCLI : System.IDisposable
     // Dispose class instance.
     // 
     // Parameter(s):
-    // A_0 - If true, it is called from user dispose.
+    // disposing - If true, it is called from user dispose.
     //        Otherwise it is called from finalizer.
     //
     ////////////////////////////////////////////////////////////////////////////
-    protected virtual void Dispose([System.Runtime.InteropServices.MarshalAs(System.Runtime.InteropServices.UnmanagedType.U1)] bool A_0)
+    protected virtual void Dispose([System.Runtime.InteropServices.MarshalAs(System.Runtime.InteropServices.UnmanagedType.U1)] bool disposing)
     {
         // Native memory is released only on an explicit Dispose; the false path leaves it
         // untouched.
-        if (A_0)
+        if (disposing)
         {
             destruct();
         }
@@ -193,7 +193,7 @@ public class DRAVIVIOUserCLI : System.IDisposable
     public void Dispose()
     {
         Dispose(true);
-        System.GC.SuppressFinalize((object)this);
+        System.GC.SuppressFinalize(this);
     }
 }
 }

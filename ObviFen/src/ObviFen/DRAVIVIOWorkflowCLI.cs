@@ -31,7 +31,7 @@ public class DRAVIVIOWorkflowCLI
         unsafe
         {
             NativeMethods.WorkflowDestroy(_pwWorkflow);
-            NativeMethods.@delete((void*)_pwWorkflow, 8uL);
+            NativeMethods.delete(_pwWorkflow, 8uL);
         }
     }
 

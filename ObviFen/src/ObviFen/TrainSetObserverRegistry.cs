@@ -4,7 +4,7 @@ namespace ObviFen
     /// Fixed-capacity registry of up to 32 observers, kept packed at indices 0.._pObserversCnt-1
     /// with null slots after them; the array is created only on the first registration.
     /// </summary>
-    public class ObserverRegistry2
+    public class TrainSetObserverRegistry
     {
         protected DRAVIVIOHandlerTrainSetObserverCLI[] _pObservers;
         protected int _pObserversCnt;
@@ -85,7 +85,7 @@ namespace ObviFen
             // only up to the count and stop at the first null.
             return this._pObservers;
         }
-        public ObserverRegistry2()
+        public TrainSetObserverRegistry()
         {
             this._pObservers = null;
             this._pObserversCnt = 0;

@@ -2,7 +2,7 @@ using System.Runtime.InteropServices;
 
 namespace ObviFen
 {
-	public class ObserverRegistry
+	public class AugmentObserverRegistry
 	{
 		protected DRAVIVIOHandlerAugmentObserverCLI[] _pObservers;
 		protected int _pObserversCnt;
@@ -81,7 +81,7 @@ namespace ObviFen
             return _pObservers;
         }
 
-        public ObserverRegistry() : base()
+        public AugmentObserverRegistry() : base()
         {
             _pObservers = null;
             _pObserversCnt = 0;
