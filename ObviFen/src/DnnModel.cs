@@ -15,6 +15,6 @@ public struct DnnModel
     /// </summary>
     public static unsafe void ReleaseNative(DnnModel* model)
     {
-        Module1.DestroyDnnModel(model);
+        NativeMethods.DestroyDnnModel(model);
     }
 }

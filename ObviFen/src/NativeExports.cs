@@ -1,8 +1,8 @@
 using System.Drawing;
 using System.Linq;
 
-// The engine functions that the wrappers call, by engine object (see Module1).
-internal static unsafe partial class Module1
+// The engine functions that the wrappers call, by engine object (see NativeMethods).
+internal static unsafe partial class NativeMethods
 {
     // WCVTHandlerValidation
     public static bool dje(WCVTHandlerValidation* P) { return of<DRAVIVIOHandlerValidation>(P).processGeneration(); }
@@ -52,81 +52,81 @@ internal static unsafe partial class Module1
 internal static unsafe partial class NativeMethods
 {
     // WCVTImageSet
-    public static void ImageSetDestroy(WCVTImageSet* P) { Module1.release(P); }
-    public static uint ImageSetGetTrainSetCount(WCVTImageSet* P) { return (uint)Module1.of<DRAVIVIOImageSet>(P).trainSets.Count; }
-    public static bool ImageSetGetActive(WCVTImageSet* P) { return Module1.of<DRAVIVIOImageSet>(P).active; }
+    public static void ImageSetDestroy(WCVTImageSet* P) { release(P); }
+    public static uint ImageSetGetTrainSetCount(WCVTImageSet* P) { return (uint)of<DRAVIVIOImageSet>(P).trainSets.Count; }
+    public static bool ImageSetGetActive(WCVTImageSet* P) { return of<DRAVIVIOImageSet>(P).active; }
 
     // NativeMarkLayout
-    public static void MarkDestroy(NativeMarkLayout* P) { Module1.release(P); }
-    public static int MarkGetUniqueId(NativeMarkLayout* P) { return Module1.of<DRAVIVIOMark>(P).uniqueId; }
-    public static bool MarkGetIsHovered(NativeMarkLayout* P) { return Module1.of<DRAVIVIOMark>(P).hovered; }
-    public static bool MarkGetIsSelected(NativeMarkLayout* P) { return Module1.of<DRAVIVIOMark>(P).selected; }
-    public static int MarkGetPOICountForSize(NativeMarkLayout* P, int W, int H) { return Module1.of<DRAVIVIOMark>(P).getPOICountForSize(W, H); }
-    public static int MarkIsInsideEditAnchor(NativeMarkLayout* P, double RelX, double RelY, int W, int H) { return Module1.of<DRAVIVIOMark>(P).isInsideEditAnchor(RelX, RelY, W, H); }
-    public static void MarkUpdateEditAnchor(NativeMarkLayout* P, int Idx, double RelX, double RelY, int W, int H) { Module1.of<DRAVIVIOMark>(P).updateEditAnchor(Idx, RelX, RelY); }
+    public static void MarkDestroy(NativeMarkLayout* P) { release(P); }
+    public static int MarkGetUniqueId(NativeMarkLayout* P) { return of<DRAVIVIOMark>(P).uniqueId; }
+    public static bool MarkGetIsHovered(NativeMarkLayout* P) { return of<DRAVIVIOMark>(P).hovered; }
+    public static bool MarkGetIsSelected(NativeMarkLayout* P) { return of<DRAVIVIOMark>(P).selected; }
+    public static int MarkGetPOICountForSize(NativeMarkLayout* P, int W, int H) { return of<DRAVIVIOMark>(P).getPOICountForSize(W, H); }
+    public static int MarkIsInsideEditAnchor(NativeMarkLayout* P, double RelX, double RelY, int W, int H) { return of<DRAVIVIOMark>(P).isInsideEditAnchor(RelX, RelY, W, H); }
+    public static void MarkUpdateEditAnchor(NativeMarkLayout* P, int Idx, double RelX, double RelY, int W, int H) { of<DRAVIVIOMark>(P).updateEditAnchor(Idx, RelX, RelY); }
 
     // WCVTHandlerAugment
-    public static bool AugmentProcess(WCVTHandlerAugment* P) { return Module1.of<DRAVIVIOHandlerAugment>(P).process(); }
-    public static void AugmentProcessStop(WCVTHandlerAugment* P) { Module1.of<DRAVIVIOHandlerAugment>(P).processStop(); }
-    public static bool AugmentProcessIsStopped(WCVTHandlerAugment* P) { return Module1.of<DRAVIVIOHandlerAugment>(P).processIsStopped(); }
+    public static bool AugmentProcess(WCVTHandlerAugment* P) { return of<DRAVIVIOHandlerAugment>(P).process(); }
+    public static void AugmentProcessStop(WCVTHandlerAugment* P) { of<DRAVIVIOHandlerAugment>(P).processStop(); }
+    public static bool AugmentProcessIsStopped(WCVTHandlerAugment* P) { return of<DRAVIVIOHandlerAugment>(P).processIsStopped(); }
 
     // WCVTHandlerAutomation
-    public static void AutomationDestroy(WCVTHandlerAutomation* P) { Module1.release(P); }
-    public static void AutomationSetRotationAngle(WCVTHandlerAutomation* P, double Deg) { Module1.of<DRAVIVIOHandlerAutomation>(P).angle = Deg; }
-    public static void AutomationSetRotationCenter(WCVTHandlerAutomation* P, double X, double Y) { Module1.of<DRAVIVIOHandlerAutomation>(P).center = new PointF((float)X, (float)Y); }
-    public static bool AutomationProcess(WCVTHandlerAutomation* P) { return Module1.of<DRAVIVIOHandlerAutomation>(P).process(); }
+    public static void AutomationDestroy(WCVTHandlerAutomation* P) { release(P); }
+    public static void AutomationSetRotationAngle(WCVTHandlerAutomation* P, double Deg) { of<DRAVIVIOHandlerAutomation>(P).angle = Deg; }
+    public static void AutomationSetRotationCenter(WCVTHandlerAutomation* P, double X, double Y) { of<DRAVIVIOHandlerAutomation>(P).center = new PointF((float)X, (float)Y); }
+    public static bool AutomationProcess(WCVTHandlerAutomation* P) { return of<DRAVIVIOHandlerAutomation>(P).process(); }
 
     // WCVTHandlerDevice
-    public static bool DeviceDestroy(WCVTHandlerDevice* P) { return Module1.of<DRAVIVIOHandlerDevice>(P).destroyDevice(); }
-    public static bool DeviceIsInited(WCVTHandlerDevice* P) { return Module1.of<DRAVIVIOHandlerDevice>(P).device != null; }
-    public static bool DeviceOpen(WCVTHandlerDevice* P) { return Module1.of<DRAVIVIOHandlerDevice>(P).open(); }
-    public static bool DeviceClose(WCVTHandlerDevice* P) { return Module1.of<DRAVIVIOHandlerDevice>(P).close(); }
-    public static bool DeviceStart(WCVTHandlerDevice* P) { return Module1.of<DRAVIVIOHandlerDevice>(P).start(); }
-    public static bool DeviceStop(WCVTHandlerDevice* P) { return Module1.of<DRAVIVIOHandlerDevice>(P).stop(); }
-    public static bool DeviceIsStarted(WCVTHandlerDevice* P) { return Module1.of<DRAVIVIOHandlerDevice>(P).isStarted(); }
-    public static bool DeviceInit(WCVTHandlerDevice* P, WCVTDeviceConfig* Cfg) { return Module1.of<DRAVIVIOHandlerDevice>(P).initDevice(Module1.of<DRAVIVIODeviceConfig>(Cfg)); }
-    public static Bitmap DeviceGetLastFrame(WCVTHandlerDevice* P) { return Module1.of<DRAVIVIOHandlerDevice>(P).lastFrame; }
-    public static bool DeviceGrabFrame(WCVTHandlerDevice* P) { return Module1.of<DRAVIVIOHandlerDevice>(P).grabFrame(); }
+    public static bool DeviceDestroy(WCVTHandlerDevice* P) { return of<DRAVIVIOHandlerDevice>(P).destroyDevice(); }
+    public static bool DeviceIsInited(WCVTHandlerDevice* P) { return of<DRAVIVIOHandlerDevice>(P).device != null; }
+    public static bool DeviceOpen(WCVTHandlerDevice* P) { return of<DRAVIVIOHandlerDevice>(P).open(); }
+    public static bool DeviceClose(WCVTHandlerDevice* P) { return of<DRAVIVIOHandlerDevice>(P).close(); }
+    public static bool DeviceStart(WCVTHandlerDevice* P) { return of<DRAVIVIOHandlerDevice>(P).start(); }
+    public static bool DeviceStop(WCVTHandlerDevice* P) { return of<DRAVIVIOHandlerDevice>(P).stop(); }
+    public static bool DeviceIsStarted(WCVTHandlerDevice* P) { return of<DRAVIVIOHandlerDevice>(P).isStarted(); }
+    public static bool DeviceInit(WCVTHandlerDevice* P, WCVTDeviceConfig* Cfg) { return of<DRAVIVIOHandlerDevice>(P).initDevice(of<DRAVIVIODeviceConfig>(Cfg)); }
+    public static Bitmap DeviceGetLastFrame(WCVTHandlerDevice* P) { return of<DRAVIVIOHandlerDevice>(P).lastFrame; }
+    public static bool DeviceGrabFrame(WCVTHandlerDevice* P) { return of<DRAVIVIOHandlerDevice>(P).grabFrame(); }
 
     // WCVTHandlerDownload
-    public static bool DownloadStop(WCVTHandlerDownload* P) { return Module1.of<DRAVIVIOHandlerDownload>(P).stopDownload(); }
+    public static bool DownloadStop(WCVTHandlerDownload* P) { return of<DRAVIVIOHandlerDownload>(P).stopDownload(); }
 
     // WCVTDeviceCalibration
-    public static WCVTDeviceCalibration* cza(WCVTDeviceCalibration* P) { return (WCVTDeviceCalibration*)Module1.bind(P, new DRAVIVIODeviceCalibration()); }
-    public static void czb(WCVTDeviceCalibration* P) { Module1.release(P); }
-    public static void czc(WCVTDeviceCalibration* P, int Dpi) { Module1.of<DRAVIVIODeviceCalibration>(P).dpi = Dpi; }
-    public static void czd(WCVTDeviceCalibration* P, int X) { Module1.of<DRAVIVIODeviceCalibration>(P).chessboardXCnt = X; }
-    public static void cze(WCVTDeviceCalibration* P, int Y) { Module1.of<DRAVIVIODeviceCalibration>(P).chessboardYCnt = Y; }
-    public static void czf(WCVTDeviceCalibration* P, double W, double H) { Module1.of<DRAVIVIODeviceCalibration>(P).chessboardSizeInMM = new SizeF((float)W, (float)H); }
-    public static void czg(WCVTDeviceCalibration* P, double Pad) { Module1.of<DRAVIVIODeviceCalibration>(P).chessboardPaddingInMM = Pad; }
-    public static void czh(WCVTDeviceCalibration* P, double W, double H) { Module1.of<DRAVIVIODeviceCalibration>(P).paperSizeInMM = new SizeF((float)W, (float)H); }
-    public static int czi(WCVTDeviceCalibration* P) { return Module1.of<DRAVIVIODeviceCalibration>(P).dpi; }
-    public static int czj(WCVTDeviceCalibration* P) { return Module1.of<DRAVIVIODeviceCalibration>(P).chessboardXCnt; }
-    public static int czk(WCVTDeviceCalibration* P) { return Module1.of<DRAVIVIODeviceCalibration>(P).chessboardYCnt; }
-    public static double czm(WCVTDeviceCalibration* P) { return Module1.of<DRAVIVIODeviceCalibration>(P).chessboardPaddingInMM; }
-    public static int czq(WCVTDeviceCalibration* P, int I) { return Module1.of<DRAVIVIODeviceCalibration>(P).removeCalibrationImage(I); }
-    public static int czs(WCVTDeviceCalibration* P) { return Module1.of<DRAVIVIODeviceCalibration>(P).removeAllCalibrationImages(); }
-    public static int czt(WCVTDeviceCalibration* P) { return Module1.of<DRAVIVIODeviceCalibration>(P).images.Count; }
-    public static bool czv(WCVTDeviceCalibration* P, int I) { return Module1.of<DRAVIVIODeviceCalibration>(P).findPattern(I); }
+    public static WCVTDeviceCalibration* cza(WCVTDeviceCalibration* P) { return (WCVTDeviceCalibration*)bind(P, new DRAVIVIODeviceCalibration()); }
+    public static void czb(WCVTDeviceCalibration* P) { release(P); }
+    public static void czc(WCVTDeviceCalibration* P, int Dpi) { of<DRAVIVIODeviceCalibration>(P).dpi = Dpi; }
+    public static void czd(WCVTDeviceCalibration* P, int X) { of<DRAVIVIODeviceCalibration>(P).chessboardXCnt = X; }
+    public static void cze(WCVTDeviceCalibration* P, int Y) { of<DRAVIVIODeviceCalibration>(P).chessboardYCnt = Y; }
+    public static void czf(WCVTDeviceCalibration* P, double W, double H) { of<DRAVIVIODeviceCalibration>(P).chessboardSizeInMM = new SizeF((float)W, (float)H); }
+    public static void czg(WCVTDeviceCalibration* P, double Pad) { of<DRAVIVIODeviceCalibration>(P).chessboardPaddingInMM = Pad; }
+    public static void czh(WCVTDeviceCalibration* P, double W, double H) { of<DRAVIVIODeviceCalibration>(P).paperSizeInMM = new SizeF((float)W, (float)H); }
+    public static int czi(WCVTDeviceCalibration* P) { return of<DRAVIVIODeviceCalibration>(P).dpi; }
+    public static int czj(WCVTDeviceCalibration* P) { return of<DRAVIVIODeviceCalibration>(P).chessboardXCnt; }
+    public static int czk(WCVTDeviceCalibration* P) { return of<DRAVIVIODeviceCalibration>(P).chessboardYCnt; }
+    public static double czm(WCVTDeviceCalibration* P) { return of<DRAVIVIODeviceCalibration>(P).chessboardPaddingInMM; }
+    public static int czq(WCVTDeviceCalibration* P, int I) { return of<DRAVIVIODeviceCalibration>(P).removeCalibrationImage(I); }
+    public static int czs(WCVTDeviceCalibration* P) { return of<DRAVIVIODeviceCalibration>(P).removeAllCalibrationImages(); }
+    public static int czt(WCVTDeviceCalibration* P) { return of<DRAVIVIODeviceCalibration>(P).images.Count; }
+    public static bool czv(WCVTDeviceCalibration* P, int I) { return of<DRAVIVIODeviceCalibration>(P).findPattern(I); }
     public static bool czv(WCVTDeviceCalibration* P)
     {
-        DRAVIVIODeviceCalibration calibration = Module1.of<DRAVIVIODeviceCalibration>(P);
+        DRAVIVIODeviceCalibration calibration = of<DRAVIVIODeviceCalibration>(P);
         return Enumerable.Range(0, calibration.images.Count).Select(calibration.findPattern).ToList().All(f => f);
     }
-    public static bool czw(WCVTDeviceCalibration* P, int I) { return Module1.of<DRAVIVIODeviceCalibration>(P).images.ElementAtOrDefault(I)?.found ?? false; }
-    public static bool czx(WCVTDeviceCalibration* P, int I) { return Module1.of<DRAVIVIODeviceCalibration>(P).images.ElementAtOrDefault(I)?.searched ?? false; }
-    public static int CalibrationAddImages(WCVTDeviceCalibration* P, string[] Paths) { return Module1.of<DRAVIVIODeviceCalibration>(P).addCalibrationImages(Paths); }
-    public static int CalibrationRemoveImages(WCVTDeviceCalibration* P, int[] Indices) { return Module1.of<DRAVIVIODeviceCalibration>(P).removeCalibrationImages(Indices); }
-    public static Bitmap CalibrationGetChessboardImage(WCVTDeviceCalibration* P, bool Preview) { return Module1.of<DRAVIVIODeviceCalibration>(P).getChessboardImage(Preview); }
-    public static Bitmap CalibrationGetImagePreview(WCVTDeviceCalibration* P, int I) { return Module1.of<DRAVIVIODeviceCalibration>(P).getCalibrationImagePreview(I); }
-    public static Bitmap CalibrationGetCoverImage(WCVTDeviceCalibration* P) { return Module1.of<DRAVIVIODeviceCalibration>(P).getCoverImage(); }
-    public static SizeF CalibrationGetChessboardSizeInMM(WCVTDeviceCalibration* P) { return Module1.of<DRAVIVIODeviceCalibration>(P).chessboardSizeInMM; }
-    public static void CalibrationSave(WCVTDeviceCalibration* P, string Path) { Module1.of<DRAVIVIODeviceCalibration>(P).saveCalibration(Path); }
-    public static bool czz(WCVTDeviceCalibration* P) { return Module1.of<DRAVIVIODeviceCalibration>(P).calibrate(); }
-    public static double daa(WCVTDeviceCalibration* P) { return Module1.of<DRAVIVIODeviceCalibration>(P).error; }
+    public static bool czw(WCVTDeviceCalibration* P, int I) { return of<DRAVIVIODeviceCalibration>(P).images.ElementAtOrDefault(I)?.found ?? false; }
+    public static bool czx(WCVTDeviceCalibration* P, int I) { return of<DRAVIVIODeviceCalibration>(P).images.ElementAtOrDefault(I)?.searched ?? false; }
+    public static int CalibrationAddImages(WCVTDeviceCalibration* P, string[] Paths) { return of<DRAVIVIODeviceCalibration>(P).addCalibrationImages(Paths); }
+    public static int CalibrationRemoveImages(WCVTDeviceCalibration* P, int[] Indices) { return of<DRAVIVIODeviceCalibration>(P).removeCalibrationImages(Indices); }
+    public static Bitmap CalibrationGetChessboardImage(WCVTDeviceCalibration* P, bool Preview) { return of<DRAVIVIODeviceCalibration>(P).getChessboardImage(Preview); }
+    public static Bitmap CalibrationGetImagePreview(WCVTDeviceCalibration* P, int I) { return of<DRAVIVIODeviceCalibration>(P).getCalibrationImagePreview(I); }
+    public static Bitmap CalibrationGetCoverImage(WCVTDeviceCalibration* P) { return of<DRAVIVIODeviceCalibration>(P).getCoverImage(); }
+    public static SizeF CalibrationGetChessboardSizeInMM(WCVTDeviceCalibration* P) { return of<DRAVIVIODeviceCalibration>(P).chessboardSizeInMM; }
+    public static void CalibrationSave(WCVTDeviceCalibration* P, string Path) { of<DRAVIVIODeviceCalibration>(P).saveCalibration(Path); }
+    public static bool czz(WCVTDeviceCalibration* P) { return of<DRAVIVIODeviceCalibration>(P).calibrate(); }
+    public static double daa(WCVTDeviceCalibration* P) { return of<DRAVIVIODeviceCalibration>(P).error; }
 }
 
 internal static unsafe partial class NativeMethods
 {
-    public static string ImageSetGetName(WCVTImageSet* P) { return Module1.of<DRAVIVIOImageSet>(P).name; }
+    public static string ImageSetGetName(WCVTImageSet* P) { return of<DRAVIVIOImageSet>(P).name; }
 }

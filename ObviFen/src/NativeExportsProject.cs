@@ -5,31 +5,29 @@ using ObviFen;
 // The engine functions of the main process, its handlers' life cycle and events, and the project.
 internal static unsafe partial class NativeMethods
 {
-    private static T of<T>(void* P) where T : class { return Module1.of<T>(P); }
-
     // WCVTMainProcess: constructor and handlers (each call gives a new block owned by the caller).
-    public static WCVTMainProcess* MainProcessCreate(WCVTMainProcess* P, string ConfigPath) { return (WCVTMainProcess*)Module1.bind(P, new DRAVIVIOMainProcess(ConfigPath)); }
-    public static WCVTHandlerTrainSet* MainProcessGetHndTrainSet(WCVTMainProcess* P) { return (WCVTHandlerTrainSet*)Module1.wrap(of<DRAVIVIOMainProcess>(P).hndTrainSet); }
-    public static WCVTHandlerMark* MainProcessGetHndMark(WCVTMainProcess* P) { return (WCVTHandlerMark*)Module1.wrap(of<DRAVIVIOMainProcess>(P).hndMark); }
-    public static WCVTHandlerImageView* MainProcessGetHndImageView(WCVTMainProcess* P) { return (WCVTHandlerImageView*)Module1.wrap(of<DRAVIVIOMainProcess>(P).hndImageView); }
-    public static WCVTHandlerAugment* MainProcessGetHndAugment(WCVTMainProcess* P) { return (WCVTHandlerAugment*)Module1.wrap(of<DRAVIVIOMainProcess>(P).hndAugment); }
-    public static WCVTHandlerValidation* MainProcessGetHndValidation(WCVTMainProcess* P) { return (WCVTHandlerValidation*)Module1.wrap(of<DRAVIVIOMainProcess>(P).hndValidation); }
-    public static WCVTHandlerDownload* MainProcessGetHndDownload(WCVTMainProcess* P) { return (WCVTHandlerDownload*)Module1.wrap(of<DRAVIVIOMainProcess>(P).hndDownload); }
-    public static WCVTHandlerProject* MainProcessGetHndProject(WCVTMainProcess* P) { return (WCVTHandlerProject*)Module1.wrap(of<DRAVIVIOMainProcess>(P).hndProject); }
-    public static WCVTHandlerDevice* MainProcessGetHndDevice(WCVTMainProcess* P) { return (WCVTHandlerDevice*)Module1.wrap(of<DRAVIVIOMainProcess>(P).hndDevice); }
-    public static WCVTHandlerLicense* MainProcessGetHndLicense(WCVTMainProcess* P) { return (WCVTHandlerLicense*)Module1.wrap(of<DRAVIVIOMainProcess>(P).hndLicense); }
-    public static WCVTHandlerAutomation* MainProcessGetHndAutomation(WCVTMainProcess* P) { return (WCVTHandlerAutomation*)Module1.wrap(of<DRAVIVIOMainProcess>(P).hndAutomation); }
+    public static WCVTMainProcess* MainProcessCreate(WCVTMainProcess* P, string ConfigPath) { return (WCVTMainProcess*)bind(P, new DRAVIVIOMainProcess(ConfigPath)); }
+    public static WCVTHandlerTrainSet* MainProcessGetHndTrainSet(WCVTMainProcess* P) { return (WCVTHandlerTrainSet*)wrap(of<DRAVIVIOMainProcess>(P).hndTrainSet); }
+    public static WCVTHandlerMark* MainProcessGetHndMark(WCVTMainProcess* P) { return (WCVTHandlerMark*)wrap(of<DRAVIVIOMainProcess>(P).hndMark); }
+    public static WCVTHandlerImageView* MainProcessGetHndImageView(WCVTMainProcess* P) { return (WCVTHandlerImageView*)wrap(of<DRAVIVIOMainProcess>(P).hndImageView); }
+    public static WCVTHandlerAugment* MainProcessGetHndAugment(WCVTMainProcess* P) { return (WCVTHandlerAugment*)wrap(of<DRAVIVIOMainProcess>(P).hndAugment); }
+    public static WCVTHandlerValidation* MainProcessGetHndValidation(WCVTMainProcess* P) { return (WCVTHandlerValidation*)wrap(of<DRAVIVIOMainProcess>(P).hndValidation); }
+    public static WCVTHandlerDownload* MainProcessGetHndDownload(WCVTMainProcess* P) { return (WCVTHandlerDownload*)wrap(of<DRAVIVIOMainProcess>(P).hndDownload); }
+    public static WCVTHandlerProject* MainProcessGetHndProject(WCVTMainProcess* P) { return (WCVTHandlerProject*)wrap(of<DRAVIVIOMainProcess>(P).hndProject); }
+    public static WCVTHandlerDevice* MainProcessGetHndDevice(WCVTMainProcess* P) { return (WCVTHandlerDevice*)wrap(of<DRAVIVIOMainProcess>(P).hndDevice); }
+    public static WCVTHandlerLicense* MainProcessGetHndLicense(WCVTMainProcess* P) { return (WCVTHandlerLicense*)wrap(of<DRAVIVIOMainProcess>(P).hndLicense); }
+    public static WCVTHandlerAutomation* MainProcessGetHndAutomation(WCVTMainProcess* P) { return (WCVTHandlerAutomation*)wrap(of<DRAVIVIOMainProcess>(P).hndAutomation); }
 
     // Handler destructors: they free the caller's block, not the handler, which the main process owns.
-    public static void TrainSetDestroy(WCVTHandlerTrainSet* P) { Module1.release(P); }
-    public static void MarkHandlerDestroy(WCVTHandlerMark* P) { Module1.release(P); }
-    public static void ImageViewDestroy(WCVTHandlerImageView* P) { Module1.release(P); }
-    public static void AugmentDestroy(WCVTHandlerAugment* P) { Module1.release(P); }
-    public static void ValidationDestroy(WCVTHandlerValidation* P) { Module1.release(P); }
-    public static void DownloadDestroy(WCVTHandlerDownload* P) { Module1.release(P); }
-    public static void ProjectHandlerDestroy(WCVTHandlerProject* P) { Module1.release(P); }
-    public static void DeviceHandlerDestroy(WCVTHandlerDevice* P) { Module1.release(P); }
-    public static void LicenseDestroy(WCVTHandlerLicense* P) { Module1.release(P); }
+    public static void TrainSetDestroy(WCVTHandlerTrainSet* P) { release(P); }
+    public static void MarkHandlerDestroy(WCVTHandlerMark* P) { release(P); }
+    public static void ImageViewDestroy(WCVTHandlerImageView* P) { release(P); }
+    public static void AugmentDestroy(WCVTHandlerAugment* P) { release(P); }
+    public static void ValidationDestroy(WCVTHandlerValidation* P) { release(P); }
+    public static void DownloadDestroy(WCVTHandlerDownload* P) { release(P); }
+    public static void ProjectHandlerDestroy(WCVTHandlerProject* P) { release(P); }
+    public static void DeviceHandlerDestroy(WCVTHandlerDevice* P) { release(P); }
+    public static void LicenseDestroy(WCVTHandlerLicense* P) { release(P); }
 
     // Handler events.
     public static void TrainSetSetCallbacks(WCVTHandlerTrainSet* P, EventTrainSetChanged A, EventCommentUpdated B, EventUseSpecialTestUpdated C, EventImageLoaded D, EventRemoveChanged E, EventWorkflowChanged F)
@@ -92,20 +90,20 @@ internal static unsafe partial class NativeMethods
     public static void ProjectHandlerUpdate(WCVTHandlerProject* P, bool Full) { of<DRAVIVIOHandlerProject>(P).projectUpdate(Full); }
     public static bool ProjectHandlerHasProject(WCVTHandlerProject* P) { return of<DRAVIVIOHandlerProject>(P).project != null; }
     public static bool ProjectHandlerIsProject(WCVTHandlerProject* P, WCVTProject* Project) { return Project != null && of<DRAVIVIOHandlerProject>(P).project == of<DRAVIVIOProject>(Project); }
-    public static WCVTProject* ProjectHandlerGetProject(WCVTHandlerProject* P) { return (WCVTProject*)Module1.wrap(of<DRAVIVIOHandlerProject>(P).project); }
+    public static WCVTProject* ProjectHandlerGetProject(WCVTHandlerProject* P) { return (WCVTProject*)wrap(of<DRAVIVIOHandlerProject>(P).project); }
 
     // WCVTProject
-    public static WCVTProject* ProjectCreate(WCVTProject* P, string Name, string ProjectsPath, string PlatformsPath, string AugmentsPath) { return (WCVTProject*)Module1.bind(P, new DRAVIVIOProject(Name, ProjectsPath, PlatformsPath, AugmentsPath)); }
-    public static void ProjectDestroy(WCVTProject* P) { Module1.release(P); }
+    public static WCVTProject* ProjectCreate(WCVTProject* P, string Name, string ProjectsPath, string PlatformsPath, string AugmentsPath) { return (WCVTProject*)bind(P, new DRAVIVIOProject(Name, ProjectsPath, PlatformsPath, AugmentsPath)); }
+    public static void ProjectDestroy(WCVTProject* P) { release(P); }
     public static bool ProjectWrite(WCVTProject* P) { return of<DRAVIVIOProject>(P).create(); }
     public static string ProjectGetName(WCVTProject* P) { return of<DRAVIVIOProject>(P).name; }
-    public static IntPtr ProjectAddDNNClass(WCVTProject* P, string Name, int UniqueId, int DNNId) { return (IntPtr)Module1.wrap(of<DRAVIVIOProject>(P).addDNNClass(Name, UniqueId, DNNId)); }
-    public static IntPtr[] ProjectGetDNNClasses(WCVTProject* P) { return of<DRAVIVIOProject>(P).classes.Select(c => (IntPtr)Module1.wrap(c)).ToArray(); }
-    public static IntPtr[] ProjectGetDeviceConfigs(WCVTProject* P) { return of<DRAVIVIOProject>(P).deviceConfigs.Select(c => (IntPtr)Module1.wrap(c)).ToArray(); }
+    public static IntPtr ProjectAddDNNClass(WCVTProject* P, string Name, int UniqueId, int DNNId) { return (IntPtr)wrap(of<DRAVIVIOProject>(P).addDNNClass(Name, UniqueId, DNNId)); }
+    public static IntPtr[] ProjectGetDNNClasses(WCVTProject* P) { return of<DRAVIVIOProject>(P).classes.Select(c => (IntPtr)wrap(c)).ToArray(); }
+    public static IntPtr[] ProjectGetDeviceConfigs(WCVTProject* P) { return of<DRAVIVIOProject>(P).deviceConfigs.Select(c => (IntPtr)wrap(c)).ToArray(); }
     public static void ProjectSetSetting(WCVTProject* P, string Key, string Value) { of<DRAVIVIOProject>(P).setSetting(Key, Value); }
 
     // WCVTDNNClass
-    public static void DNNClassDestroy(WCVTDNNClass* P) { Module1.release(P); }
+    public static void DNNClassDestroy(WCVTDNNClass* P) { release(P); }
     public static string DNNClassGetName(WCVTDNNClass* P) { return of<DRAVIVIODNNClass>(P).name; }
     public static int DNNClassGetDNNId(WCVTDNNClass* P) { return of<DRAVIVIODNNClass>(P).dnnId; }
     public static bool DNNClassEqual(WCVTDNNClass* P, WCVTDNNClass* Other) { return of<DRAVIVIODNNClass>(P) == of<DRAVIVIODNNClass>(Other); }

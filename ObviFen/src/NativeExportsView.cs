@@ -20,7 +20,7 @@ internal static unsafe partial class NativeMethods
 
     private static IntPtr[] blocks<T>(IEnumerable<T> Objects)
     {
-        return Objects.Select(o => (IntPtr)Module1.wrap(o)).ToArray();
+        return Objects.Select(o => (IntPtr)wrap(o)).ToArray();
     }
 
     // WCVTHandlerImageView
@@ -76,7 +76,7 @@ internal static unsafe partial class NativeMethods
     public static void MarkHandlerDesignMark(WCVTHandlerMark* P, PointF[] Points, string Form, IntPtr[] Classes) { of<DRAVIVIOHandlerMark>(P).designMark(Points, Form, classIds(Classes)); }
     public static IntPtr[] MarkHandlerGetAllMarks(WCVTHandlerMark* P) { return blocks(of<DRAVIVIOHandlerMark>(P).getMarks()); }
     public static IntPtr[] MarkHandlerGetMarksSelected(WCVTHandlerMark* P) { return blocks(of<DRAVIVIOHandlerMark>(P).getMarks().Where(m => m.selected)); }
-    public static IntPtr MarkHandlerGetMarkMouseOver(WCVTHandlerMark* P, PointF Rel) { return (IntPtr)Module1.wrap(of<DRAVIVIOHandlerMark>(P).getMarkMouseOver(Rel)); }
+    public static IntPtr MarkHandlerGetMarkMouseOver(WCVTHandlerMark* P, PointF Rel) { return (IntPtr)wrap(of<DRAVIVIOHandlerMark>(P).getMarkMouseOver(Rel)); }
     public static void MarkHandlerSetMarkHoveredOnly(WCVTHandlerMark* P, NativeMarkLayout* Mark) { of<DRAVIVIOHandlerMark>(P).setMarkHoveredOnly(Mark == null ? null : of<DRAVIVIOMark>(Mark)); }
     public static void MarkHandlerSetMarkSelected(WCVTHandlerMark* P, NativeMarkLayout* Mark, bool Value) { of<DRAVIVIOHandlerMark>(P).setMarkSelected(of<DRAVIVIOMark>(Mark), Value); }
     public static void MarkHandlerSetAllMarksSelected(WCVTHandlerMark* P, bool Value, IntPtr[] Marks) { of<DRAVIVIOHandlerMark>(P).setAllMarksSelected(Value, marks(Marks)); }
@@ -105,7 +105,7 @@ internal static unsafe partial class NativeMethods
 internal static unsafe partial class NativeMethods
 {
     // WCVTHandlerTrainSet
-    public static IntPtr TrainSetGetCur(WCVTHandlerTrainSet* P) { return (IntPtr)Module1.wrap(of<DRAVIVIOHandlerTrainSet>(P).getTrainSetCur()); }
+    public static IntPtr TrainSetGetCur(WCVTHandlerTrainSet* P) { return (IntPtr)wrap(of<DRAVIVIOHandlerTrainSet>(P).getTrainSetCur()); }
     // Steps int.MinValue goes back to the first train set.
     public static void TrainSetMove(WCVTHandlerTrainSet* P, int Steps, IntPtr[] Workflows)
     {
@@ -115,12 +115,12 @@ internal static unsafe partial class NativeMethods
     }
 
     // WCVTTrainSet
-    public static void TrainSetDestroyBlock(WCVTTrainSet* P) { Module1.release(P); }
+    public static void TrainSetDestroyBlock(WCVTTrainSet* P) { release(P); }
     public static string TrainSetGetImagePath(WCVTTrainSet* P) { return of<DRAVIVIOTrainSet>(P).imagePath; }
 
     // WCVTWorkflow
-    public static WCVTWorkflow* WorkflowCreate(WCVTWorkflow* P) { return (WCVTWorkflow*)Module1.bind(P, new DRAVIVIOWorkflow { uniqueId = -1 }); }
-    public static void WorkflowDestroy(WCVTWorkflow* P) { Module1.release(P); }
+    public static WCVTWorkflow* WorkflowCreate(WCVTWorkflow* P) { return (WCVTWorkflow*)bind(P, new DRAVIVIOWorkflow { uniqueId = -1 }); }
+    public static void WorkflowDestroy(WCVTWorkflow* P) { release(P); }
     public static string WorkflowGetName(WCVTWorkflow* P) { return of<DRAVIVIOWorkflow>(P).name; }
     public static string WorkflowGetComment(WCVTWorkflow* P) { return of<DRAVIVIOWorkflow>(P).comment; }
     public static bool WorkflowGetIsInit(WCVTWorkflow* P) { return of<DRAVIVIOWorkflow>(P).isInit; }
@@ -147,8 +147,8 @@ internal static unsafe partial class NativeMethods
     public static void ImageSetSetAugmentation(WCVTImageSet* P, string Augmentation) { of<DRAVIVIOImageSet>(P).augmentation = Augmentation; }
 
     // WCVTProject
-    public static IntPtr ProjectAddImageSet(WCVTProject* P, string Name) { return (IntPtr)Module1.wrap(of<DRAVIVIOProject>(P).addImageSet(Name)); }
-    public static IntPtr ProjectGetImageSet(WCVTProject* P, string Name) { return (IntPtr)Module1.wrap(of<DRAVIVIOProject>(P).getImageSet(Name)); }
+    public static IntPtr ProjectAddImageSet(WCVTProject* P, string Name) { return (IntPtr)wrap(of<DRAVIVIOProject>(P).addImageSet(Name)); }
+    public static IntPtr ProjectGetImageSet(WCVTProject* P, string Name) { return (IntPtr)wrap(of<DRAVIVIOProject>(P).getImageSet(Name)); }
     public static IntPtr[] ProjectGetImageSets(WCVTProject* P) { return blocks(of<DRAVIVIOProject>(P).imageSets); }
     public static void ProjectRemoveImageSet(WCVTProject* P, WCVTImageSet* Set) { of<DRAVIVIOProject>(P).imageSets.Remove(of<DRAVIVIOImageSet>(Set)); }
     // Old API: the checked files are added to the named image set (made if it is missing).
@@ -179,7 +179,7 @@ internal static unsafe partial class NativeMethods
 internal static unsafe partial class NativeMethods
 {
     // WCVTGeneration
-    public static void GenerationDestroy(WCVTGeneration* P) { Module1.release(P); }
+    public static void GenerationDestroy(WCVTGeneration* P) { release(P); }
     public static string GenerationGetName(WCVTGeneration* P) { return of<DRAVIVIOGeneration>(P).name; }
     public static string GenerationGetSetting(WCVTGeneration* P, string Key) { return of<DRAVIVIOGeneration>(P).getSetting(Key); }
     public static void GenerationSetSetting(WCVTGeneration* P, string Key, string Value) { of<DRAVIVIOGeneration>(P).setSetting(Key, Value); }
@@ -213,9 +213,9 @@ internal static unsafe partial class NativeMethods
     {
         DRAVIVIOProject project = of<DRAVIVIOProject>(P);
         Name = project.getString("Generation");
-        return string.IsNullOrEmpty(Name) ? null : (WCVTGeneration*)Module1.wrap(project.getGeneration(Name));
+        return string.IsNullOrEmpty(Name) ? null : (WCVTGeneration*)wrap(project.getGeneration(Name));
     }
-    public static IntPtr ProjectAddWorkflow(WCVTProject* P, string Name, string Comment, int UniqueId) { return (IntPtr)Module1.wrap(of<DRAVIVIOProject>(P).addWorkflow(Name, Comment, UniqueId)); }
+    public static IntPtr ProjectAddWorkflow(WCVTProject* P, string Name, string Comment, int UniqueId) { return (IntPtr)wrap(of<DRAVIVIOProject>(P).addWorkflow(Name, Comment, UniqueId)); }
     public static void ProjectUpdateWorkflow(WCVTProject* P, WCVTWorkflow* Workflow, string Name, string Comment, bool IsInit, bool IsFinal, IntPtr[] Follow)
     {
         DRAVIVIOWorkflow w = of<DRAVIVIOWorkflow>(Workflow);
@@ -285,7 +285,7 @@ internal static unsafe partial class NativeMethods
     public static Dictionary<string, string> DeviceConfigGetParams(WCVTDeviceConfig* P) { return new Dictionary<string, string>(of<DRAVIVIODeviceConfig>(P).parameters); }
 
     // WCVTProject
-    public static IntPtr ProjectDeviceCfgAdd(WCVTProject* P, string Name, string Type, string Device, Dictionary<string, string> Params, int UniqueId) { return (IntPtr)Module1.wrap(of<DRAVIVIOProject>(P).deviceCfgAdd(Name, Type, Device, Params, UniqueId)); }
+    public static IntPtr ProjectDeviceCfgAdd(WCVTProject* P, string Name, string Type, string Device, Dictionary<string, string> Params, int UniqueId) { return (IntPtr)wrap(of<DRAVIVIOProject>(P).deviceCfgAdd(Name, Type, Device, Params, UniqueId)); }
     public static bool ProjectDeviceCfgUpdate(WCVTProject* P, WCVTDeviceConfig* Cfg, string Name, string Type, string Device, Dictionary<string, string> Params) { return of<DRAVIVIOProject>(P).deviceCfgUpdate(of<DRAVIVIODeviceConfig>(Cfg), Name, Type, Device, Params); }
     public static bool ProjectDeviceCfgRemove(WCVTProject* P, WCVTDeviceConfig* Cfg) { return of<DRAVIVIOProject>(P).deviceConfigs.Remove(of<DRAVIVIODeviceConfig>(Cfg)); }
 }

@@ -15,6 +15,6 @@ public struct WCVTDeviceConfig
     /// </summary>
     public static unsafe void ReleaseNative(WCVTDeviceConfig* config)
     {
-        Module1.DestroyDeviceConfig(config);
+        NativeMethods.DestroyDeviceConfig(config);
     }
 }

@@ -15,6 +15,6 @@ public struct WCVTDeviceUSBCam
     /// </summary>
     public static unsafe void ReleaseNative(WCVTDeviceUSBCam* camera)
     {
-        Module1.DestroyDeviceUSBCam(camera);
+        NativeMethods.DestroyDeviceUSBCam(camera);
     }
 }

@@ -15,6 +15,6 @@ public struct WCVTDownloadFile
     /// </summary>
     public static unsafe void ReleaseNative(WCVTDownloadFile* download)
     {
-        Module1.DestroyDownloadFile(download);
+        NativeMethods.DestroyDownloadFile(download);
     }
 }

@@ -15,6 +15,6 @@ public struct WCVTGenerationDarknet
     /// </summary>
     public static unsafe void ReleaseNative(WCVTGenerationDarknet* generation)
     {
-        Module1.DestroyGenerationDarknet(generation);
+        NativeMethods.DestroyGenerationDarknet(generation);
     }
 }

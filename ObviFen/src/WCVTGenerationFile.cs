@@ -15,6 +15,6 @@ public struct WCVTGenerationFile
     /// </summary>
     public static unsafe void ReleaseNative(WCVTGenerationFile* generationFile)
     {
-        Module1.DestroyGenerationFile(generationFile);
+        NativeMethods.DestroyGenerationFile(generationFile);
     }
 }

@@ -15,7 +15,7 @@ public struct WCVTGenerationXML
         WCVTGenerationXML* instance
     )
     {
-        Module1.cyn(
+        NativeMethods.cyn(
             instance
         );
     }

@@ -2,7 +2,7 @@ using System.Runtime.CompilerServices;
 using System.Runtime.InteropServices;
 
 // The engine's opaque objects. Like the other WCVT* structs each is an 8-byte block; it holds
-// the handle of the engine object that does the work (see Module1.bind).
+// the handle of the engine object that does the work (see NativeMethods.bind).
 
 [NativeCppClass]
 [StructLayout(LayoutKind.Sequential, Size = 8)]

@@ -17,7 +17,7 @@ namespace ObviFen
         {
             if (_pwGeneration != null)
             {
-                Module1.CalculateVarValues(_pwGeneration);
+                NativeMethods.CalculateVarValues(_pwGeneration);
             }
         }
 

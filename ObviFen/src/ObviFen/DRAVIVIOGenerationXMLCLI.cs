@@ -19,8 +19,8 @@ namespace ObviFen
             WCVTGenerationXML* ptr = (WCVTGenerationXML*)_pwGeneration;
             if (ptr != null)
             {
-                Module1.cyn(ptr);
-                Module1.delete(ptr, 8uL);
+                NativeMethods.cyn(ptr);
+                NativeMethods.delete(ptr, 8uL);
             }
             _pwGeneration = null;
             // Keeps this object reachable until the native calls finish, so a finalizer cannot
@@ -35,7 +35,7 @@ namespace ObviFen
             WCVTGeneration* ptr = _pwGeneration;
             if (ptr != null)
             {
-                Module1.cyp(
+                NativeMethods.cyp(
                 (WCVTGenerationXML*)ptr,
                 Value
                 );
@@ -48,7 +48,7 @@ namespace ObviFen
             WCVTGeneration* ptr = _pwGeneration;
             if (ptr != null)
             {
-                Module1.cyq(
+                NativeMethods.cyq(
                     (WCVTGenerationXML*)ptr,
                     Value
                 );
@@ -62,7 +62,7 @@ namespace ObviFen
             WCVTGeneration* ptr = _pwGeneration;
             if (ptr != null)
             {
-                bool result = Module1.cyt((WCVTGenerationXML*)ptr);
+                bool result = NativeMethods.cyt((WCVTGenerationXML*)ptr);
                 GC.KeepAlive(this);
                 return result;
             }
@@ -77,7 +77,7 @@ namespace ObviFen
             WCVTGeneration* ptr = _pwGeneration;
             if (ptr != null)
             {
-                bool result = Module1.cyu((WCVTGenerationXML*)ptr);
+                bool result = NativeMethods.cyu((WCVTGenerationXML*)ptr);
                 GC.KeepAlive(this);
                 return result;
             }

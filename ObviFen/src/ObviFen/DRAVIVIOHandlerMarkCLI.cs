@@ -105,7 +105,7 @@ public class DRAVIVIOHandlerMarkCLI : MarkObserverList, System.IDisposable
             WCVTHandlerMark* __pwMarkHandler = _pwMarkHandler;
             if ((__pwMarkHandler != null))
             {
-                Module1.dks(__pwMarkHandler, Value);
+                NativeMethods.dks(__pwMarkHandler, Value);
             }
             System.GC.KeepAlive(this);
         }
@@ -129,7 +129,7 @@ public class DRAVIVIOHandlerMarkCLI : MarkObserverList, System.IDisposable
             bool result;
             if ((__pwMarkHandler != null))
             {
-                result = Module1.dkt(__pwMarkHandler);
+                result = NativeMethods.dkt(__pwMarkHandler);
                 System.GC.KeepAlive(this);
                 return result;
             }
@@ -156,7 +156,7 @@ public class DRAVIVIOHandlerMarkCLI : MarkObserverList, System.IDisposable
             bool result;
             if ((__pwMarkHandler != null))
             {
-                result = Module1.dkv(__pwMarkHandler);
+                result = NativeMethods.dkv(__pwMarkHandler);
                 System.GC.KeepAlive(this);
                 return result;
             }
@@ -182,7 +182,7 @@ public class DRAVIVIOHandlerMarkCLI : MarkObserverList, System.IDisposable
             WCVTHandlerMark* __pwMarkHandler = _pwMarkHandler;
             if ((__pwMarkHandler != null))
             {
-                Module1.dkw(__pwMarkHandler);
+                NativeMethods.dkw(__pwMarkHandler);
             }
         }
     }
@@ -203,7 +203,7 @@ public class DRAVIVIOHandlerMarkCLI : MarkObserverList, System.IDisposable
         uint result;
         if ((__pwMarkHandler != null))
         {
-            result = Module1.dkx(__pwMarkHandler);
+            result = NativeMethods.dkx(__pwMarkHandler);
             System.GC.KeepAlive(this);
             return result;
         }
@@ -227,7 +227,7 @@ public class DRAVIVIOHandlerMarkCLI : MarkObserverList, System.IDisposable
         int result;
         if ((__pwMarkHandler != null))
         {
-            result = Module1.dle(__pwMarkHandler);
+            result = NativeMethods.dle(__pwMarkHandler);
             System.GC.KeepAlive(this);
             return result;
         }
@@ -251,7 +251,7 @@ public class DRAVIVIOHandlerMarkCLI : MarkObserverList, System.IDisposable
         int result;
         if ((__pwMarkHandler != null))
         {
-            result = Module1.dli(__pwMarkHandler);
+            result = NativeMethods.dli(__pwMarkHandler);
             System.GC.KeepAlive(this);
             return result;
         }
@@ -277,7 +277,7 @@ public class DRAVIVIOHandlerMarkCLI : MarkObserverList, System.IDisposable
             WCVTHandlerMark* __pwMarkHandler = _pwMarkHandler;
             if ((__pwMarkHandler != null))
             {
-                Module1.dln(__pwMarkHandler);
+                NativeMethods.dln(__pwMarkHandler);
             }
             System.GC.KeepAlive(this);
         }
@@ -299,7 +299,7 @@ public class DRAVIVIOHandlerMarkCLI : MarkObserverList, System.IDisposable
             WCVTHandlerMark* __pwMarkHandler = _pwMarkHandler;
             if ((__pwMarkHandler != null))
             {
-                Module1.dmc(__pwMarkHandler);
+                NativeMethods.dmc(__pwMarkHandler);
             }
         }
     }
@@ -320,7 +320,7 @@ public class DRAVIVIOHandlerMarkCLI : MarkObserverList, System.IDisposable
             WCVTHandlerMark* __pwMarkHandler = _pwMarkHandler;
             if ((__pwMarkHandler != null))
             {
-                Module1.dmd(__pwMarkHandler);
+                NativeMethods.dmd(__pwMarkHandler);
             }
         }
     }

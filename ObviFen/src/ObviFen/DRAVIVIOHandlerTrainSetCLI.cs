@@ -89,7 +89,7 @@ public class DRAVIVIOHandlerTrainSetCLI : TrainSetObserverRegistry, System.IDisp
         uint result;
         if ((__pwTrainSetHandler != null))
         {
-            result = Module1.dpm(__pwTrainSetHandler);
+            result = NativeMethods.dpm(__pwTrainSetHandler);
             System.GC.KeepAlive(this);
             return result;
         }
@@ -114,7 +114,7 @@ public class DRAVIVIOHandlerTrainSetCLI : TrainSetObserverRegistry, System.IDisp
         uint result;
         if ((__pwTrainSetHandler != null))
         {
-            result = Module1.dpn(__pwTrainSetHandler);
+            result = NativeMethods.dpn(__pwTrainSetHandler);
             System.GC.KeepAlive(this);
             return result;
         }
@@ -137,7 +137,7 @@ public class DRAVIVIOHandlerTrainSetCLI : TrainSetObserverRegistry, System.IDisp
         WCVTHandlerTrainSet* __pwTrainSetHandler = _pwTrainSetHandler;
         if ((__pwTrainSetHandler != null))
         {
-            Module1.dpu(__pwTrainSetHandler, Value);
+            NativeMethods.dpu(__pwTrainSetHandler, Value);
         }
 
         System.GC.KeepAlive(this);
@@ -158,7 +158,7 @@ public class DRAVIVIOHandlerTrainSetCLI : TrainSetObserverRegistry, System.IDisp
         bool result;
         if ((__pwTrainSetHandler != null))
         {
-            result = Module1.dpv(__pwTrainSetHandler);
+            result = NativeMethods.dpv(__pwTrainSetHandler);
             System.GC.KeepAlive(this);
             return result;
         }
@@ -181,7 +181,7 @@ public class DRAVIVIOHandlerTrainSetCLI : TrainSetObserverRegistry, System.IDisp
         WCVTHandlerTrainSet* __pwTrainSetHandler = _pwTrainSetHandler;
         if ((__pwTrainSetHandler != null))
         {
-            Module1.dpw(__pwTrainSetHandler, Value);
+            NativeMethods.dpw(__pwTrainSetHandler, Value);
         }
 
         System.GC.KeepAlive(this);
@@ -202,7 +202,7 @@ public class DRAVIVIOHandlerTrainSetCLI : TrainSetObserverRegistry, System.IDisp
         bool result;
         if ((__pwTrainSetHandler != null))
         {
-            result = Module1.dpx(__pwTrainSetHandler);
+            result = NativeMethods.dpx(__pwTrainSetHandler);
             System.GC.KeepAlive(this);
             return result;
         }

@@ -78,7 +78,7 @@ public class DRAVIVIOHandlerValidationCLI : ValidationObserverList, System.IDisp
             bool result;
             if ((__pwValidationHandler != null))
             {
-                result = Module1.dje(__pwValidationHandler);
+                result = NativeMethods.dje(__pwValidationHandler);
                 // Keeps this wrapper reachable until the native call returns, so it cannot be
                 // collected while its pointer is in use.
                 System.GC.KeepAlive(this);
@@ -107,7 +107,7 @@ public class DRAVIVIOHandlerValidationCLI : ValidationObserverList, System.IDisp
             WCVTHandlerValidation* __pwValidationHandler = _pwValidationHandler;
             if ((__pwValidationHandler != null))
             {
-                Module1.djf(__pwValidationHandler);
+                NativeMethods.djf(__pwValidationHandler);
             }
 
             System.GC.KeepAlive(this);
@@ -130,7 +130,7 @@ public class DRAVIVIOHandlerValidationCLI : ValidationObserverList, System.IDisp
             bool result;
             if ((__pwValidationHandler != null))
             {
-                result = Module1.djg(__pwValidationHandler);
+                result = NativeMethods.djg(__pwValidationHandler);
                 System.GC.KeepAlive(this);
                 return result;
             }
@@ -157,7 +157,7 @@ public class DRAVIVIOHandlerValidationCLI : ValidationObserverList, System.IDisp
             bool result;
             if ((__pwValidationHandler != null))
             {
-                result = Module1.djh(__pwValidationHandler);
+                result = NativeMethods.djh(__pwValidationHandler);
                 System.GC.KeepAlive(this);
                 return result;
             }
@@ -242,7 +242,7 @@ public class DRAVIVIOHandlerValidationCLI : ValidationObserverList, System.IDisp
             WCVTHandlerValidation* __pwValidationHandler = _pwValidationHandler;
             if ((__pwValidationHandler != null))
             {
-                Module1.djm(__pwValidationHandler, Index);
+                NativeMethods.djm(__pwValidationHandler, Index);
             }
 
             System.GC.KeepAlive(this);
@@ -271,7 +271,7 @@ public class DRAVIVIOHandlerValidationCLI : ValidationObserverList, System.IDisp
             WCVTHandlerValidation* __pwValidationHandler = _pwValidationHandler;
             if ((__pwValidationHandler != null))
             {
-                Module1.djo(__pwValidationHandler);
+                NativeMethods.djo(__pwValidationHandler);
             }
 
             System.GC.KeepAlive(this);
@@ -297,7 +297,7 @@ public class DRAVIVIOHandlerValidationCLI : ValidationObserverList, System.IDisp
             int result;
             if ((__pwValidationHandler != null))
             {
-                result = Module1.djp(__pwValidationHandler, Index);
+                result = NativeMethods.djp(__pwValidationHandler, Index);
                 System.GC.KeepAlive(this);
                 return result;
             }
@@ -328,7 +328,7 @@ public class DRAVIVIOHandlerValidationCLI : ValidationObserverList, System.IDisp
             int result;
             if ((__pwValidationHandler != null))
             {
-                result = Module1.djq(__pwValidationHandler, Index);
+                result = NativeMethods.djq(__pwValidationHandler, Index);
                 System.GC.KeepAlive(this);
                 return result;
             }

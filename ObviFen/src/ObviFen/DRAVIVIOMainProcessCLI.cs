@@ -37,14 +37,14 @@ public class DRAVIVIOMainProcessCLI : System.IDisposable
     ////////////////////////////////////////////////////////////////////////////
     public unsafe DRAVIVIOMainProcessCLI(string ConfigPath)
     {
-        WCVTMainProcess* memory = (WCVTMainProcess*)Module1.@new(8);
+        WCVTMainProcess* memory = (WCVTMainProcess*)NativeMethods.@new(8);
         try
         {
             _pwMainProcess = NativeMethods.MainProcessCreate(memory, ConfigPath);
         }
         catch
         {
-            Module1.delete(memory, 8);
+            NativeMethods.delete(memory, 8);
             throw;
         }
         _pTrainSetHandler = new DRAVIVIOHandlerTrainSetCLI(NativeMethods.MainProcessGetHndTrainSet(_pwMainProcess));
@@ -127,8 +127,8 @@ public class DRAVIVIOMainProcessCLI : System.IDisposable
         {
             // The native cleanup runs before the memory is freed. The pointer is then cleared, so
             // a repeated destroy does nothing.
-            Module1.dka(__pwMainProcess);
-            Module1.delete((void *)__pwMainProcess ,8);
+            NativeMethods.dka(__pwMainProcess);
+            NativeMethods.delete(__pwMainProcess, 8);
             _pwMainProcess = null;
         }
 

@@ -7,29 +7,29 @@ namespace ObviFen
 {
     public class DRAVIVIOToolDarknetViewerCLI: IDisposable
     {
-        unsafe global::WCVTToolDarknetViewer* _pwDarknetViewer = null;
+        unsafe WCVTToolDarknetViewer* _pwDarknetViewer = null;
         System.Drawing.Bitmap _imgSelectedBmp = null;
         public unsafe DRAVIVIOToolDarknetViewerCLI()
         {
-            global::WCVTToolDarknetViewer* memory = (global::WCVTToolDarknetViewer*)global::Module1.@new(8UL);
+            WCVTToolDarknetViewer* memory = (WCVTToolDarknetViewer*)NativeMethods.@new(8UL);
             bool constructed = false;
-            global::WCVTToolDarknetViewer* viewer;
+            WCVTToolDarknetViewer* viewer;
             // The finally block frees the 8-byte allocation only when the call throws before
             // constructed is set, so a failed construction leaks nothing.
-            try { if (memory != null) { viewer = global::Module1.dow(memory); constructed = true; } else { viewer = null; constructed = true; } }
-            finally { if (!constructed) { global::Module1.delete(memory, 8UL); } }
+            try { if (memory != null) { viewer = NativeMethods.dow(memory); constructed = true; } else { viewer = null; constructed = true; } }
+            finally { if (!constructed) { NativeMethods.delete(memory, 8UL); } }
             _pwDarknetViewer = viewer;
             // Keeps this object reachable until the native pointer has been stored.
             System.GC.KeepAlive(this);
         }
         public unsafe void destroy()
         {
-            global::WCVTToolDarknetViewer* viewer = _pwDarknetViewer;
+            WCVTToolDarknetViewer* viewer = _pwDarknetViewer;
             if (viewer != null)
             {
-                global::Module1.dox(viewer);
+                NativeMethods.dox(viewer);
                 // Released with the same 8-byte size used when allocating.
-                global::Module1.delete(viewer, 8UL);
+                NativeMethods.delete(viewer, 8UL);
                 // Clearing the pointer makes a second destroy call do nothing rather than
                 // free the memory twice.
                 _pwDarknetViewer = null;

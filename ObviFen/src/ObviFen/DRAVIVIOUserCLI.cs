@@ -35,8 +35,8 @@ public class DRAVIVIOUserCLI : System.IDisposable
         {
             // The native cleanup runs before the memory is freed. After that the pointer is
             // cleared, so a second destruct or Dispose does nothing.
-            Module1.dqb(__pwUser);
-            Module1.delete((void *)__pwUser ,8);
+            NativeMethods.dqb(__pwUser);
+            NativeMethods.delete(__pwUser, 8);
         }
 
         _pwUser = null;
@@ -77,7 +77,7 @@ public class DRAVIVIOUserCLI : System.IDisposable
             bool result;
             if ((__pwUser != null))
             {
-                result = Module1.dqc(__pwUser);
+                result = NativeMethods.dqc(__pwUser);
                 System.GC.KeepAlive(this);
                 return result;
             }
@@ -105,7 +105,7 @@ public class DRAVIVIOUserCLI : System.IDisposable
             bool result;
             if ((__pwUser != null))
             {
-                result = Module1.dqd(__pwUser);
+                result = NativeMethods.dqd(__pwUser);
                 System.GC.KeepAlive(this);
                 return result;
             }
@@ -132,7 +132,7 @@ public class DRAVIVIOUserCLI : System.IDisposable
             bool result;
             if ((__pwUser != null))
             {
-                result = Module1.dqe(__pwUser);
+                result = NativeMethods.dqe(__pwUser);
                 System.GC.KeepAlive(this);
                 return result;
             }
@@ -158,7 +158,7 @@ public class DRAVIVIOUserCLI : System.IDisposable
             bool result;
             if ((__pwUser != null))
             {
-                result = Module1.dqf(__pwUser);
+                result = NativeMethods.dqf(__pwUser);
                 System.GC.KeepAlive(this);
                 return result;
             }

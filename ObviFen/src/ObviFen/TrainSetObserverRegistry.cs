@@ -1,3 +1,5 @@
+using System.Runtime.InteropServices;
+
 namespace ObviFen
 {
     /// <summary>
@@ -9,13 +11,13 @@ namespace ObviFen
         protected DRAVIVIOHandlerTrainSetObserverCLI[] _pObservers;
         protected int _pObserversCnt;
 
-        [return: global::System.Runtime.InteropServices.MarshalAs(global::System.Runtime.InteropServices.UnmanagedType.U1)]
+        [return: MarshalAs(UnmanagedType.U1)]
         public bool nothing()
         {
             return true;
         }
 
-        [return: global::System.Runtime.InteropServices.MarshalAs(global::System.Runtime.InteropServices.UnmanagedType.U1)]
+        [return: MarshalAs(UnmanagedType.U1)]
         public bool registerObserver(DRAVIVIOHandlerTrainSetObserverCLI Observer)
         {
             // A full registry rejects the observer rather than growing; duplicates are not
@@ -41,7 +43,7 @@ namespace ObviFen
                 return true;
             }
         }
-        [return: global::System.Runtime.InteropServices.MarshalAs(global::System.Runtime.InteropServices.UnmanagedType.U1)]
+        [return: MarshalAs(UnmanagedType.U1)]
         public bool unregisterObserver(DRAVIVIOHandlerTrainSetObserverCLI Observer)
         {
             int i;

@@ -2,17 +2,16 @@ using System;
 using System.Runtime.InteropServices;
 
 //
-//                                Module1
+//                                NativeMethods
 // ****************************************************************************
-// The engine's export table. The wrappers call it under two class names, Module1 and
-// NativeMethods; both lead to the same engine objects.
+// The engine's export table, which the wrappers call.
 //
 // DESCRIPTION: Every engine object lives in an 8-byte block from @new. The block holds the
 // handle of the managed engine object (bind); the destructor functions free that handle
 // (release), and delete frees the block.
 //
 ////////////////////////////////////////////////////////////////////////////////
-internal static unsafe partial class Module1
+internal static unsafe partial class NativeMethods
 {
     public static void* @new(ulong Size)
     {
@@ -63,16 +62,4 @@ internal static unsafe partial class Module1
     // WCVTToolDarknetViewer
     public static WCVTToolDarknetViewer* dow(WCVTToolDarknetViewer* P) { return (WCVTToolDarknetViewer*)bind(P, new DRAVIVIOToolDarknetViewer()); }
     public static void dox(WCVTToolDarknetViewer* P) { release(P); }
-}
-
-//
-//                              NativeMethods
-// ****************************************************************************
-// The second name of the engine's export table (see Module1).
-//
-////////////////////////////////////////////////////////////////////////////////
-internal static unsafe partial class NativeMethods
-{
-    public static void* @new(ulong Size) { return Module1.@new(Size); }
-    public static void delete(void* Ptr, ulong Size) { Module1.delete(Ptr, Size); }
 }
