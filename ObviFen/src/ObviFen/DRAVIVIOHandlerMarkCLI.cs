@@ -76,11 +76,11 @@ public class DRAVIVIOHandlerMarkCLI : MarkObserverList, System.IDisposable
     ////////////////////////////////////////////////////////////////////////////
     private unsafe void destruct()
     {
-        WCVTHandlerMark* __pwMarkHandler = _pwMarkHandler;
-        if ((__pwMarkHandler != null))
+        WCVTHandlerMark* handler = _pwMarkHandler;
+        if ((handler != null))
         {
-            NativeMethods.MarkHandlerDestroy(__pwMarkHandler);
-            NativeMethods.delete(__pwMarkHandler, 8uL);
+            NativeMethods.MarkHandlerDestroy(handler);
+            NativeMethods.delete(handler, 8uL);
             _pwMarkHandler = null;
         }
     }
@@ -102,10 +102,10 @@ public class DRAVIVIOHandlerMarkCLI : MarkObserverList, System.IDisposable
         // With no native handler the setting is dropped.
         unsafe
         {
-            WCVTHandlerMark* __pwMarkHandler = _pwMarkHandler;
-            if ((__pwMarkHandler != null))
+            WCVTHandlerMark* handler = _pwMarkHandler;
+            if ((handler != null))
             {
-                NativeMethods.dks(__pwMarkHandler, Value);
+                NativeMethods.dks(handler, Value);
             }
             System.GC.KeepAlive(this);
         }
@@ -125,11 +125,11 @@ public class DRAVIVIOHandlerMarkCLI : MarkObserverList, System.IDisposable
         // setAddInstantly.
         unsafe
         {
-            WCVTHandlerMark* __pwMarkHandler = _pwMarkHandler;
+            WCVTHandlerMark* handler = _pwMarkHandler;
             bool result;
-            if ((__pwMarkHandler != null))
+            if ((handler != null))
             {
-                result = NativeMethods.dkt(__pwMarkHandler);
+                result = NativeMethods.dkt(handler);
                 System.GC.KeepAlive(this);
                 return result;
             }
@@ -152,11 +152,11 @@ public class DRAVIVIOHandlerMarkCLI : MarkObserverList, System.IDisposable
         // Returns false when there is no native handler, so nothing was added.
         unsafe
         {
-            WCVTHandlerMark* __pwMarkHandler = _pwMarkHandler;
+            WCVTHandlerMark* handler = _pwMarkHandler;
             bool result;
-            if ((__pwMarkHandler != null))
+            if ((handler != null))
             {
-                result = NativeMethods.dkv(__pwMarkHandler);
+                result = NativeMethods.dkv(handler);
                 System.GC.KeepAlive(this);
                 return result;
             }
@@ -179,10 +179,10 @@ public class DRAVIVIOHandlerMarkCLI : MarkObserverList, System.IDisposable
         // Does nothing when there is no native handler.
         unsafe
         {
-            WCVTHandlerMark* __pwMarkHandler = _pwMarkHandler;
-            if ((__pwMarkHandler != null))
+            WCVTHandlerMark* handler = _pwMarkHandler;
+            if ((handler != null))
             {
-                NativeMethods.dkw(__pwMarkHandler);
+                NativeMethods.dkw(handler);
             }
         }
     }
@@ -199,11 +199,11 @@ public class DRAVIVIOHandlerMarkCLI : MarkObserverList, System.IDisposable
     {
         // Unsigned count. With no native handler it returns 0, the same as a train set with no
         // marks.
-        WCVTHandlerMark* __pwMarkHandler = _pwMarkHandler;
+        WCVTHandlerMark* handler = _pwMarkHandler;
         uint result;
-        if ((__pwMarkHandler != null))
+        if ((handler != null))
         {
-            result = NativeMethods.dkx(__pwMarkHandler);
+            result = NativeMethods.dkx(handler);
             System.GC.KeepAlive(this);
             return result;
         }
@@ -223,11 +223,11 @@ public class DRAVIVIOHandlerMarkCLI : MarkObserverList, System.IDisposable
     public unsafe int getMarksHoveredCnt()
     {
         // Signed count, unlike getMarkCount. It returns 0 when there is no native handler.
-        WCVTHandlerMark* __pwMarkHandler = _pwMarkHandler;
+        WCVTHandlerMark* handler = _pwMarkHandler;
         int result;
-        if ((__pwMarkHandler != null))
+        if ((handler != null))
         {
-            result = NativeMethods.dle(__pwMarkHandler);
+            result = NativeMethods.dle(handler);
             System.GC.KeepAlive(this);
             return result;
         }
@@ -247,11 +247,11 @@ public class DRAVIVIOHandlerMarkCLI : MarkObserverList, System.IDisposable
     public unsafe int getMarksSelectedCnt()
     {
         // Signed count, with a fallback of 0 when there is no native handler.
-        WCVTHandlerMark* __pwMarkHandler = _pwMarkHandler;
+        WCVTHandlerMark* handler = _pwMarkHandler;
         int result;
-        if ((__pwMarkHandler != null))
+        if ((handler != null))
         {
-            result = NativeMethods.dli(__pwMarkHandler);
+            result = NativeMethods.dli(handler);
             System.GC.KeepAlive(this);
             return result;
         }
@@ -274,10 +274,10 @@ public class DRAVIVIOHandlerMarkCLI : MarkObserverList, System.IDisposable
         // selections.
         unsafe
         {
-            WCVTHandlerMark* __pwMarkHandler = _pwMarkHandler;
-            if ((__pwMarkHandler != null))
+            WCVTHandlerMark* handler = _pwMarkHandler;
+            if ((handler != null))
             {
-                NativeMethods.dln(__pwMarkHandler);
+                NativeMethods.dln(handler);
             }
             System.GC.KeepAlive(this);
         }
@@ -296,10 +296,10 @@ public class DRAVIVIOHandlerMarkCLI : MarkObserverList, System.IDisposable
         // No effect when there is no native handler.
         unsafe
         {
-            WCVTHandlerMark* __pwMarkHandler = _pwMarkHandler;
-            if ((__pwMarkHandler != null))
+            WCVTHandlerMark* handler = _pwMarkHandler;
+            if ((handler != null))
             {
-                NativeMethods.dmc(__pwMarkHandler);
+                NativeMethods.dmc(handler);
             }
         }
     }
@@ -317,10 +317,10 @@ public class DRAVIVIOHandlerMarkCLI : MarkObserverList, System.IDisposable
         // No effect when there is no native handler.
         unsafe
         {
-            WCVTHandlerMark* __pwMarkHandler = _pwMarkHandler;
-            if ((__pwMarkHandler != null))
+            WCVTHandlerMark* handler = _pwMarkHandler;
+            if ((handler != null))
             {
-                NativeMethods.dmd(__pwMarkHandler);
+                NativeMethods.dmd(handler);
             }
         }
     }

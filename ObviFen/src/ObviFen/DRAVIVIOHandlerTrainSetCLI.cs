@@ -56,11 +56,11 @@ public class DRAVIVIOHandlerTrainSetCLI : TrainSetObserverRegistry, System.IDisp
     ////////////////////////////////////////////////////////////////////////////
     public unsafe void destroy()
     {
-        WCVTHandlerTrainSet* __pwTrainSetHandler = _pwTrainSetHandler;
-        if ((__pwTrainSetHandler != null))
+        WCVTHandlerTrainSet* handler = _pwTrainSetHandler;
+        if ((handler != null))
         {
-            NativeMethods.TrainSetDestroy(__pwTrainSetHandler);
-            NativeMethods.delete(__pwTrainSetHandler, 8uL);
+            NativeMethods.TrainSetDestroy(handler);
+            NativeMethods.delete(handler, 8uL);
             _pwTrainSetHandler = null;
         }
         System.GC.KeepAlive(this);
@@ -85,11 +85,11 @@ public class DRAVIVIOHandlerTrainSetCLI : TrainSetObserverRegistry, System.IDisp
     public unsafe uint getTrainSetCount()
     {
         // With no native handler this returns 0, the same as an empty project.
-        WCVTHandlerTrainSet* __pwTrainSetHandler = _pwTrainSetHandler;
+        WCVTHandlerTrainSet* handler = _pwTrainSetHandler;
         uint result;
-        if ((__pwTrainSetHandler != null))
+        if ((handler != null))
         {
-            result = NativeMethods.dpm(__pwTrainSetHandler);
+            result = NativeMethods.dpm(handler);
             System.GC.KeepAlive(this);
             return result;
         }
@@ -110,11 +110,11 @@ public class DRAVIVIOHandlerTrainSetCLI : TrainSetObserverRegistry, System.IDisp
     {
         // With no native handler this returns 0, which cannot be told apart from a real active
         // index of 0.
-        WCVTHandlerTrainSet* __pwTrainSetHandler = _pwTrainSetHandler;
+        WCVTHandlerTrainSet* handler = _pwTrainSetHandler;
         uint result;
-        if ((__pwTrainSetHandler != null))
+        if ((handler != null))
         {
-            result = NativeMethods.dpn(__pwTrainSetHandler);
+            result = NativeMethods.dpn(handler);
             System.GC.KeepAlive(this);
             return result;
         }
@@ -134,10 +134,10 @@ public class DRAVIVIOHandlerTrainSetCLI : TrainSetObserverRegistry, System.IDisp
     public unsafe void setUseSpecialTest([System.Runtime.InteropServices.MarshalAs(System.Runtime.InteropServices.UnmanagedType.U1)] bool Value)
     {
         // With no native handler the value is dropped, and getUseSpecialTest then reports false.
-        WCVTHandlerTrainSet* __pwTrainSetHandler = _pwTrainSetHandler;
-        if ((__pwTrainSetHandler != null))
+        WCVTHandlerTrainSet* handler = _pwTrainSetHandler;
+        if ((handler != null))
         {
-            NativeMethods.dpu(__pwTrainSetHandler, Value);
+            NativeMethods.dpu(handler, Value);
         }
 
         System.GC.KeepAlive(this);
@@ -154,11 +154,11 @@ public class DRAVIVIOHandlerTrainSetCLI : TrainSetObserverRegistry, System.IDisp
     public unsafe bool getUseSpecialTest()
     {
         // false is the fallback when there is no native handler.
-        WCVTHandlerTrainSet* __pwTrainSetHandler = _pwTrainSetHandler;
+        WCVTHandlerTrainSet* handler = _pwTrainSetHandler;
         bool result;
-        if ((__pwTrainSetHandler != null))
+        if ((handler != null))
         {
-            result = NativeMethods.dpv(__pwTrainSetHandler);
+            result = NativeMethods.dpv(handler);
             System.GC.KeepAlive(this);
             return result;
         }
@@ -178,10 +178,10 @@ public class DRAVIVIOHandlerTrainSetCLI : TrainSetObserverRegistry, System.IDisp
     public unsafe void setRemove([System.Runtime.InteropServices.MarshalAs(System.Runtime.InteropServices.UnmanagedType.U1)] bool Value)
     {
         // With no native handler the flag is not stored anywhere.
-        WCVTHandlerTrainSet* __pwTrainSetHandler = _pwTrainSetHandler;
-        if ((__pwTrainSetHandler != null))
+        WCVTHandlerTrainSet* handler = _pwTrainSetHandler;
+        if ((handler != null))
         {
-            NativeMethods.dpw(__pwTrainSetHandler, Value);
+            NativeMethods.dpw(handler, Value);
         }
 
         System.GC.KeepAlive(this);
@@ -198,11 +198,11 @@ public class DRAVIVIOHandlerTrainSetCLI : TrainSetObserverRegistry, System.IDisp
     public unsafe bool getRemove()
     {
         // false is the fallback when there is no native handler.
-        WCVTHandlerTrainSet* __pwTrainSetHandler = _pwTrainSetHandler;
+        WCVTHandlerTrainSet* handler = _pwTrainSetHandler;
         bool result;
-        if ((__pwTrainSetHandler != null))
+        if ((handler != null))
         {
-            result = NativeMethods.dpx(__pwTrainSetHandler);
+            result = NativeMethods.dpx(handler);
             System.GC.KeepAlive(this);
             return result;
         }
@@ -216,29 +216,29 @@ public class DRAVIVIOHandlerTrainSetCLI : TrainSetObserverRegistry, System.IDisp
     // The current train set, or null without one.
     public unsafe DRAVIVIOTrainSetCLI getTrainSetCur()
     {
-        WCVTHandlerTrainSet* __pwTrainSetHandler = _pwTrainSetHandler;
-        return __pwTrainSetHandler != null ? DRAVIVIOTrainSetCLI.wrap(NativeMethods.TrainSetGetCur(__pwTrainSetHandler)) : null;
+        WCVTHandlerTrainSet* handler = _pwTrainSetHandler;
+        return handler != null ? DRAVIVIOTrainSetCLI.wrap(NativeMethods.TrainSetGetCur(handler)) : null;
     }
 
     // Back to the first train set.
     public unsafe void resetTrainSet()
     {
-        WCVTHandlerTrainSet* __pwTrainSetHandler = _pwTrainSetHandler;
-        if (__pwTrainSetHandler != null) NativeMethods.TrainSetMove(__pwTrainSetHandler, int.MinValue, null);
+        WCVTHandlerTrainSet* handler = _pwTrainSetHandler;
+        if (handler != null) NativeMethods.TrainSetMove(handler, int.MinValue, null);
     }
 
     // Moves Steps train sets forward, counting only train sets of the workflows (all when none
     // are given); stops at the last one.
     public unsafe void setTrainSetForward(uint Steps, object Filter, DRAVIVIOWorkflowCLI[] Workflows)
     {
-        WCVTHandlerTrainSet* __pwTrainSetHandler = _pwTrainSetHandler;
-        if (__pwTrainSetHandler != null) NativeMethods.TrainSetMove(__pwTrainSetHandler, (int)Steps, DRAVIVIOWorkflowCLI.pointers(Workflows));
+        WCVTHandlerTrainSet* handler = _pwTrainSetHandler;
+        if (handler != null) NativeMethods.TrainSetMove(handler, (int)Steps, DRAVIVIOWorkflowCLI.pointers(Workflows));
     }
 
     public unsafe void setTrainSetBackward(uint Steps, object Filter, DRAVIVIOWorkflowCLI[] Workflows)
     {
-        WCVTHandlerTrainSet* __pwTrainSetHandler = _pwTrainSetHandler;
-        if (__pwTrainSetHandler != null) NativeMethods.TrainSetMove(__pwTrainSetHandler, -(int)Steps, DRAVIVIOWorkflowCLI.pointers(Workflows));
+        WCVTHandlerTrainSet* handler = _pwTrainSetHandler;
+        if (handler != null) NativeMethods.TrainSetMove(handler, -(int)Steps, DRAVIVIOWorkflowCLI.pointers(Workflows));
     }
 
         //

@@ -74,11 +74,11 @@ public class DRAVIVIOHandlerValidationCLI : ValidationObserverList, System.IDisp
         {
             // The field is read once into a local, so the null check and the native call use the
             // same pointer.
-            WCVTHandlerValidation* __pwValidationHandler = _pwValidationHandler;
+            WCVTHandlerValidation* handler = _pwValidationHandler;
             bool result;
-            if ((__pwValidationHandler != null))
+            if ((handler != null))
             {
-                result = NativeMethods.dje(__pwValidationHandler);
+                result = NativeMethods.dje(handler);
                 // Keeps this wrapper reachable until the native call returns, so it cannot be
                 // collected while its pointer is in use.
                 System.GC.KeepAlive(this);
@@ -104,10 +104,10 @@ public class DRAVIVIOHandlerValidationCLI : ValidationObserverList, System.IDisp
         unsafe
         {
             // With no native handler, stopping does nothing.
-            WCVTHandlerValidation* __pwValidationHandler = _pwValidationHandler;
-            if ((__pwValidationHandler != null))
+            WCVTHandlerValidation* handler = _pwValidationHandler;
+            if ((handler != null))
             {
-                NativeMethods.djf(__pwValidationHandler);
+                NativeMethods.djf(handler);
             }
 
             System.GC.KeepAlive(this);
@@ -126,11 +126,11 @@ public class DRAVIVIOHandlerValidationCLI : ValidationObserverList, System.IDisp
     {
         unsafe
         {
-            WCVTHandlerValidation* __pwValidationHandler = _pwValidationHandler;
+            WCVTHandlerValidation* handler = _pwValidationHandler;
             bool result;
-            if ((__pwValidationHandler != null))
+            if ((handler != null))
             {
-                result = NativeMethods.djg(__pwValidationHandler);
+                result = NativeMethods.djg(handler);
                 System.GC.KeepAlive(this);
                 return result;
             }
@@ -153,11 +153,11 @@ public class DRAVIVIOHandlerValidationCLI : ValidationObserverList, System.IDisp
     {
         unsafe
         {
-            WCVTHandlerValidation* __pwValidationHandler = _pwValidationHandler;
+            WCVTHandlerValidation* handler = _pwValidationHandler;
             bool result;
-            if ((__pwValidationHandler != null))
+            if ((handler != null))
             {
-                result = NativeMethods.djh(__pwValidationHandler);
+                result = NativeMethods.djh(handler);
                 System.GC.KeepAlive(this);
                 return result;
             }
@@ -239,10 +239,10 @@ public class DRAVIVIOHandlerValidationCLI : ValidationObserverList, System.IDisp
 
         unsafe
         {
-            WCVTHandlerValidation* __pwValidationHandler = _pwValidationHandler;
-            if ((__pwValidationHandler != null))
+            WCVTHandlerValidation* handler = _pwValidationHandler;
+            if ((handler != null))
             {
-                NativeMethods.djm(__pwValidationHandler, Index);
+                NativeMethods.djm(handler, Index);
             }
 
             System.GC.KeepAlive(this);
@@ -268,10 +268,10 @@ public class DRAVIVIOHandlerValidationCLI : ValidationObserverList, System.IDisp
 
         unsafe
         {
-            WCVTHandlerValidation* __pwValidationHandler = _pwValidationHandler;
-            if ((__pwValidationHandler != null))
+            WCVTHandlerValidation* handler = _pwValidationHandler;
+            if ((handler != null))
             {
-                NativeMethods.djo(__pwValidationHandler);
+                NativeMethods.djo(handler);
             }
 
             System.GC.KeepAlive(this);
@@ -293,11 +293,11 @@ public class DRAVIVIOHandlerValidationCLI : ValidationObserverList, System.IDisp
     {
         unsafe
         {
-            WCVTHandlerValidation* __pwValidationHandler = _pwValidationHandler;
+            WCVTHandlerValidation* handler = _pwValidationHandler;
             int result;
-            if ((__pwValidationHandler != null))
+            if ((handler != null))
             {
-                result = NativeMethods.djp(__pwValidationHandler, Index);
+                result = NativeMethods.djp(handler, Index);
                 System.GC.KeepAlive(this);
                 return result;
             }
@@ -324,11 +324,11 @@ public class DRAVIVIOHandlerValidationCLI : ValidationObserverList, System.IDisp
     {
         unsafe
         {
-            WCVTHandlerValidation* __pwValidationHandler = _pwValidationHandler;
+            WCVTHandlerValidation* handler = _pwValidationHandler;
             int result;
-            if ((__pwValidationHandler != null))
+            if ((handler != null))
             {
-                result = NativeMethods.djq(__pwValidationHandler, Index);
+                result = NativeMethods.djq(handler, Index);
                 System.GC.KeepAlive(this);
                 return result;
             }
@@ -428,12 +428,12 @@ public class DRAVIVIOHandlerValidationCLI : ValidationObserverList, System.IDisp
     ////////////////////////////////////////////////////////////////////////////
     protected virtual unsafe void Dispose([System.Runtime.InteropServices.MarshalAs(System.Runtime.InteropServices.UnmanagedType.U1)] bool disposing)
     {
-        WCVTHandlerValidation* __pwValidationHandler = _pwValidationHandler;
-        if (disposing && (__pwValidationHandler != null))
+        WCVTHandlerValidation* handler = _pwValidationHandler;
+        if (disposing && (handler != null))
         {
             unloadAll();
-            NativeMethods.ValidationDestroy(__pwValidationHandler);
-            NativeMethods.delete(__pwValidationHandler, 8uL);
+            NativeMethods.ValidationDestroy(handler);
+            NativeMethods.delete(handler, 8uL);
             _pwValidationHandler = null;
         }
     }

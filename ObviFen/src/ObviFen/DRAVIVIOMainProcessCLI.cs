@@ -19,7 +19,7 @@ public class DRAVIVIOMainProcessCLI : System.IDisposable
     private unsafe WCVTMainProcess* _pwMainProcess;
     private DRAVIVIOHandlerTrainSetCLI _pTrainSetHandler;
     private DRAVIVIOHandlerMarkCLI _pMarkHandler;
-    private DRAVIVIOHandlerImageViewCLI _pImageViewHander;
+    private DRAVIVIOHandlerImageViewCLI _pImageViewHandler;
     private DRAVIVIOHandlerAugmentCLI _pAugmentHandler;
     private DRAVIVIOHandlerValidationCLI _pValidationHandler;
     private DRAVIVIOHandlerDownloadCLI _pDownloadHandler;
@@ -49,7 +49,7 @@ public class DRAVIVIOMainProcessCLI : System.IDisposable
         }
         _pTrainSetHandler = new DRAVIVIOHandlerTrainSetCLI(NativeMethods.MainProcessGetHndTrainSet(_pwMainProcess));
         _pMarkHandler = new DRAVIVIOHandlerMarkCLI(NativeMethods.MainProcessGetHndMark(_pwMainProcess));
-        _pImageViewHander = new DRAVIVIOHandlerImageViewCLI(NativeMethods.MainProcessGetHndImageView(_pwMainProcess));
+        _pImageViewHandler = new DRAVIVIOHandlerImageViewCLI(NativeMethods.MainProcessGetHndImageView(_pwMainProcess));
         _pAugmentHandler = new DRAVIVIOHandlerAugmentCLI(NativeMethods.MainProcessGetHndAugment(_pwMainProcess));
         _pValidationHandler = new DRAVIVIOHandlerValidationCLI(NativeMethods.MainProcessGetHndValidation(_pwMainProcess));
         _pDownloadHandler = new DRAVIVIOHandlerDownloadCLI(NativeMethods.MainProcessGetHndDownload(_pwMainProcess));
@@ -67,68 +67,48 @@ public class DRAVIVIOMainProcessCLI : System.IDisposable
     ////////////////////////////////////////////////////////////////////////////
     public unsafe void destroy()
     {
-        // Each handler is read into a local, released if present, and its field nulled. Afterwards
+        // Each handler is released if present and its field nulled. Afterwards
         // the matching getter returns null, and a second destroy skips it.
-        DRAVIVIOHandlerTrainSetCLI _pTrainSetHandlerTmp = _pTrainSetHandler;
-            if ( (_pTrainSetHandlerTmp != null) )
-                _pTrainSetHandlerTmp.destroy();
+        _pTrainSetHandler?.destroy();
         _pTrainSetHandler = null;
 
-        DRAVIVIOHandlerMarkCLI _pMarkHandlerTmp = _pMarkHandler;
-            // The mark and validation wrappers are released through Dispose; the others use
-            // destroy.
-            if ( (_pMarkHandlerTmp != null) )
-                _pMarkHandlerTmp.Dispose();
-         _pMarkHandler = null;
+        // The mark and validation wrappers are released through Dispose; the others use
+        // destroy.
+        _pMarkHandler?.Dispose();
+        _pMarkHandler = null;
 
-        DRAVIVIOHandlerImageViewCLI _pImageViewHanderTmp = _pImageViewHander;
-            if ( (_pImageViewHanderTmp != null) )
-                _pImageViewHanderTmp.destroy();
-         _pImageViewHander = null;
+        _pImageViewHandler?.destroy();
+        _pImageViewHandler = null;
 
-        DRAVIVIOHandlerAugmentCLI _pAugmentHandlerTmp = _pAugmentHandler;
-            if ( (_pAugmentHandlerTmp != null) )
-                _pAugmentHandlerTmp.destroy();
-         _pAugmentHandler = null;
+        _pAugmentHandler?.destroy();
+        _pAugmentHandler = null;
 
-        DRAVIVIOHandlerValidationCLI _pValidationHandlerTmp = _pValidationHandler;
-            if ( (_pValidationHandlerTmp != null) )
-                _pValidationHandlerTmp.Dispose();
-         _pValidationHandler = null;
+        _pValidationHandler?.Dispose();
+        _pValidationHandler = null;
 
-        DRAVIVIOHandlerDownloadCLI _pDownloadHandlerTmp = _pDownloadHandler;
-            if ( (_pDownloadHandlerTmp != null) )
-                _pDownloadHandlerTmp.destroy();
-         _pDownloadHandler = null;
+        _pDownloadHandler?.destroy();
+        _pDownloadHandler = null;
 
-        DRAVIVIOHandlerProjectCLI _pProjectHandlerTmp = _pProjectHandler;
-            if ( (_pProjectHandlerTmp != null) )
-                _pProjectHandlerTmp.destroy();
-         _pProjectHandler = null;
+        _pProjectHandler?.destroy();
+        _pProjectHandler = null;
 
-        DRAVIVIOHandlerDeviceCLI _pDeviceHandlerTmp = _pDeviceHandler;
-            if ( (_pDeviceHandlerTmp != null) )
-                _pDeviceHandlerTmp.destroy();
-         _pDeviceHandler = null;
+        _pDeviceHandler?.destroy();
+        _pDeviceHandler = null;
 
-        DRAVIVIOHandlerLicenseCLI _pLicenseHandlerTmp = _pLicenseHandler;
-            if ( (_pLicenseHandlerTmp != null) )
-                _pLicenseHandlerTmp.destroy();
-         _pLicenseHandler = null;
+        _pLicenseHandler?.destroy();
+        _pLicenseHandler = null;
 
-        DRAVIVIOHandlerAutomationCLI _pAutomationHandlerTmp = _pAutomationHandler;
-            if ( (_pAutomationHandlerTmp != null) )
-                _pAutomationHandlerTmp.destroy();
-         _pAutomationHandler = null;
+        _pAutomationHandler?.destroy();
+        _pAutomationHandler = null;
 
         // The native main process is released only after all handler wrappers are gone.
-        WCVTMainProcess* __pwMainProcess = _pwMainProcess;
-        if ((__pwMainProcess != null))
+        WCVTMainProcess* mainProcess = _pwMainProcess;
+        if ((mainProcess != null))
         {
             // The native cleanup runs before the memory is freed. The pointer is then cleared, so
             // a repeated destroy does nothing.
-            NativeMethods.dka(__pwMainProcess);
-            NativeMethods.delete(__pwMainProcess, 8);
+            NativeMethods.dka(mainProcess);
+            NativeMethods.delete(mainProcess, 8);
             _pwMainProcess = null;
         }
 
@@ -172,7 +152,7 @@ public class DRAVIVIOMainProcessCLI : System.IDisposable
     ////////////////////////////////////////////////////////////////////////////
     public DRAVIVIOHandlerImageViewCLI getHndImageView()
     {
-        return _pImageViewHander;
+        return _pImageViewHandler;
     }
 
 

@@ -30,13 +30,13 @@ public class DRAVIVIOUserCLI : System.IDisposable
     ////////////////////////////////////////////////////////////////////////////
     private unsafe void destruct()
     {
-        WCVTUser* __pwUser = _pwUser;
-        if ((__pwUser != null))
+        WCVTUser* user = _pwUser;
+        if ((user != null))
         {
             // The native cleanup runs before the memory is freed. After that the pointer is
             // cleared, so a second destruct or Dispose does nothing.
-            NativeMethods.dqb(__pwUser);
-            NativeMethods.delete(__pwUser, 8);
+            NativeMethods.dqb(user);
+            NativeMethods.delete(user, 8);
         }
 
         _pwUser = null;
@@ -73,11 +73,11 @@ public class DRAVIVIOUserCLI : System.IDisposable
     {
         unsafe
         {
-            WCVTUser* __pwUser = _pwUser;
+            WCVTUser* user = _pwUser;
             bool result;
-            if ((__pwUser != null))
+            if ((user != null))
             {
-                result = NativeMethods.dqc(__pwUser);
+                result = NativeMethods.dqc(user);
                 System.GC.KeepAlive(this);
                 return result;
             }
@@ -101,11 +101,11 @@ public class DRAVIVIOUserCLI : System.IDisposable
     {
         unsafe
         {
-            WCVTUser* __pwUser = _pwUser;
+            WCVTUser* user = _pwUser;
             bool result;
-            if ((__pwUser != null))
+            if ((user != null))
             {
-                result = NativeMethods.dqd(__pwUser);
+                result = NativeMethods.dqd(user);
                 System.GC.KeepAlive(this);
                 return result;
             }
@@ -128,11 +128,11 @@ public class DRAVIVIOUserCLI : System.IDisposable
     {
         unsafe
         {
-            WCVTUser* __pwUser = _pwUser;
+            WCVTUser* user = _pwUser;
             bool result;
-            if ((__pwUser != null))
+            if ((user != null))
             {
-                result = NativeMethods.dqe(__pwUser);
+                result = NativeMethods.dqe(user);
                 System.GC.KeepAlive(this);
                 return result;
             }
@@ -154,11 +154,11 @@ public class DRAVIVIOUserCLI : System.IDisposable
     {
         unsafe
         {
-            WCVTUser* __pwUser = _pwUser;
+            WCVTUser* user = _pwUser;
             bool result;
-            if ((__pwUser != null))
+            if ((user != null))
             {
-                result = NativeMethods.dqf(__pwUser);
+                result = NativeMethods.dqf(user);
                 System.GC.KeepAlive(this);
                 return result;
             }
