@@ -162,12 +162,10 @@ namespace BelvoLin
             }
             else
             {
-                foreach (PB_ImageHelper obj in FLP_checkImages_layout.Controls)
+                foreach (PB_ImageHelper thumbnail in FLP_checkImages_layout.Controls)
                 {
-                    bool Value = FLP_checkImages_layout.ClientRectangle.IntersectsWith(obj.Bounds);
-
-
-                    obj.isCompleteVisible(Value);
+                    bool visible = FLP_checkImages_layout.ClientRectangle.IntersectsWith(thumbnail.Bounds);
+                    thumbnail.isCompleteVisible(visible);
                 }
             }
         }
@@ -203,10 +201,10 @@ namespace BelvoLin
                 // pass from running on a half-built panel.
                 _initData = true;
                 // The thumbnails of the last page release their images and handles.
-                foreach (PB_ImageHelper obj in imageObjects)
+                foreach (PB_ImageHelper thumbnail in imageObjects)
                 {
-                    obj.loadImage(false);
-                    obj.Dispose();
+                    thumbnail.loadImage(false);
+                    thumbnail.Dispose();
                 }
                 imageObjects.Clear();
                 FLP_checkImages_layout.Controls.Clear();

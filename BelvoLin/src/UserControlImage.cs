@@ -796,8 +796,8 @@ namespace BelvoLin
                         path = Path.GetFileName(path);
                         string folder = Path.GetDirectoryName(saveFileDialog.FileName);
                         folder += @"\";
-                        DRAVIVIOMarkCLI[] f_vaselecMarks = _mainProcess.getHndMark().getMarksSelected();
-                        _mainProcess.getHndImageView().saveROIImage(f_vaselecMarks[0], folder, path);
+                        DRAVIVIOMarkCLI[] selectedMarks = _mainProcess.getHndMark().getMarksSelected();
+                        _mainProcess.getHndImageView().saveROIImage(selectedMarks[0], folder, path);
                     }
                 }
             }
@@ -810,21 +810,21 @@ namespace BelvoLin
         {
             if (_mainProcess != null && _mainProcess.getHndProject().getProject() != null)
             {
-                var f_vaselecMarks = _mainProcess.getHndMark().getMarksSelected();
-                var f_vclasses = _mainProcess.getHndProject().getProject().getDNNClasses();
+                var selectedMarks = _mainProcess.getHndMark().getMarksSelected();
+                var classes = _mainProcess.getHndProject().getProject().getDNNClasses();
                 // A sample image is set only for exactly one selected mark that has at least one
                 // class, and only the first class gets it.
-                if (f_vaselecMarks.Length == 1)
+                if (selectedMarks.Length == 1)
                 {
-                    var classIdx = f_vaselecMarks[0].getClassIdx();
+                    var classIdx = selectedMarks[0].getClassIdx();
                     CVTDNNClassCLI dnnClass = null;
                     if (classIdx.Length > 0)
                     {
-                        dnnClass = CVTDNNClassCLI.getDNNClassByIdx(f_vclasses, classIdx[0]);
+                        dnnClass = CVTDNNClassCLI.getDNNClassByIdx(classes, classIdx[0]);
                     }
                     if (dnnClass != null)
                     {
-                        var imagePath = _mainProcess.getHndImageView().saveROIImage(f_vaselecMarks[0], _mainProcess.getHndProject().getProject().getSamplesDirectoryPath(), "");
+                        var imagePath = _mainProcess.getHndImageView().saveROIImage(selectedMarks[0], _mainProcess.getHndProject().getProject().getSamplesDirectoryPath(), "");
                         // All other class fields are passed back unchanged, so only the sample
                         // image path changes.
                         _mainProcess.getHndProject().getProject().updateDNNClass(dnnClass, dnnClass.getName(), dnnClass.getDNNId(), imagePath, dnnClass.getComment(), dnnClass.getColor());
@@ -853,14 +853,14 @@ namespace BelvoLin
         {
             if (_mainProcess != null && _mainProcess.getHndProject().getProject() != null)
             {
-                if (sender is ToolStripMenuItem test)
+                if (sender is ToolStripMenuItem item)
                 {
-                    var strip = test.OwnerItem as ToolStripMenuItem;
-                    int index = strip.DropDownItems.IndexOf(test);
-                    var f_vclasses = _mainProcess.getHndProject().getProject().getDNNClasses();
+                    var strip = item.OwnerItem as ToolStripMenuItem;
+                    int index = strip.DropDownItems.IndexOf(item);
+                    var classes = _mainProcess.getHndProject().getProject().getDNNClasses();
                     // The drop-down was filled from getDNNClasses in the same order in
                     // OnEventMarkModeChanged, so the clicked item's position is the class index.
-                    CVTDNNClassCLI[] param = { f_vclasses[index] };
+                    CVTDNNClassCLI[] param = { classes[index] };
                     _mainProcess.getHndMark().updateSelectedMarks(param);
                 }
             }
@@ -969,8 +969,8 @@ namespace BelvoLin
             if (_mainProcess != null && _mainProcess.getHndProject().getProject() != null && _mainProcess.getHndMark().getMarksSelectedCnt() == 1 && cms != null)
             {
                 var classes = _mainProcess.getHndProject().getProject().getDNNClasses();
-                var classesA = _mainProcess.getHndMark().getMarksSelected()[0].getDNNClasses(classes);
-                if (classesA.Length != 0)
+                var markClasses = _mainProcess.getHndMark().getMarksSelected()[0].getDNNClasses(classes);
+                if (markClasses.Length != 0)
                 {
                     for (int i = 0; i < (cms.Items[1] as ToolStripMenuItem).DropDownItems.Count; i++)
                     {
@@ -979,7 +979,7 @@ namespace BelvoLin
                         // Items[1] is Add Class in Create mode and Change Class in Edit mode. The
                         // first class of the single selected mark is shown bold and all others
                         // regular.
-                        if (classesA[0].getName().Equals(classes[i].getName()))
+                        if (markClasses[0].getName().Equals(classes[i].getName()))
                         {
                             font = new Font((cms.Items[1] as ToolStripMenuItem).DropDownItems[i].Font, FontStyle.Bold);
                         }

@@ -740,7 +740,7 @@ namespace BelvoLin
                         String templateName = this.CB_editDarknet_netTemp.Text;
 
                         Dictionary<string, string> tmpltKaV = null;
-                        string tmpKaV = null;
+                        string savePath = null;
 
                         // Yes loads the defaults of the newly chosen template and the default save
                         // path. No keeps the current values under the new name.
@@ -750,16 +750,16 @@ namespace BelvoLin
                             // The default save path is named after the template, so the new name
                             // is set first.
                             gen.setTemplateData(this.netDesc, templateName, tmpltKaV, null);
-                            tmpKaV = this.generation.getTemplateDefaultSavePath(this.netDesc);
+                            savePath = this.generation.getTemplateDefaultSavePath(this.netDesc);
                         }
                         else
                         {
                             tmpltKaV = this.generation.getTemplateKaV(this.netDesc);
-                            tmpKaV = this.generation.getTemplateSavePath(this.netDesc);
+                            savePath = this.generation.getTemplateSavePath(this.netDesc);
                         }
 
                         // Add new TemplateData
-                        gen.setTemplateData(this.netDesc, templateName , tmpltKaV, tmpKaV);
+                        gen.setTemplateData(this.netDesc, templateName , tmpltKaV, savePath);
                     }
                 }
             }

@@ -63,13 +63,13 @@ namespace BelvoLin.ProjectSetup
                 }
                 else
                 {
-                    var tmp = _mainprocess.getHndProject().getProject().getDNNClasses().ToList();
-                    for (int i = 0; i < tmp.Count; i++)
+                    var classes = _mainprocess.getHndProject().getProject().getDNNClasses().ToList();
+                    for (int i = 0; i < classes.Count; i++)
                     {
-                        if (tmp[i].equal((CVTDNNClassCLI)LB_projectPref_classes.SelectedItem))
+                        if (classes[i].equal((CVTDNNClassCLI)LB_projectPref_classes.SelectedItem))
                         {
-                            _mainprocess.getHndProject().getProject().removeDNNClass(tmp[i]);
-                            tmp.RemoveAt(i);
+                            _mainprocess.getHndProject().getProject().removeDNNClass(classes[i]);
+                            classes.RemoveAt(i);
                         }
                     }
                 }
@@ -136,11 +136,11 @@ namespace BelvoLin.ProjectSetup
         private void BTN_editClass_changeExamplePath_Click(object sender, EventArgs e)
         {
             OpenFileDialog fD = new OpenFileDialog();
-            String temp = TB_editClass_exampleImagePath.Text;
+            String path = TB_editClass_exampleImagePath.Text;
 
             // A relative path is made absolute before taking its folder. An empty path starts the
             // dialog in the application folder.
-            fD.InitialDirectory = temp.Length == 0 ? AppDomain.CurrentDomain.BaseDirectory : System.IO.Path.GetDirectoryName(Support.getAbsolutePath(temp));
+            fD.InitialDirectory = path.Length == 0 ? AppDomain.CurrentDomain.BaseDirectory : System.IO.Path.GetDirectoryName(Support.getAbsolutePath(path));
 
             if (fD.ShowDialog() == DialogResult.OK)
             {
@@ -151,12 +151,12 @@ namespace BelvoLin.ProjectSetup
 
         private void BTN_editClass_changeExamplePath_rel_Click(object sender, EventArgs e)
         {
-            String temp = TB_editClass_exampleImagePath.Text;
+            String path = TB_editClass_exampleImagePath.Text;
 
             // Switches the path between relative and absolute forms. An empty path is left alone.
-            if (temp.Length > 0)
+            if (path.Length > 0)
             {
-                if (Support.isRelativePath(temp))
+                if (Support.isRelativePath(path))
                 {
                     TB_editClass_exampleImagePath.Text = Support.getAbsolutePath(TB_editClass_exampleImagePath.Text);
                 }

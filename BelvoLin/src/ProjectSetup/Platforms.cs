@@ -29,12 +29,9 @@ namespace BelvoLin.ProjectSetup
 
                     if (generation != null)
                     {
-                        string tmp = generation.getName();
-                        int indx;
                         // FindString returns the first entry that starts with the name, ignoring
                         // case, or -1 if none does.
-                        indx = CB_projectPref_dataGenerationPlatforms.FindString(@tmp);
-                        CB_projectPref_dataGenerationPlatforms.SelectedIndex = indx;
+                        CB_projectPref_dataGenerationPlatforms.SelectedIndex = CB_projectPref_dataGenerationPlatforms.FindString(generation.getName());
                     }
 
                 }
@@ -101,32 +98,32 @@ namespace BelvoLin.ProjectSetup
                 {
                     // The cast throws if the current generation is a different type. Only a null
                     // generation leads to the early return.
-                    var tmp = (DRAVIVIOGenerationDarknetCLI)generation;
-                    if (tmp == null)
+                    var darknet = (DRAVIVIOGenerationDarknetCLI)generation;
+                    if (darknet == null)
                         return;
                     // These values are read from the settings panel created by the most recent
                     // selection change.
-                    tmp.setDarknetDataDirectory(darknetUC.getDarknetPath());
-                    tmp.setSampleDirectory(darknetUC.getSamplePath());
-                    tmp.setTrainFileName(darknetUC.getTrainFileName());
-                    tmp.setTestFileName(darknetUC.getTestFileName());
-                    tmp.setClassesFileName(darknetUC.getClassFileName());
-                    tmp.setWeightsBackupDirectory(darknetUC.getWeightsBackupFilePath());
+                    darknet.setDarknetDataDirectory(darknetUC.getDarknetPath());
+                    darknet.setSampleDirectory(darknetUC.getSamplePath());
+                    darknet.setTrainFileName(darknetUC.getTrainFileName());
+                    darknet.setTestFileName(darknetUC.getTestFileName());
+                    darknet.setClassesFileName(darknetUC.getClassFileName());
+                    darknet.setWeightsBackupDirectory(darknetUC.getWeightsBackupFilePath());
                     // The panel gives a percentage, while the generation stores a fraction: 20
                     // becomes 0.2.
-                    tmp.setTestRatio(darknetUC.getTestDataPercentage() / 100.0);
-                    tmp.setUseSpecialTest(darknetUC.getUseSpecialTestData());
-                    tmp.setAbsolutePathInFiles(darknetUC.getAbsPathInFile());
+                    darknet.setTestRatio(darknetUC.getTestDataPercentage() / 100.0);
+                    darknet.setUseSpecialTest(darknetUC.getUseSpecialTestData());
+                    darknet.setAbsolutePathInFiles(darknetUC.getAbsPathInFile());
                 }
                 else if (CB_projectPref_dataGenerationPlatforms.Text == "File")
                 {
-                    var tmp = (DRAVIVIOGenerationFileCLI)generation;
-                    if (tmp == null)
+                    var file = (DRAVIVIOGenerationFileCLI)generation;
+                    if (file == null)
                         return;
-                    tmp.setSampleDirectory(xmlUC.getSamplePath());
-                    tmp.setSavePreview(xmlUC.getSavePreview());
-                    tmp.setPackageExtension(xmlUC.getPackageExtension());
-                    tmp.setCreatePackage(xmlUC.getCreatePackage());
+                    file.setSampleDirectory(xmlUC.getSamplePath());
+                    file.setSavePreview(xmlUC.getSavePreview());
+                    file.setPackageExtension(xmlUC.getPackageExtension());
+                    file.setCreatePackage(xmlUC.getCreatePackage());
                 }
             }
         }
