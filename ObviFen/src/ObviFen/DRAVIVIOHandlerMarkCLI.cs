@@ -77,7 +77,7 @@ public class DRAVIVIOHandlerMarkCLI : MarkObserverList, System.IDisposable
     private unsafe void destruct()
     {
         WCVTHandlerMark* handler = _pwMarkHandler;
-        if ((handler != null))
+        if (handler != null)
         {
             NativeMethods.MarkHandlerDestroy(handler);
             NativeMethods.delete(handler, 8uL);
@@ -103,7 +103,7 @@ public class DRAVIVIOHandlerMarkCLI : MarkObserverList, System.IDisposable
         unsafe
         {
             WCVTHandlerMark* handler = _pwMarkHandler;
-            if ((handler != null))
+            if (handler != null)
             {
                 NativeMethods.dks(handler, Value);
             }
@@ -127,7 +127,7 @@ public class DRAVIVIOHandlerMarkCLI : MarkObserverList, System.IDisposable
         {
             WCVTHandlerMark* handler = _pwMarkHandler;
             bool result;
-            if ((handler != null))
+            if (handler != null)
             {
                 result = NativeMethods.dkt(handler);
                 System.GC.KeepAlive(this);
@@ -154,7 +154,7 @@ public class DRAVIVIOHandlerMarkCLI : MarkObserverList, System.IDisposable
         {
             WCVTHandlerMark* handler = _pwMarkHandler;
             bool result;
-            if ((handler != null))
+            if (handler != null)
             {
                 result = NativeMethods.dkv(handler);
                 System.GC.KeepAlive(this);
@@ -180,7 +180,7 @@ public class DRAVIVIOHandlerMarkCLI : MarkObserverList, System.IDisposable
         unsafe
         {
             WCVTHandlerMark* handler = _pwMarkHandler;
-            if ((handler != null))
+            if (handler != null)
             {
                 NativeMethods.dkw(handler);
             }
@@ -201,7 +201,7 @@ public class DRAVIVIOHandlerMarkCLI : MarkObserverList, System.IDisposable
         // marks.
         WCVTHandlerMark* handler = _pwMarkHandler;
         uint result;
-        if ((handler != null))
+        if (handler != null)
         {
             result = NativeMethods.dkx(handler);
             System.GC.KeepAlive(this);
@@ -225,7 +225,7 @@ public class DRAVIVIOHandlerMarkCLI : MarkObserverList, System.IDisposable
         // Signed count, unlike getMarkCount. It returns 0 when there is no native handler.
         WCVTHandlerMark* handler = _pwMarkHandler;
         int result;
-        if ((handler != null))
+        if (handler != null)
         {
             result = NativeMethods.dle(handler);
             System.GC.KeepAlive(this);
@@ -249,7 +249,7 @@ public class DRAVIVIOHandlerMarkCLI : MarkObserverList, System.IDisposable
         // Signed count, with a fallback of 0 when there is no native handler.
         WCVTHandlerMark* handler = _pwMarkHandler;
         int result;
-        if ((handler != null))
+        if (handler != null)
         {
             result = NativeMethods.dli(handler);
             System.GC.KeepAlive(this);
@@ -275,7 +275,7 @@ public class DRAVIVIOHandlerMarkCLI : MarkObserverList, System.IDisposable
         unsafe
         {
             WCVTHandlerMark* handler = _pwMarkHandler;
-            if ((handler != null))
+            if (handler != null)
             {
                 NativeMethods.dln(handler);
             }
@@ -297,7 +297,7 @@ public class DRAVIVIOHandlerMarkCLI : MarkObserverList, System.IDisposable
         unsafe
         {
             WCVTHandlerMark* handler = _pwMarkHandler;
-            if ((handler != null))
+            if (handler != null)
             {
                 NativeMethods.dmc(handler);
             }
@@ -318,7 +318,7 @@ public class DRAVIVIOHandlerMarkCLI : MarkObserverList, System.IDisposable
         unsafe
         {
             WCVTHandlerMark* handler = _pwMarkHandler;
-            if ((handler != null))
+            if (handler != null)
             {
                 NativeMethods.dmd(handler);
             }

@@ -57,7 +57,7 @@ public class DRAVIVIOHandlerTrainSetCLI : TrainSetObserverRegistry, System.IDisp
     public unsafe void destroy()
     {
         WCVTHandlerTrainSet* handler = _pwTrainSetHandler;
-        if ((handler != null))
+        if (handler != null)
         {
             NativeMethods.TrainSetDestroy(handler);
             NativeMethods.delete(handler, 8uL);
@@ -87,7 +87,7 @@ public class DRAVIVIOHandlerTrainSetCLI : TrainSetObserverRegistry, System.IDisp
         // With no native handler this returns 0, the same as an empty project.
         WCVTHandlerTrainSet* handler = _pwTrainSetHandler;
         uint result;
-        if ((handler != null))
+        if (handler != null)
         {
             result = NativeMethods.dpm(handler);
             System.GC.KeepAlive(this);
@@ -112,7 +112,7 @@ public class DRAVIVIOHandlerTrainSetCLI : TrainSetObserverRegistry, System.IDisp
         // index of 0.
         WCVTHandlerTrainSet* handler = _pwTrainSetHandler;
         uint result;
-        if ((handler != null))
+        if (handler != null)
         {
             result = NativeMethods.dpn(handler);
             System.GC.KeepAlive(this);
@@ -135,7 +135,7 @@ public class DRAVIVIOHandlerTrainSetCLI : TrainSetObserverRegistry, System.IDisp
     {
         // With no native handler the value is dropped, and getUseSpecialTest then reports false.
         WCVTHandlerTrainSet* handler = _pwTrainSetHandler;
-        if ((handler != null))
+        if (handler != null)
         {
             NativeMethods.dpu(handler, Value);
         }
@@ -156,7 +156,7 @@ public class DRAVIVIOHandlerTrainSetCLI : TrainSetObserverRegistry, System.IDisp
         // false is the fallback when there is no native handler.
         WCVTHandlerTrainSet* handler = _pwTrainSetHandler;
         bool result;
-        if ((handler != null))
+        if (handler != null)
         {
             result = NativeMethods.dpv(handler);
             System.GC.KeepAlive(this);
@@ -179,7 +179,7 @@ public class DRAVIVIOHandlerTrainSetCLI : TrainSetObserverRegistry, System.IDisp
     {
         // With no native handler the flag is not stored anywhere.
         WCVTHandlerTrainSet* handler = _pwTrainSetHandler;
-        if ((handler != null))
+        if (handler != null)
         {
             NativeMethods.dpw(handler, Value);
         }
@@ -200,7 +200,7 @@ public class DRAVIVIOHandlerTrainSetCLI : TrainSetObserverRegistry, System.IDisp
         // false is the fallback when there is no native handler.
         WCVTHandlerTrainSet* handler = _pwTrainSetHandler;
         bool result;
-        if ((handler != null))
+        if (handler != null)
         {
             result = NativeMethods.dpx(handler);
             System.GC.KeepAlive(this);

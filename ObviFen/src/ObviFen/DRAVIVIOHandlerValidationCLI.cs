@@ -76,7 +76,7 @@ public class DRAVIVIOHandlerValidationCLI : ValidationObserverList, System.IDisp
             // same pointer.
             WCVTHandlerValidation* handler = _pwValidationHandler;
             bool result;
-            if ((handler != null))
+            if (handler != null)
             {
                 result = NativeMethods.dje(handler);
                 // Keeps this wrapper reachable until the native call returns, so it cannot be
@@ -105,7 +105,7 @@ public class DRAVIVIOHandlerValidationCLI : ValidationObserverList, System.IDisp
         {
             // With no native handler, stopping does nothing.
             WCVTHandlerValidation* handler = _pwValidationHandler;
-            if ((handler != null))
+            if (handler != null)
             {
                 NativeMethods.djf(handler);
             }
@@ -128,7 +128,7 @@ public class DRAVIVIOHandlerValidationCLI : ValidationObserverList, System.IDisp
         {
             WCVTHandlerValidation* handler = _pwValidationHandler;
             bool result;
-            if ((handler != null))
+            if (handler != null)
             {
                 result = NativeMethods.djg(handler);
                 System.GC.KeepAlive(this);
@@ -155,7 +155,7 @@ public class DRAVIVIOHandlerValidationCLI : ValidationObserverList, System.IDisp
         {
             WCVTHandlerValidation* handler = _pwValidationHandler;
             bool result;
-            if ((handler != null))
+            if (handler != null)
             {
                 result = NativeMethods.djh(handler);
                 System.GC.KeepAlive(this);
@@ -240,7 +240,7 @@ public class DRAVIVIOHandlerValidationCLI : ValidationObserverList, System.IDisp
         unsafe
         {
             WCVTHandlerValidation* handler = _pwValidationHandler;
-            if ((handler != null))
+            if (handler != null)
             {
                 NativeMethods.djm(handler, Index);
             }
@@ -269,7 +269,7 @@ public class DRAVIVIOHandlerValidationCLI : ValidationObserverList, System.IDisp
         unsafe
         {
             WCVTHandlerValidation* handler = _pwValidationHandler;
-            if ((handler != null))
+            if (handler != null)
             {
                 NativeMethods.djo(handler);
             }
@@ -295,7 +295,7 @@ public class DRAVIVIOHandlerValidationCLI : ValidationObserverList, System.IDisp
         {
             WCVTHandlerValidation* handler = _pwValidationHandler;
             int result;
-            if ((handler != null))
+            if (handler != null)
             {
                 result = NativeMethods.djp(handler, Index);
                 System.GC.KeepAlive(this);
@@ -326,7 +326,7 @@ public class DRAVIVIOHandlerValidationCLI : ValidationObserverList, System.IDisp
         {
             WCVTHandlerValidation* handler = _pwValidationHandler;
             int result;
-            if ((handler != null))
+            if (handler != null)
             {
                 result = NativeMethods.djq(handler, Index);
                 System.GC.KeepAlive(this);

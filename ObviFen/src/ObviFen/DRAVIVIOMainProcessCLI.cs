@@ -103,7 +103,7 @@ public class DRAVIVIOMainProcessCLI : System.IDisposable
 
         // The native main process is released only after all handler wrappers are gone.
         WCVTMainProcess* mainProcess = _pwMainProcess;
-        if ((mainProcess != null))
+        if (mainProcess != null)
         {
             // The native cleanup runs before the memory is freed. The pointer is then cleared, so
             // a repeated destroy does nothing.

@@ -31,7 +31,7 @@ public class DRAVIVIOUserCLI : System.IDisposable
     private unsafe void destruct()
     {
         WCVTUser* user = _pwUser;
-        if ((user != null))
+        if (user != null)
         {
             // The native cleanup runs before the memory is freed. After that the pointer is
             // cleared, so a second destruct or Dispose does nothing.
@@ -75,7 +75,7 @@ public class DRAVIVIOUserCLI : System.IDisposable
         {
             WCVTUser* user = _pwUser;
             bool result;
-            if ((user != null))
+            if (user != null)
             {
                 result = NativeMethods.dqc(user);
                 System.GC.KeepAlive(this);
@@ -103,7 +103,7 @@ public class DRAVIVIOUserCLI : System.IDisposable
         {
             WCVTUser* user = _pwUser;
             bool result;
-            if ((user != null))
+            if (user != null)
             {
                 result = NativeMethods.dqd(user);
                 System.GC.KeepAlive(this);
@@ -130,7 +130,7 @@ public class DRAVIVIOUserCLI : System.IDisposable
         {
             WCVTUser* user = _pwUser;
             bool result;
-            if ((user != null))
+            if (user != null)
             {
                 result = NativeMethods.dqe(user);
                 System.GC.KeepAlive(this);
@@ -156,7 +156,7 @@ public class DRAVIVIOUserCLI : System.IDisposable
         {
             WCVTUser* user = _pwUser;
             bool result;
-            if ((user != null))
+            if (user != null)
             {
                 result = NativeMethods.dqf(user);
                 System.GC.KeepAlive(this);
