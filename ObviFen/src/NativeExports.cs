@@ -1,7 +1,7 @@
 using System.Drawing;
 using System.Linq;
 
-// The engine functions that the wrappers call, by engine object (see NativeMethods).
+// The engine functions that the wrappers call, by engine object (see NativeMethods.cs).
 internal static unsafe partial class NativeMethods
 {
     // WCVTHandlerValidation
@@ -47,10 +47,7 @@ internal static unsafe partial class NativeMethods
     public static void cyq(WCVTGenerationXML* P, bool V) { of<DRAVIVIOGeneration>(P).createPackage = V; }
     public static bool cyt(WCVTGenerationXML* P) { return of<DRAVIVIOGeneration>(P).savePreview; }
     public static bool cyu(WCVTGenerationXML* P) { return of<DRAVIVIOGeneration>(P).createPackage; }
-}
 
-internal static unsafe partial class NativeMethods
-{
     // WCVTImageSet
     public static void ImageSetDestroy(WCVTImageSet* P) { release(P); }
     public static uint ImageSetGetTrainSetCount(WCVTImageSet* P) { return (uint)of<DRAVIVIOImageSet>(P).trainSets.Count; }
@@ -124,9 +121,6 @@ internal static unsafe partial class NativeMethods
     public static void CalibrationSave(WCVTDeviceCalibration* P, string Path) { of<DRAVIVIODeviceCalibration>(P).saveCalibration(Path); }
     public static bool czz(WCVTDeviceCalibration* P) { return of<DRAVIVIODeviceCalibration>(P).calibrate(); }
     public static double daa(WCVTDeviceCalibration* P) { return of<DRAVIVIODeviceCalibration>(P).error; }
-}
 
-internal static unsafe partial class NativeMethods
-{
     public static string ImageSetGetName(WCVTImageSet* P) { return of<DRAVIVIOImageSet>(P).name; }
 }

@@ -110,10 +110,7 @@ internal static unsafe partial class NativeMethods
 
     // WCVTDeviceConfig
     public static string DeviceConfigGetName(WCVTDeviceConfig* P) { return of<DRAVIVIODeviceConfig>(P).name; }
-}
 
-internal static unsafe partial class NativeMethods
-{
     public static bool ProjectGetBool(WCVTProject* P, string Key) { return of<DRAVIVIOProject>(P).getBool(Key); }
     public static int ProjectGetInt(WCVTProject* P, string Key) { return of<DRAVIVIOProject>(P).getInt(Key); }
     public static System.Drawing.SizeF ProjectGetSize(WCVTProject* P, string Key) { return of<DRAVIVIOProject>(P).getSize(Key); }

@@ -57,10 +57,7 @@ internal static unsafe partial class NativeMethods
     public static void ImageViewSaveImage(WCVTHandlerImageView* P, string Path) { of<DRAVIVIOHandlerImageView>(P).saveImage(Path); }
     public static void ImageViewSaveARImage(WCVTHandlerImageView* P, string Path) { of<DRAVIVIOHandlerImageView>(P).saveARImage(Path); }
     public static string ImageViewSaveROIImage(WCVTHandlerImageView* P, NativeMarkLayout* Mark, string Folder, string FileName) { return of<DRAVIVIOHandlerImageView>(P).saveROIImage(of<DRAVIVIOMark>(Mark), Folder, FileName); }
-}
 
-internal static unsafe partial class NativeMethods
-{
     // WCVTHandlerMark
     public static string[] MarkHandlerGetAvailableMarkForms() { return (string[])DRAVIVIOMark.Forms.Clone(); }
     public static string[] MarkHandlerGetAvailableAssists() { return (string[])DRAVIVIOHandlerMark.Assists.Clone(); }
@@ -100,10 +97,7 @@ internal static unsafe partial class NativeMethods
     public static Color DNNClassGetColor(WCVTDNNClass* P) { return of<DRAVIVIODNNClass>(P).color; }
     public static string DNNClassGetSamplePath(WCVTDNNClass* P) { return of<DRAVIVIODNNClass>(P).samplePath; }
     public static Bitmap DNNClassGetSampleImage(WCVTDNNClass* P) { return of<DRAVIVIODNNClass>(P).getSampleImage(); }
-}
 
-internal static unsafe partial class NativeMethods
-{
     // WCVTHandlerTrainSet
     public static IntPtr TrainSetGetCur(WCVTHandlerTrainSet* P) { return (IntPtr)wrap(of<DRAVIVIOHandlerTrainSet>(P).getTrainSetCur()); }
     // Steps int.MinValue goes back to the first train set.
@@ -136,10 +130,7 @@ internal static unsafe partial class NativeMethods
     {
         return of<DRAVIVIOProject>(P).updateDNNClass(of<DRAVIVIODNNClass>(Class), Name, DNNId, SamplePath, Comment, Color);
     }
-}
 
-internal static unsafe partial class NativeMethods
-{
     // WCVTImageSet
     public static string[] ImageSetReadImagesFromDirectory(string Dir, bool Recursive) { return DRAVIVIOImageSet.readImagesFromDirectory(Dir, Recursive); }
     public static void ImageSetAddTrainSets(WCVTImageSet* P, string[] Files) { of<DRAVIVIOImageSet>(P).addTrainSets(Files); }
@@ -161,16 +152,10 @@ internal static unsafe partial class NativeMethods
 
     // WCVTHandlerProject
     public static void ProjectHandlerImageSetSetActive(WCVTHandlerProject* P, IntPtr[] Sets) { of<DRAVIVIOHandlerProject>(P).imageSetSetActive(Sets.Select(s => of<DRAVIVIOImageSet>((void*)s)).ToArray()); }
-}
 
-internal static unsafe partial class NativeMethods
-{
     // WCVTHandlerAugment
     public static string[] AugmentGetAvailableAugmentations(string AugmentsPath) { return DRAVIVIOHandlerAugment.getAvailableAugmentations(AugmentsPath); }
-}
 
-internal static unsafe partial class NativeMethods
-{
     public static int ProjectGetMaxDNNClassId(WCVTProject* P) { return of<DRAVIVIOProject>(P).classes.Select(c => c.dnnId).DefaultIfEmpty(-1).Max(); }
     public static void ProjectRemoveDNNClass(WCVTProject* P, WCVTDNNClass* Class) { of<DRAVIVIOProject>(P).removeDNNClass(of<DRAVIVIODNNClass>(Class)); }
 }
@@ -227,18 +212,12 @@ internal static unsafe partial class NativeMethods
     }
     public static void ProjectRemoveWorkflow(WCVTProject* P, WCVTWorkflow* Workflow) { of<DRAVIVIOProject>(P).removeWorkflow(of<DRAVIVIOWorkflow>(Workflow)); }
     public static void ProjectClearImagesCache(WCVTProject* P) { of<DRAVIVIOProject>(P).imageCache.Clear(); }
-}
 
-internal static unsafe partial class NativeMethods
-{
     // WCVTHandlerDownload
     public static string[] DownloadGetFileList(WCVTHandlerDownload* P, string Address) { return of<DRAVIVIOHandlerDownload>(P).getFileList(Address); }
     public static bool DownloadFiles(WCVTHandlerDownload* P, string Address, string[] Files, string LocalDir) { return of<DRAVIVIOHandlerDownload>(P).download(Address, Files, LocalDir); }
     public static int DownloadGetProgress(WCVTHandlerDownload* P) { return of<DRAVIVIOHandlerDownload>(P).progress; }
-}
 
-internal static unsafe partial class NativeMethods
-{
     // WCVTHandlerAugment
     public static void AugmentSetImageSetUse(WCVTHandlerAugment* P, string Name, bool Use)
     {
@@ -248,18 +227,12 @@ internal static unsafe partial class NativeMethods
     }
     public static string AugmentGetProgressImageSet(WCVTHandlerAugment* P) { return of<DRAVIVIOHandlerAugment>(P).progressImageSet; }
     public static int AugmentGetProgress(WCVTHandlerAugment* P) { return of<DRAVIVIOHandlerAugment>(P).progress; }
-}
 
-internal static unsafe partial class NativeMethods
-{
     // WCVTHandlerValidation
     public static IntPtr[] ValidationGetDNNClasses(WCVTHandlerValidation* P) { return blocks(of<DRAVIVIOHandlerValidation>(P).getDNNClasses()); }
     public static int[] ValidationGetDNNImageIndices(WCVTHandlerValidation* P, WCVTDNNClass* Class, int From, int To) { return of<DRAVIVIOHandlerValidation>(P).getDNNImageIndices(of<DRAVIVIODNNClass>(Class), From, To); }
     public static Bitmap ValidationLoadImage(WCVTHandlerValidation* P, int Index) { return of<DRAVIVIOHandlerValidation>(P).loadImage(Index); }
-}
 
-internal static unsafe partial class NativeMethods
-{
     // Rows of name, value and type.
     private static string[][] parameterRows(IEnumerable<KeyValuePair<string, string>> Parameters, string Type)
     {
@@ -288,10 +261,7 @@ internal static unsafe partial class NativeMethods
     public static IntPtr ProjectDeviceCfgAdd(WCVTProject* P, string Name, string Type, string Device, Dictionary<string, string> Params, int UniqueId) { return (IntPtr)wrap(of<DRAVIVIOProject>(P).deviceCfgAdd(Name, Type, Device, Params, UniqueId)); }
     public static bool ProjectDeviceCfgUpdate(WCVTProject* P, WCVTDeviceConfig* Cfg, string Name, string Type, string Device, Dictionary<string, string> Params) { return of<DRAVIVIOProject>(P).deviceCfgUpdate(of<DRAVIVIODeviceConfig>(Cfg), Name, Type, Device, Params); }
     public static bool ProjectDeviceCfgRemove(WCVTProject* P, WCVTDeviceConfig* Cfg) { return of<DRAVIVIOProject>(P).deviceConfigs.Remove(of<DRAVIVIODeviceConfig>(Cfg)); }
-}
 
-internal static unsafe partial class NativeMethods
-{
     // WCVTHandlerAutomation
     public static void AutomationSetImageSet(WCVTHandlerAutomation* P, WCVTImageSet* Set) { of<DRAVIVIOHandlerAutomation>(P).imageSet = of<DRAVIVIOImageSet>(Set); }
     public static void AutomationSetStartTrainSet(WCVTHandlerAutomation* P, WCVTTrainSet* TrainSet) { of<DRAVIVIOHandlerAutomation>(P).startTrainSet = of<DRAVIVIOTrainSet>(TrainSet); }
@@ -306,10 +276,7 @@ internal static unsafe partial class NativeMethods
             Center = center;
         }
     }
-}
 
-internal static unsafe partial class NativeMethods
-{
     // WCVTHandlerLicense
     public static void LicenseSetKey(WCVTHandlerLicense* P, string Key) { of<DRAVIVIOHandlerLicense>(P).setLicenseKey(Key); }
     public static bool LicenseValidateKey(WCVTHandlerLicense* P, string Key, string Serial) { return of<DRAVIVIOHandlerLicense>(P).validateLicenseKey(Key, Serial); }
